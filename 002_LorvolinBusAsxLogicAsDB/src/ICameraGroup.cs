@@ -1,0 +1,19 @@
+using System.Collections.ObjectModel;
+using Lorvolin.Bus.Asx.FW.Common;
+using Lorvolin.Bus.Asx.Logic.DataModel.OperationDataModel;
+
+namespace Lorvolin.Bus.Asx.Logic.AsDB
+{
+    /// <summary>
+    /// 操作マスタ管理インターフェイス
+    /// </summary>
+    public interface ICameraGroup : ICommand
+    {
+        /// <summary>
+        /// グループリスト取得処理
+        /// </summary>
+        /// <param name="cameraGroup">カメラグループモデル</param>
+        /// <returns>0:正常</returns>
+        int GetGroupList(out Collection<CameraGroupModel> cameraGroup);
+    }
+}
