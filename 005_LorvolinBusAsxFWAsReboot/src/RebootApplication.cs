@@ -128,7 +128,7 @@ namespace Lorvolin.Bus.Asx.FW.AsReboot
 
                 // The target is started from this helper's own folder, so it must be installed
                 // next to it.
-                string path = ConstantManager.GetAssemblyPath() + "\\" + _processName;
+                string path = System.IO.Path.Combine(ConstantManager.GetAssemblyPath(), _processName);
                 // 対象プロセスが存在していないなら、再起動
                 if (processes.Length == 0)
                 {
@@ -147,8 +147,8 @@ namespace Lorvolin.Bus.Asx.FW.AsReboot
                 APLog.Print("AsReboot", APLog.LogLevel.LOG_LEVEL_ERROR, e.ToString());
             }
 
-            // アプリケーション終了
-            ExitThread();
+            // アプリケーション終了(Monoではこのスレッドからのアプリケーション終了でメッセージループが終わる)
+            Application.Exit();
         }
 
         #endregion

@@ -65,6 +65,130 @@ namespace Lorvolin.Bus.Asx.FW.Common
             /// 給付型ラインナップを表す。
             /// </summary>
             E2 = 20,
+            /// <summary>
+            /// AIラインナップを表す。
+            /// </summary>
+            AI,
+            /// <summary>
+            /// BsaNVRラインナップを表す。
+            /// </summary>
+            BsaNVR,
+            /// <summary>
+            /// DG_ASM100Lラインナップを表す。
+            /// </summary>
+            DG_ASM100L,
+            /// <summary>
+            /// DG_ASM100L_Cu950ラインナップを表す。
+            /// </summary>
+            DG_ASM100L_Cu950,
+            /// <summary>
+            /// DG_ASM100L_Equipmentsラインナップを表す。
+            /// </summary>
+            DG_ASM100L_Equipments,
+            /// <summary>
+            /// DG_ASM100L_RT416Controllerラインナップを表す。
+            /// </summary>
+            DG_ASM100L_RT416Controller,
+            /// <summary>
+            /// Dj100_L1ラインナップを表す。
+            /// </summary>
+            Dj100_L1,
+            /// <summary>
+            /// Dj100_L2ラインナップを表す。
+            /// </summary>
+            Dj100_L2,
+            /// <summary>
+            /// Dj100_L3ラインナップを表す。
+            /// </summary>
+            Dj100_L3,
+            /// <summary>
+            /// Dj100_L4ラインナップを表す。
+            /// </summary>
+            Dj100_L4,
+            /// <summary>
+            /// InputLines10ラインナップを表す。
+            /// </summary>
+            InputLines10,
+            /// <summary>
+            /// InputLines20ラインナップを表す。
+            /// </summary>
+            InputLines20,
+            /// <summary>
+            /// LG201ラインナップを表す。
+            /// </summary>
+            LG201,
+            /// <summary>
+            /// LINEUP_E2ラインナップを表す。
+            /// </summary>
+            LINEUP_E2,
+            /// <summary>
+            /// MIDDLEラインナップを表す。
+            /// </summary>
+            MIDDLE,
+            /// <summary>
+            /// MiniTypeラインナップを表す。
+            /// </summary>
+            MiniType,
+            /// <summary>
+            /// ND280ラインナップを表す。
+            /// </summary>
+            ND280,
+            /// <summary>
+            /// NFBP3ラインナップを表す。
+            /// </summary>
+            NFBP3,
+            /// <summary>
+            /// PubWebWithRecorderF4Kラインナップを表す。
+            /// </summary>
+            PubWebWithRecorderF4K,
+            /// <summary>
+            /// StandAloneラインナップを表す。
+            /// </summary>
+            StandAlone,
+            /// <summary>
+            /// StandAlone2ラインナップを表す。
+            /// </summary>
+            StandAlone2,
+            /// <summary>
+            /// StandAlone3ラインナップを表す。
+            /// </summary>
+            StandAlone3,
+            /// <summary>
+            /// StandAlone4ラインナップを表す。
+            /// </summary>
+            StandAlone4,
+            /// <summary>
+            /// Type_Wstarラインナップを表す。
+            /// </summary>
+            Type_Wstar,
+            /// <summary>
+            /// WJ_ASM100ラインナップを表す。
+            /// </summary>
+            WJ_ASM100,
+            /// <summary>
+            /// WJ_ASM100Lラインナップを表す。
+            /// </summary>
+            WJ_ASM100L,
+            /// <summary>
+            /// WV_ASE200W_SINGLEラインナップを表す。
+            /// </summary>
+            WV_ASE200W_SINGLE,
+            /// <summary>
+            /// Wj100ラインナップを表す。
+            /// </summary>
+            Wj100,
+            /// <summary>
+            /// Wj100Lラインナップを表す。
+            /// </summary>
+            Wj100L,
+            /// <summary>
+            /// WsTypeラインナップを表す。
+            /// </summary>
+            WsType,
+            /// <summary>
+            /// WvAsm100ラインナップを表す。
+            /// </summary>
+            WvAsm100,
         }
         #endregion
 
@@ -431,7 +555,7 @@ namespace Lorvolin.Bus.Asx.FW.Common
             string apath = asmbly.Location;
             // Everything up to the last backslash is kept, so the result has no trailing
             // separator.
-            int p = apath.LastIndexOf('\\');
+            int p = apath.LastIndexOfAny(new char[] { '\\', '/' });
             //アセンブリのあるフォルダ
             string folder = apath.Substring(0, p);
 

@@ -8,6 +8,15 @@ namespace Lorvolin.Bus.Asx.FW.Equipments
 	public class TimeInfo
 	{
 		/// <summary>
+		/// サマータイムタイプの値
+		/// </summary>
+		public static class SummertimeTypes
+		{
+			/// <summary>サマータイムなし</summary>
+			public const byte None = 0;
+		}
+
+		/// <summary>
 		/// 対象機器のタイムゾーン
 		/// </summary>
 		private int _timeZone;

@@ -1,0 +1,10 @@
+using System;
+using System.IO;
+
+static class Program
+{
+    static void Main()
+    {
+        File.WriteAllText(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "RestartTarget.started"), DateTime.Now.ToString("o"));
+    }
+}
