@@ -427,6 +427,7 @@ namespace SqlServerStandIn
 				using (SqliteDataReader reader = cmd.ExecuteReader())
 				{
 					ResultSet rs = new ResultSet();
+					List<SqlType> itemTypes = SelectItemTypes(source, prms);
 					DataTable schema = reader.GetSchemaTable();
 					int n = reader.FieldCount;
 					if (!schemaOnly)
@@ -446,7 +447,7 @@ namespace SqlServerStandIn
 						string declared = reader.GetDataTypeName(i);
 						int size = s["ColumnSize"] is int ? (int)s["ColumnSize"] : 0;
 						int scale = s["NumericScale"] is int ? (int)s["NumericScale"] : (s["NumericScale"] is short ? (short)s["NumericScale"] : 0);
-						c.Type = SqlType.FromName(declared, size, scale) ?? _server.ColumnType(this, c.Name);
+						c.Type = SqlType.FromName(declared, size, scale) ?? (i < itemTypes.Count ? itemTypes[i] : null);
 						if (c.Type == null)
 						{
 							foreach (object[] row in rs.Rows) if (row[i] != null) { c.Type = SqlType.FromValue(row[i]); break; }
@@ -472,6 +473,119 @@ namespace SqlServerStandIn
 				throw Map(e);
 			}
 		}
+
+		#region types of select items
+
+		// SQL Server's data type precedence, highest first.
+		static readonly string[] Precedence = { "DateTime", "Float", "Decimal", "Int8", "Int4", "Int2", "Int1", "Bit", "Guid", "String", "Binary" };
+
+		static int Rank(SqlType t)
+		{
+			string key = t.Kind == SqlKind.Int ? "Int" + t.Size : t.Kind.ToString();
+			return Array.IndexOf(Precedence, key);
+		}
+
+		/// <summary>The types SQL Server gives the items of the statement's select list (null where the
+		/// stand-in cannot tell): CASE takes the highest type of its branches, COUNT is int, MAX/MIN/SUM
+		/// take their argument's type, literals and parameters their own.</summary>
+		List<SqlType> SelectItemTypes(List<Tok> t, Dictionary<string, object> prms)
+		{
+			List<SqlType> types = new List<SqlType>();
+			int start = t.FindIndex(x => x.Is("SELECT"));
+			if (start < 0) return types;
+			int i = start + 1, depth = 0;
+			if (i < t.Count && (t[i].Is("DISTINCT") || t[i].Is("ALL"))) i++;
+			if (i < t.Count && t[i].Is("TOP")) i += t[i + 1].Is("(") ? TsqlTranslator.Close(t, i + 1) - i + 1 : 2;
+			List<Tok> item = new List<Tok>();
+			for (; i <= t.Count; i++)
+			{
+				bool end = i == t.Count || depth == 0 && (t[i].Is("FROM") || t[i].Is("UNION") || t[i].Is("WHERE") || t[i].Is("ORDER") || t[i].Is("INTO"));
+				if (end || depth == 0 && t[i].Is(","))
+				{
+					if (item.Count == 1 && item[0].Is("*") || item.Count >= 2 && item[item.Count - 1].Is("*")) return new List<SqlType>();
+					types.Add(ExprType(StripAlias(item), prms));
+					item = new List<Tok>();
+					if (end) break;
+					continue;
+				}
+				if (t[i].Is("(")) depth++;
+				else if (t[i].Is(")")) depth--;
+				item.Add(t[i]);
+			}
+			return types;
+		}
+
+		static List<Tok> StripAlias(List<Tok> e)
+		{
+			int n = e.Count;
+			if (n >= 3 && e[n - 2].Is("AS")) return e.GetRange(0, n - 2);
+			if (n >= 2 && (e[n - 1].Kind == TokKind.Word || e[n - 1].Kind == TokKind.Ident || e[n - 1].Kind == TokKind.Str)
+				&& (e[n - 2].Is(")") || e[n - 2].Is("END") || e[n - 2].Kind != TokKind.Op && !e[n - 2].Is(".")))
+			{
+				return e.GetRange(0, n - 1);
+			}
+			if (n >= 3 && e[1].Is("=") && e[0].Kind != TokKind.Param) return e.GetRange(2, n - 2);
+			return e;
+		}
+
+		SqlType ExprType(List<Tok> e, Dictionary<string, object> prms)
+		{
+			while (e.Count >= 2 && e[0].Is("(") && TsqlTranslator.Close(e, 0) == e.Count - 1) e = e.GetRange(1, e.Count - 2);
+			if (e.Count == 0) return null;
+			if (e.Count == 1)
+			{
+				Tok k = e[0];
+				if (k.Kind == TokKind.Num) return k.Text.Contains(".") ? new SqlType(SqlKind.Decimal, 17) { Precision = 38, Scale = 4 } : new SqlType(SqlKind.Int, 4);
+				if (k.Kind == TokKind.Str) return new SqlType(SqlKind.String, Math.Max(1, k.Text.Length));
+				if (k.Kind == TokKind.Param)
+				{
+					object v;
+					return prms.TryGetValue(k.Text, out v) && v != null ? SqlType.FromValue(v) : null;
+				}
+				if (k.Is("NULL")) return null;
+				return _server.ColumnType(this, k.Name);
+			}
+			if (e.Count == 3 && e[1].Is(".")) return _server.ColumnType(this, e[2].Name);
+			if (e[0].Is("CASE") && e[e.Count - 1].Is("END"))
+			{
+				SqlType best = null;
+				int depth = 0, from = -1;
+				for (int i = 1; i < e.Count; i++)
+				{
+					if (e[i].Is("(") || e[i].Is("CASE")) depth++;
+					else if (e[i].Is(")") || e[i].Is("END") && depth > 0) depth--;
+					else if (depth == 0 && (e[i].Is("THEN") || e[i].Is("ELSE"))) { from = i + 1; continue; }
+					bool branchEnd = depth == 0 && from > 0 && (e[i].Is("WHEN") || e[i].Is("ELSE") || e[i].Is("END") && i == e.Count - 1);
+					if (branchEnd)
+					{
+						SqlType bt = ExprType(e.GetRange(from, i - from), prms);
+						if (bt != null && (best == null || Rank(bt) < Rank(best))) best = bt;
+						from = -1;
+						if (e[i].Is("ELSE")) from = i + 1;
+					}
+				}
+				return best;
+			}
+			if (e.Count >= 3 && e[0].Kind == TokKind.Word && e[1].Is("(") && TsqlTranslator.Close(e, 1) == e.Count - 1)
+			{
+				string f = e[0].Text.ToUpperInvariant();
+				List<Tok> arg = e.GetRange(2, e.Count - 3);
+				if (f == "COUNT") return new SqlType(SqlKind.Int, 4);
+				if (f == "COUNT_BIG") return new SqlType(SqlKind.Int, 8);
+				if (f == "MAX" || f == "MIN" || f == "SUM" || f == "ISNULL" || f == "COALESCE" || f == "ABS")
+				{
+					List<List<Tok>> args = TsqlTranslator.Args(e, 1, e.Count - 1);
+					SqlType at = ExprType(args[0], prms);
+					if (at != null && f == "SUM" && at.Kind == SqlKind.Int && at.Size < 4) at = new SqlType(SqlKind.Int, 4);
+					return at;
+				}
+				if (f == "GETDATE" || f == "DATEADD") return new SqlType(SqlKind.DateTime, 8);
+				if (f == "DATEDIFF" || f == "LEN" || f == "CHARINDEX") return new SqlType(SqlKind.Int, 4);
+			}
+			return null;
+		}
+
+		#endregion
 
 		static TdsError Map(SqliteException e)
 		{

@@ -210,6 +210,7 @@ namespace SqlServerStandIn
 			r.SkipAllHeaders();
 			string sql = r.Unicode((msg.Length - r.Pos) / 2);
 			Responder resp = new Responder(w, _engine, TokenWriter.DONE);
+			if (Trace) Console.Error.WriteLine("session " + _spid + ": batch " + sql);
 			try
 			{
 				_engine.ExecBatch(sql, null, resp.Statement);
@@ -249,7 +250,18 @@ namespace SqlServerStandIn
 				{
 					Dictionary<string, object> values = new Dictionary<string, object>(StringComparer.OrdinalIgnoreCase);
 					for (int i = 2; i < prms.Count; i++) values[prms[i].Name] = prms[i].Value;
-					_engine.ExecBatch(Convert.ToString(prms[0].Value), values, resp.Statement);
+					if (Trace) Console.Error.WriteLine("session " + _spid + ": sp_executesql " + prms[0].Value);
+					// SET options inside sp_executesql last until the call ends, as in SQL Server.
+					bool fmtOnly = _engine.FmtOnly, browse = _engine.Browse;
+					try
+					{
+						_engine.ExecBatch(Convert.ToString(prms[0].Value), values, resp.Statement);
+					}
+					finally
+					{
+						_engine.FmtOnly = fmtOnly;
+						_engine.Browse = browse;
+					}
 					for (int i = 2; i < prms.Count; i++) prms[i].Value = values[prms[i].Name];
 					ret = 0;
 				}
