@@ -302,7 +302,7 @@ namespace SqlServerStandIn
 			}
 			if (body < 0) throw new TdsError(102, "Incorrect syntax near 'IF'.");
 			List<Tok> cond = new List<Tok>();
-			cond.Add(new Tok(TokKind.Word, "CASE WHEN", false));
+			cond.Add(new Tok(TokKind.Word, "CASE WHEN", true));
 			cond.AddRange(t.GetRange(1, body - 1));
 			cond.Add(new Tok(TokKind.Word, "THEN 1 ELSE 0 END", true));
 			if (Convert.ToInt64(Scalar(cond, prms)) == 1)
@@ -552,17 +552,15 @@ namespace SqlServerStandIn
 				int depth = 0, from = -1;
 				for (int i = 1; i < e.Count; i++)
 				{
-					if (e[i].Is("(") || e[i].Is("CASE")) depth++;
-					else if (e[i].Is(")") || e[i].Is("END") && depth > 0) depth--;
-					else if (depth == 0 && (e[i].Is("THEN") || e[i].Is("ELSE"))) { from = i + 1; continue; }
-					bool branchEnd = depth == 0 && from > 0 && (e[i].Is("WHEN") || e[i].Is("ELSE") || e[i].Is("END") && i == e.Count - 1);
-					if (branchEnd)
+					if (e[i].Is("(") || e[i].Is("CASE")) { depth++; continue; }
+					if (e[i].Is(")") || e[i].Is("END") && i < e.Count - 1) { depth--; continue; }
+					if (depth != 0 || !(e[i].Is("WHEN") || e[i].Is("THEN") || e[i].Is("ELSE") || e[i].Is("END"))) continue;
+					if (from > 0)
 					{
 						SqlType bt = ExprType(e.GetRange(from, i - from), prms);
 						if (bt != null && (best == null || Rank(bt) < Rank(best))) best = bt;
-						from = -1;
-						if (e[i].Is("ELSE")) from = i + 1;
 					}
+					from = e[i].Is("THEN") || e[i].Is("ELSE") ? i + 1 : -1;
 				}
 				return best;
 			}
