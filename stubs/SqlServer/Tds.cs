@@ -47,7 +47,8 @@ namespace SqlServerStandIn
 				case "smallint": return new SqlType(SqlKind.Int, 2);
 				case "tinyint": return new SqlType(SqlKind.Int, 1);
 				case "bit": case "boolean": return new SqlType(SqlKind.Bit, 1);
-				case "float": case "real": case "double": return new SqlType(SqlKind.Float, 8);
+				case "float": case "double": return new SqlType(SqlKind.Float, 8);
+				case "real": return new SqlType(SqlKind.Float, 4);
 				case "decimal": case "numeric": case "money": case "smallmoney":
 					return new SqlType(SqlKind.Decimal, 17) { Precision = 38, Scale = (byte)(n.EndsWith("money", StringComparison.Ordinal) ? 4 : Math.Max(0, Math.Min(scale, 38))) };
 				case "datetime": case "smalldatetime": case "date": case "datetime2": return new SqlType(SqlKind.DateTime, 8);
@@ -97,7 +98,7 @@ namespace SqlServerStandIn
 							return long.Parse(s, CultureInfo.InvariantCulture) != 0;
 						}
 						return System.Convert.ToDouble(v, CultureInfo.InvariantCulture) != 0;
-					case SqlKind.Float: return System.Convert.ToDouble(v, CultureInfo.InvariantCulture);
+					case SqlKind.Float: return Size == 4 ? (object)System.Convert.ToSingle(v, CultureInfo.InvariantCulture) : System.Convert.ToDouble(v, CultureInfo.InvariantCulture);
 					case SqlKind.Decimal: return System.Convert.ToDecimal(v, CultureInfo.InvariantCulture);
 					case SqlKind.DateTime:
 						if (v is DateTime) return v;
@@ -209,7 +210,7 @@ namespace SqlServerStandIn
 			{
 				case SqlKind.Int: Byte(0x26); Byte(t.Size); break;
 				case SqlKind.Bit: Byte(0x68); Byte(1); break;
-				case SqlKind.Float: Byte(0x6D); Byte(8); break;
+				case SqlKind.Float: Byte(0x6D); Byte(t.Size); break;
 				case SqlKind.Decimal: Byte(0x6A); Byte(17); Byte(t.Precision); Byte(t.Scale); break;
 				case SqlKind.DateTime: Byte(0x6F); Byte(8); break;
 				case SqlKind.Guid: Byte(0x24); Byte(16); break;
@@ -284,8 +285,8 @@ namespace SqlServerStandIn
 					break;
 				case SqlKind.Float:
 					if (isNull) { Byte(0); break; }
-					if (!fixedLen) Byte(8);
-					_w.Write(System.Convert.ToDouble(v));
+					if (!fixedLen) Byte(t.Size);
+					if (t.Size == 4) _w.Write(System.Convert.ToSingle(v)); else _w.Write(System.Convert.ToDouble(v));
 					break;
 				case SqlKind.Decimal:
 					{
