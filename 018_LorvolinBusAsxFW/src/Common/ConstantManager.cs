@@ -30,7 +30,15 @@ namespace Lorvolin.Bus.Asx.FW.Common
             /// <summary>
             /// PRODUCT版を表す。
             /// </summary>
-            Product
+            Product,
+            /// <summary>
+            /// PRODUCT版を表す（運用ソフトが使う別名）。
+            /// </summary>
+            Release = Product,
+            /// <summary>
+            /// PRODUCT版を表す（設定ソフトが使う別名）。
+            /// </summary>
+            Normal = Product
         }
         /// <summary>
         /// ラインナップ値を表す列挙型。
@@ -118,14 +126,6 @@ namespace Lorvolin.Bus.Asx.FW.Common
             /// </summary>
             LG201,
             /// <summary>
-            /// LINEUP_E2ラインナップを表す。
-            /// </summary>
-            LINEUP_E2,
-            /// <summary>
-            /// MIDDLEラインナップを表す。
-            /// </summary>
-            MIDDLE,
-            /// <summary>
             /// MiniTypeラインナップを表す。
             /// </summary>
             MiniType,
@@ -189,6 +189,14 @@ namespace Lorvolin.Bus.Asx.FW.Common
             /// WvAsm100ラインナップを表す。
             /// </summary>
             WvAsm100,
+            /// <summary>
+            /// E2ラインナップを表す（別名）。
+            /// </summary>
+            LINEUP_E2 = E2,
+            /// <summary>
+            /// ラインナップ値20（E2）を表す（別名）。
+            /// </summary>
+            MIDDLE = E2,
         }
         #endregion
 

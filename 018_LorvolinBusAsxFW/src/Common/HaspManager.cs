@@ -23,7 +23,9 @@ namespace Lorvolin.Bus.Asx.FW.Common
             DemoOver,
             Product,
             Other,
-            Exception
+            Exception,
+            // 試用期間オーバー（設定ソフトが使う別名）
+            DemoErr = DemoOver
         }
         
         private const string PRODUCT_TYPE_PASS = "SOFTWARE\\Lorvolin\\ASM100";

@@ -12,6 +12,10 @@ namespace Lorvolin.Bus.Asx.FW.Equipments
         /// 処理が弾かれた
         Ng,
         /// 処理が指定のフォーマットエラー
-        FormatError
+        FormatError,
+        /// 処理が完了（別名）
+        Succeed = Ok,
+        /// 処理が完了（別名）
+        OK = Ok
     };
 }

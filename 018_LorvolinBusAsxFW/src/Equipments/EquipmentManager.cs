@@ -99,7 +99,7 @@ namespace Lorvolin.Bus.Asx.FW.Equipments
         /// <param name="id">機器id</param>
         /// <param name="name">情報名</param>
         /// <param name="additionalInfo">拡張情報(詳しくは各機器種別による各カタログ情報参考)</param>
-        public string GetInfo(int id, string name, Object additionalInfo)
+        public string GetInfo(int id, string name, Object additionalInfo = null)
         {
             IEquipment equipment = GetEquipment(id);
             return equipment.GetInfo(name, additionalInfo);

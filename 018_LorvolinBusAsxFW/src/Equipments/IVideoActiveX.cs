@@ -21,7 +21,34 @@ namespace Lorvolin.Bus.Asx.FW.Equipments
         /// <summary>
         /// 回放画面
         /// </summary>
-        Play
+        Play,
+        // 機器ごとの部品が使う別名：ライブ開始中・ライブ表示中はLive、
+        // 再生中・再生一時停止中はPlay、停止後（再生停止を含む）・強制停止後・未表示はNone。
+        StartLive = Live,
+        LiveStart = Live,
+        Start = Live,
+        InProcess = Live,
+        Processing = Live,
+        Unconnected = Live,
+        LivePlay = Live,
+        PlayNow = Play,
+        Playing = Play,
+        Pause = Play,
+        NONE = None,
+        Blank = None,
+        Stop = None,
+        PlayStop = None,
+        STOP = None,
+        Stopped = None,
+        StopLive = None,
+        LiveStop = None,
+        OutProcess = None,
+        Released = None,
+        Closed = None,
+        Off = None,
+        UnLogOn = None,
+        Waiting = None,
+        Prepare = None
     }
 
     /// <summary>

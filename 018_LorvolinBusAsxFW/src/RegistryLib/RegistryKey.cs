@@ -21,7 +21,7 @@ namespace Lorvolin.Bus.Asx.FW.RegistryLib
     /// regKey.Save();
     /// </code>
     /// </example>
-    public class RegistryKey
+    public class RegistryKey : IRegistryKey
     {
         /// <summary>
         /// Values are kept in memory; Set methods change only these dictionaries until Save writes
