@@ -25,6 +25,26 @@ namespace Lorvolin.Bus.Asx.Logic.AsDB
 		/// </summary>
 		private const string TdesKey = "TDES_KEY_PLACEHOLDER";
 
+		/// <summary>
+		/// ログ出力元名(AsDB)
+		/// </summary>
+		public const string CONST_LOGNAME_ASDB = LogLayerName;
+
+		/// <summary>
+		/// 処理結果：正常
+		/// </summary>
+		public const int CONST_RESULT_SUCCESS = 0;
+
+		/// <summary>
+		/// 処理結果：エラー(入力値不正。該当データなしと同じ値)
+		/// </summary>
+		public const int CONST_RESULT_ERROR = 1;
+
+		/// <summary>
+		/// 処理結果：想定外
+		/// </summary>
+		public const int CONST_RESULT_UNKNOWN = -9999;
+
 		#endregion Constant
 
 		#region Constructor

@@ -27,6 +27,21 @@ namespace Lorvolin.Bus.Asx.Logic.AsDB
         /// パスワード暗号化キー
         /// </summary>
         public const string EncPasswordKey = "<ENC_PASSWORD_KEY>";
+
+        /// <summary>
+        /// DB操作結果：成功
+        /// </summary>
+        public const int RET_OK = 0;
+
+        /// <summary>
+        /// DB操作結果：失敗
+        /// </summary>
+        public const int RET_NG = 1;
+
+        /// <summary>
+        /// レコード件数ゼロ値
+        /// </summary>
+        public const int REC_COUNT_0 = 0;
         #endregion
 
         #region ユーザ管理-マスタ確認用

@@ -1367,9 +1367,9 @@ namespace Lorvolin.Bus.Asx.Logic.AsDB
         /// <param name="logContents">システムログの内容を編集した文字列</param>
         /// <param name="logEquipmentId">異常が発生した設備のＳｑ</param>
         /// <param name="logCameraId">異常が発生した設備のカメラのＳｑ※設備自体のエラーなら０を渡す。</param>
-        /// <param name="logUserSeq">処理したユーザーのSq</param>
+        /// <param name="userSeq">処理したユーザーのSq</param>
         /// <seealso cref="AddLog"/>
-        public void AddSystemErrorLog(string logContents, int logEquipmentId, int logCameraId, int logUserSeq)
+        public void AddSystemErrorLog(string logContents, int logEquipmentId = 0, int logCameraId = 0, int userSeq = 0)
         {
             APLog.Print(LOG_SOURCE, APLog.LogLevel.Information, "LogInfo.AddSystemErrorLog()");
 
@@ -1383,7 +1383,7 @@ namespace Lorvolin.Bus.Asx.Logic.AsDB
             int categoryDiv = 0;
             this.sqlLogInfo.DataLogInfoModel.LogStatus = LOG_STATUS_SYSTEM;
 
-            AddLog(logContents, logEquipmentId, logCameraId, logUserSeq, summerTimesFlag, timeZone, screenId, messageId, categoryDiv);
+            AddLog(logContents, logEquipmentId, logCameraId, userSeq, summerTimesFlag, timeZone, screenId, messageId, categoryDiv);
         }
 
         /// <summary>

@@ -2,7 +2,6 @@ using System;
 using System.Collections.ObjectModel;
 using Lorvolin.Bus.Asx.FW.DBConnectionLib;
 using Lorvolin.Bus.Asx.FW.Common;
-using Lorvolin.Bus.Asx.FW.APErrMsgLib;
 using Lorvolin.Bus.Asx.FW.APLogLib;
 using Lorvolin.Bus.Asx.Logic.DataModel.OperationDataModel;
 

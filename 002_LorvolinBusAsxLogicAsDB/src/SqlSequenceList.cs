@@ -4,7 +4,6 @@ using System.Data;
 using System.Data.SqlClient;
 using System.ComponentModel;
 using Lorvolin.Bus.Asx.FW.DBConnectionLib;
-using Lorvolin.Bus.Asx.FW.APErrMsgLib;
 using Lorvolin.Bus.Asx.FW.APLogLib;
 using Lorvolin.Bus.Asx.Logic.DataModel.OperationDataModel;
 
