@@ -9,7 +9,6 @@ using Lorvolin.Bus.Asx.FW.RemoteObjects;
 using Lorvolin.Bus.Asx.FW.RegistryLib;
 using Lorvolin.Bus.Asx.FW.Common;
 using Lorvolin.Bus.Asx.FW.Account;
-using Lorvolin.Bus.Asx.Logic.AsAccount;
 using Lorvolin.Bus.Asx.Logic.AsDB;
 using Lorvolin.Bus.Asx.Logic.AsServices;
 using Lorvolin.Bus.Asx.Logic.Equipments.Common;
@@ -59,7 +58,32 @@ namespace Lorvolin.Bus.Asx.Logic.AsDB
             /// <summary>
             /// その他(※EX9000ではContorolのみ)
             /// </summary>
-            Other
+            Other,
+
+            /// <summary>
+            /// 運用監視アプリケーション(MainAP)
+            /// </summary>
+            MainAP,
+
+            /// <summary>
+            /// ＬＶ監視画面の映像エリア
+            /// </summary>
+            Live,
+
+            /// <summary>
+            /// 運用監視画面の映像エリア
+            /// </summary>
+            ASM,
+
+            /// <summary>
+            /// 運用監視画面のカメラ映像エリア
+            /// </summary>
+            Cam,
+
+            /// <summary>
+            /// 運用監視全画面表示の映像エリア
+            /// </summary>
+            MAIN_AP_APPTYPE
         };
 
         #region Constructor
