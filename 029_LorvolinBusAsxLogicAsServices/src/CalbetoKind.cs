@@ -1,10 +1,3 @@
-using AsDB.Domain;
-using AsDB.Models;
-using LiveMonitorRemoteObject.Domain;
-using LiveMonitorRemoteObject.Models;
-using MainApRemoteObject.Domain;
-using MainApRemoteObject.Models;
-
 namespace Lorvolin.Bus.Asx.Logic.AsServices
 {
     /// <summary>
@@ -32,5 +25,10 @@ namespace Lorvolin.Bus.Asx.Logic.AsServices
         /// メッセージIDが不正なアラーム
         /// </summary>
         BadMessageId,
+        /// <summary>
+        /// 機器異常通知。AlarmCategory.xml の name="error" が設定する Error と同じ種別で、
+        /// カメラ番号を問わず受け付けられ、ErrorNotificationProcessor が処理する。
+        /// </summary>
+        Ptz = Error,
     }
 }
