@@ -77,6 +77,19 @@ namespace Lorvolin.Bus.Asx.Logic.AsDB
         RepetitionErr = 2,
         InvalidData = 3,
         NoAdjustmentErr = 4,
+        /// <summary>
+        /// Names the setting logic (Logic.Setting) returns: Normal, NORMAL, OK and Success equal
+        /// DBRetOk; OK_NG_RECORD (no record) equals DBWithNoData; Error (nothing read or applied)
+        /// is 1; SystemError and UNEXPECTED equal ExceptionErr.
+        /// </summary>
+        Normal = 0,
+        NORMAL = 0,
+        OK = 0,
+        Success = 0,
+        OK_NG_RECORD = 1,
+        Error = 1,
+        SystemError = -9999,
+        UNEXPECTED = -9999,
     }
 #endregion
 #region 選択画面で使用するログ
