@@ -23,6 +23,22 @@ namespace Lorvolin.Bus.Asx.Logic.Setting
         private const string LINEUP_E2_VALUE = "20";
 
         /// <summary>
+        /// ApplyOldDatabaseの戻り値（ApplyOK(7):旧データベースを移行済み）
+        /// </summary>
+        public enum ReturnCode
+        {
+            /// <summary>
+            /// 旧データベースの移行なし：バックアップファイルをそのまま復元する
+            /// </summary>
+            APPLY = (int)MaintenanceRet.NotApply,
+
+            /// <summary>
+            /// 異常終了：復元を中止する
+            /// </summary>
+            ABORT = (int)RetValue.Error,
+        }
+
+        /// <summary>
         /// Returns an int from RetValue. Error is returned if the temporary database cannot be
         /// created or any exception is thrown.
         /// </summary>

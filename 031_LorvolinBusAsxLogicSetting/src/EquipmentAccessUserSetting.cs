@@ -1,6 +1,7 @@
 using System;
 using System.ServiceProcess;
 using System.Collections.Generic;
+using System.Data;
 using Lorvolin.Bus.Asx.FW.DBConnectionLib;
 using Lorvolin.Bus.Asx.FW.APLogLib;
 using Lorvolin.Bus.Asx.FW.Exceptions;

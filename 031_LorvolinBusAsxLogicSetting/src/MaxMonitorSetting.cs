@@ -6,7 +6,6 @@ using Lorvolin.Bus.Asx.FW.DBConnectionLib;
 using Lorvolin.Bus.Asx.FW.Exceptions;
 using Lorvolin.Bus.Asx.Logic.DataModel.SettingDataModel;
 using DBConnection = Lorvolin.Bus.Asx.FW.DBConnectionLib.DBConnection;
-using LogManager = Lorvolin.Bus.Asx.FW.LogManagerLib.LogManager;
 
 namespace Lorvolin.Bus.Asx.Logic.Setting
 {

@@ -235,7 +235,7 @@ namespace Lorvolin.Bus.Asx.Logic.Setting
 			APLog.Print("TRACE", APLog.LogLevel.Trace, "SequenceSetting.GetSequenceSettingGroupList()");
 
 			// 引数(screenCount、groupList)の検査
-			if (screenCount == SettingScreenCount.None)
+			if (screenCount == SettingScreenCount.ScreenError)
 			{
 				throw new ArgumentNullException("screenCount/groupList");
 			}

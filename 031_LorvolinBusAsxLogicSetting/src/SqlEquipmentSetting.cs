@@ -584,7 +584,7 @@ namespace Lorvolin.Bus.Asx.Logic.Setting
 			}
 
 			//ID割り振り
-			SetNewId(dbConnect, UniqueIdNumberingTable.EquipmentTable);
+			SetNewId(dbConnect, UniqueIdNumberingTable.MEquipment);
 
 			// The new ID must be assigned before the parameters are copied, or the insert would
 			// carry the row's placeholder ID.
@@ -623,7 +623,7 @@ namespace Lorvolin.Bus.Asx.Logic.Setting
 			SetSqlCommandParametersFromDataRow(sqlGetEquipmentInfoByName, equipmentRow);
 
 			//ID割り振り
-			SetNewId(dbConnect, UniqueIdNumberingTable.EquipmentTable);
+			SetNewId(dbConnect, UniqueIdNumberingTable.MEquipment);
 
 			SetSqlCommandParametersFromDataRow(sqlInsertEquipment, equipmentRow);
 
@@ -846,12 +846,12 @@ namespace Lorvolin.Bus.Asx.Logic.Setting
 
 			switch (targetTable)
 			{
-				case UniqueIdNumberingTable.EquipmentTable:
+				case UniqueIdNumberingTable.MEquipment:
 					dt = this.equipmentSettingDataSet.T_MEQUIPMENT;
 					columnName = EquipmentSettingDs.T_MEQUIPMENT.EQUIPMENT_IDColumn.ColumnName;
 					break;
 
-				case UniqueIdNumberingTable.CameraInfoTable:
+				case UniqueIdNumberingTable.MCamera:
 					dt = this.equipmentSettingDataSet.T_MCAMERA;
 					columnName = this.equipmentSettingDataSet.T_MCAMERA.CAMERA_IDColumn.ColumnName;
 					break;
@@ -904,7 +904,7 @@ namespace Lorvolin.Bus.Asx.Logic.Setting
 		{
 			//追加されたカメラにチャンネルID順でカメラIDを付与
 			string columnName = this.EquipmentSettingDs.T_MCAMERA.CHANNEL_IDColumn.ColumnName;
-			this.SetNewId(dbConnect, UniqueIdNumberingTable.CameraInfoTable, columnName);
+			this.SetNewId(dbConnect, UniqueIdNumberingTable.MCamera, columnName);
 
 			// This reads the device ID already placed on the first device row, so every insert
 			// path must assign it before calling this method.

@@ -8,8 +8,6 @@ using System.Collections.ObjectModel;
 using Lorvolin.Bus.Asx.Logic.DataModel.SettingDataModel;
 using Lorvolin.Bus.Asx.FW.APLogLib;
 using Lorvolin.Bus.Asx.FW.DBConnectionLib;
-using Lorvolin.Bus.Asx.FW.GlobalDefineLib;
-using Lorvolin.Bus.Asx.FW.DataConverterLib;
 namespace Lorvolin.Bus.Asx.Logic.Setting
 
 {
