@@ -529,10 +529,25 @@ namespace AxRt416Video
                 // If the cast or GetOcx fails, the exception is dropped and ocx stays null, so
                 // every property and method below that checks ocx then throws
                 // InvalidActiveXStateException instead of calling into the control.
-                this.ocx = (IRt416VideoControl)GetOcx();
+                // Where AxHost made no COM object (Mono creates none), the control is the object
+                // made from the class that constants.xml names for this CLSID (ComClass.{clsid}).
+                this.ocx = (IRt416VideoControl)(GetOcx() ?? Activator.CreateInstance(Type.GetType(Lorvolin.Bus.Asx.FW.Common.ConstantManager.Instance.GetAsString("ComClass.{334abde4-1207-410b-a227-dd91f3951213}"), true)));
             }
             catch (Exception)
             {
+            }
+        }
+
+        /// <summary>
+        /// Mono's AxHost throws NotSupportedException here, since it creates no COM object and no
+        /// window for it. The control is attached here instead and keeps no window of its own.
+        /// </summary>
+        protected override void CreateHandle()
+        {
+            if (this.ocx == null)
+            {
+                AttachInterfaces();
+                CreateSink();
             }
         }
 

@@ -40,12 +40,14 @@ namespace Rt416Controller
         /// Reports a single channel value as an int.
         /// </summary>
         [DispId(11)]
-        bool GetRecordingChInfo(out int ch);
+        bool GetRecordingChInfo(ref int ch);
         /// <summary>
-        /// DispId 12 is deliberately absent; ids must not be compacted.
+        /// Turns the recorder software's notices (the Signal, Error and Exception events) on or off.
         /// </summary>
+        [DispId(12)]
+        bool Report { get; set; }
         [DispId(13)]
-        bool GetAlarmErrorInfo(out bool alarm, out bool Error);
+        bool GetAlarmErrorInfo(ref bool alarm, ref bool Error);
         [DispId(14)]
         void PlayerStartup([In] int handle);
         [DispId(15)]

@@ -6,81 +6,78 @@ namespace Rt416Controller
     using System.Runtime.InteropServices;
 
     /// <summary>
-    /// COM coclass for the recorder control; the runtime creates the native object, so no member
-    /// here has a managed body. Slots follow DispIds, so reordering or renumbering members breaks
+    /// COM coclass for the recorder control. No COM runtime creates the native object here, so each
+    /// member is handed to the object made from the class that constants.xml names for this CLSID
+    /// (ComClass.{clsid}). Slots follow DispIds, so reordering or renumbering members breaks
     /// binding to the native component.
     /// </summary>
     [Guid("ACF317AF-C8C4-4C8E-A374-C1165E10FCBF")]
     [ComSourceInterfaces("Rt416Controller._IRt416ControllerControlEvents\0\0")]
     [TypeLibType(TypeLibTypeFlags.FCanCreate | TypeLibTypeFlags.FControl)]
     [ClassInterface(ClassInterfaceType.None)]
-    [ComImport]
     public class CRt416ControllerControlClass : IRt416ControllerControl, CRt416ControllerControl, _IRt416ControllerControlEvents_Event
     {
+        private IRt416ControllerControl ocx = (IRt416ControllerControl)Activator.CreateInstance(Type.GetType(Lorvolin.Bus.Asx.FW.Common.ConstantManager.Instance.GetAsString("ComClass.{ACF317AF-C8C4-4C8E-A374-C1165E10FCBF}"), true));
+
         /// <summary>
         /// Returns an int rather than a bool, unlike the other calls; its meaning comes from the
         /// native side.
         /// </summary>
-        [MethodImpl(MethodImplOptions.InternalCall)]
         [DispId(1)]
-        public extern virtual int Login([In] [MarshalAs(UnmanagedType.BStr)] string ip, [In] ushort port, [In] [MarshalAs(UnmanagedType.BStr)] string password);
-        [MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual int Login([In] [MarshalAs(UnmanagedType.BStr)] string ip, [In] ushort port, [In] [MarshalAs(UnmanagedType.BStr)] string password) { return ocx.Login(ip, port, password); }
         [DispId(2)]
-        public extern virtual bool Logout();
-        [MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual bool Logout() { return ocx.Logout(); }
         [DispId(3)]
-        public extern virtual bool GetRecorderInfo([MarshalAs(UnmanagedType.BStr)] out string version, [MarshalAs(UnmanagedType.BStr)] out string mac);
+        public virtual bool GetRecorderInfo([MarshalAs(UnmanagedType.BStr)] out string version, [MarshalAs(UnmanagedType.BStr)] out string mac) { return ocx.GetRecorderInfo(out version, out mac); }
         /// <summary>
         /// Results arrive through SearchProgress and SearchCompleted events; a true return here
         /// only reports the call itself.
         /// </summary>
-        [MethodImpl(MethodImplOptions.InternalCall)]
         [DispId(4)]
-        public extern virtual bool Search([In] DateTime start, [In] DateTime end, [In] int type, [In] int ch, [In] int max);
+        public virtual bool Search([In] DateTime start, [In] DateTime end, [In] int type, [In] int ch, [In] int max) { return ocx.Search(start, end, type, ch, max); }
         /// <summary>
         /// Progress and completion arrive through DownloadProgress and DownloadCompleted events.
         /// </summary>
         [DispId(5)]
-        [MethodImpl(MethodImplOptions.InternalCall)]
-        public extern virtual bool Download([In] DateTime start, [In] DateTime end, [In] int ch, [In] [MarshalAs(UnmanagedType.BStr)] string savePath);
-        [MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual bool Download([In] DateTime start, [In] DateTime end, [In] int ch, [In] [MarshalAs(UnmanagedType.BStr)] string savePath) { return ocx.Download(start, end, ch, savePath); }
         [DispId(6)]
-        public extern virtual bool CancelDownload();
+        public virtual bool CancelDownload() { return ocx.CancelDownload(); }
         [DispId(7)]
-        [MethodImpl(MethodImplOptions.InternalCall)]
-        public extern virtual bool ResetAlarm();
+        public virtual bool ResetAlarm() { return ocx.ResetAlarm(); }
         [DispId(8)]
-        [MethodImpl(MethodImplOptions.InternalCall)]
-        public extern virtual bool ResetError();
+        public virtual bool ResetError() { return ocx.ResetError(); }
         [DispId(9)]
-        [MethodImpl(MethodImplOptions.InternalCall)]
-        public extern virtual bool StartRecording();
+        public virtual bool StartRecording() { return ocx.StartRecording(); }
         [DispId(10)]
-        [MethodImpl(MethodImplOptions.InternalCall)]
-        public extern virtual bool StopRecording();
-        [MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual bool StopRecording() { return ocx.StopRecording(); }
         [DispId(11)]
-        public extern virtual bool GetRecordingChInfo(out int ch);
+        public virtual bool GetRecordingChInfo(ref int ch) { return ocx.GetRecordingChInfo(ref ch); }
         /// <summary>
-        /// DispId 12 is skipped across the interface and coclass; keep these ids matching the type
-        /// library, not sequential.
+        /// Turns the recorder software's notices on or off.
         /// </summary>
+        [DispId(12)]
+        public virtual bool Report { get { return ocx.Report; } set { ocx.Report = value; } }
         [DispId(13)]
-        [MethodImpl(MethodImplOptions.InternalCall)]
-        public extern virtual bool GetAlarmErrorInfo(out bool alarm, out bool Error);
+        public virtual bool GetAlarmErrorInfo(ref bool alarm, ref bool Error) { return ocx.GetAlarmErrorInfo(ref alarm, ref Error); }
         /// <summary>
         /// The handle is passed as a 32-bit int, so a window handle wider than 32 bits cannot be
         /// passed whole.
         /// </summary>
         [DispId(14)]
-        [MethodImpl(MethodImplOptions.InternalCall)]
-        public extern virtual void PlayerStartup([In] int handle);
+        public virtual void PlayerStartup([In] int handle) { ocx.PlayerStartup(handle); }
         [DispId(15)]
-        [MethodImpl(MethodImplOptions.InternalCall)]
-        public extern virtual void PlayerCleanup();
-        [MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual void PlayerCleanup() { ocx.PlayerCleanup(); }
         [DispId(16)]
-        public extern virtual void Close();
+        public virtual void Close() { ocx.Close(); }
+
+        // The events come from the same object.
+        public virtual event _IRt416ControllerControlEvents_DownloadProgressEventHandler DownloadProgress { add { ((_IRt416ControllerControlEvents_Event)ocx).DownloadProgress += value; } remove { ((_IRt416ControllerControlEvents_Event)ocx).DownloadProgress -= value; } }
+        public virtual event _IRt416ControllerControlEvents_DownloadCompletedEventHandler DownloadCompleted { add { ((_IRt416ControllerControlEvents_Event)ocx).DownloadCompleted += value; } remove { ((_IRt416ControllerControlEvents_Event)ocx).DownloadCompleted -= value; } }
+        public virtual event _IRt416ControllerControlEvents_ErrorEventHandler Error { add { ((_IRt416ControllerControlEvents_Event)ocx).Error += value; } remove { ((_IRt416ControllerControlEvents_Event)ocx).Error -= value; } }
+        public virtual event _IRt416ControllerControlEvents_SearchProgressEventHandler SearchProgress { add { ((_IRt416ControllerControlEvents_Event)ocx).SearchProgress += value; } remove { ((_IRt416ControllerControlEvents_Event)ocx).SearchProgress -= value; } }
+        public virtual event _IRt416ControllerControlEvents_SearchCompletedEventHandler SearchCompleted { add { ((_IRt416ControllerControlEvents_Event)ocx).SearchCompleted += value; } remove { ((_IRt416ControllerControlEvents_Event)ocx).SearchCompleted -= value; } }
+        public virtual event _IRt416ControllerControlEvents_ExceptionEventHandler Exception { add { ((_IRt416ControllerControlEvents_Event)ocx).Exception += value; } remove { ((_IRt416ControllerControlEvents_Event)ocx).Exception -= value; } }
+        public virtual event _IRt416ControllerControlEvents_SignalEventHandler Signal { add { ((_IRt416ControllerControlEvents_Event)ocx).Signal += value; } remove { ((_IRt416ControllerControlEvents_Event)ocx).Signal -= value; } }
     }
 
     /// <summary>

@@ -20,6 +20,14 @@ namespace Rt416Video
         public virtual extern void StartLive();
         [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime), DispId(2)]
         public virtual extern int StopLive();
+        [DispId(3)]
+        public virtual extern string IPAddress { [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)] set; }
+        [DispId(4)]
+        public virtual extern int Port { [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)] set; }
+        [DispId(5)]
+        public virtual extern short Channel { [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)] set; }
+        [DispId(6)]
+        public virtual extern string Password { [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)] set; }
         /// <summary>
         /// DateTime crosses as an OLE Automation DATE, which keeps no DateTimeKind, so the control
         /// sees the clock value exactly as given.
@@ -38,8 +46,12 @@ namespace Rt416Video
         public virtual extern int FastPlay([In] int step);
         [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime), DispId(13)]
         public virtual extern int Resume();
+        [DispId(14)]
+        public virtual extern string FrameDate { [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)] get; }
         [DispId(15), MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
         public virtual extern void SetVolume([In] int lVolume);
+        [DispId(16)]
+        public virtual extern int PlayerState { [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)] get; }
         /// <summary>
         /// Camera action codes are 16-bit and passed through unchanged; their meaning lies with the
         /// control.
@@ -69,5 +81,19 @@ namespace Rt416Video
         /// </summary>
         [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime), DispId(0x19)]
         public virtual extern void CameraDirectControl([In, MarshalAs(UnmanagedType.BStr)] string strDirectCommand);
+        [DispId(26)]
+        public virtual extern short ExtendInfo { [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)] set; }
+        [DispId(-501), ComAliasName("stdole.OLE_COLOR")]
+        public virtual extern uint BackColor { [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)] get; [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)] set; }
+        [DispId(-515), ComAliasName("System.Int32")]
+        public virtual extern int HWND { [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)] get; }
+        // The events of _IRt416VideoControlEvents_Event, also supplied by the runtime.
+        public virtual extern event _IRt416VideoControlEvents_MouseDownEventEventHandler MouseDownEvent;
+        public virtual extern event _IRt416VideoControlEvents_MouseMoveEventEventHandler MouseMoveEvent;
+        public virtual extern event _IRt416VideoControlEvents_MouseUpEventEventHandler MouseUpEvent;
+        public virtual extern event _IRt416VideoControlEvents_MouseWheelEventEventHandler MouseWheelEvent;
+        public virtual extern event _IRt416VideoControlEvents_ClickEventEventHandler ClickEvent;
+        public virtual extern event _IRt416VideoControlEvents_DblClickEventHandler DblClick;
+        public virtual extern event _IRt416VideoControlEvents_ErrorEventHandler Error;
     }
 }

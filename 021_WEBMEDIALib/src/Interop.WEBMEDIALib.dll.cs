@@ -14,7 +14,7 @@ namespace WEBMEDIALib {
   [Guid("12F3AD0A-B928-4CDD-8B65-A6FE71FCBFAC")]
   [TypeLibType(((short)(4112)))]
   [InterfaceType(((short)(2)))]
-  public interface _DWebMedia {
+  public partial interface _DWebMedia {
     /// <summary>
     /// Each member is reached by its DispId, not by its position in this file, so the order of
     /// members can change freely. A DispId that differs from the control's own silently invokes
