@@ -60,7 +60,7 @@ namespace AxWEBMEDIALib
 		[DispId(12)]
 		public virtual int ErrorConcealment { get { return Ocx("ErrorConcealment", AxHost.ActiveXInvokeKind.PropertyGet).ErrorConcealment; } set { Ocx("ErrorConcealment", AxHost.ActiveXInvokeKind.PropertySet).ErrorConcealment = value; } }
 		[DispId(13)]
-		public virtual int FastPlay { get { return Ocx("FastPlay", AxHost.ActiveXInvokeKind.PropertyGet).FastPlay; } set { Ocx("FastPlay", AxHost.ActiveXInvokeKind.PropertySet).FastPlay = value; } }
+		public virtual double FastPlay { get { return Ocx("FastPlay", AxHost.ActiveXInvokeKind.PropertyGet).FastPlay; } set { Ocx("FastPlay", AxHost.ActiveXInvokeKind.PropertySet).FastPlay = value; } }
 		[DispId(14)]
 		public virtual int FixUDPPort { get { return Ocx("FixUDPPort", AxHost.ActiveXInvokeKind.PropertyGet).FixUDPPort; } set { Ocx("FixUDPPort", AxHost.ActiveXInvokeKind.PropertySet).FixUDPPort = value; } }
 		[DispId(15)]
@@ -170,34 +170,36 @@ namespace AxWEBMEDIALib
 		[DispId(67)]
 		public virtual int ShowStreamStatus { get { return Ocx("ShowStreamStatus", AxHost.ActiveXInvokeKind.PropertyGet).ShowStreamStatus; } set { Ocx("ShowStreamStatus", AxHost.ActiveXInvokeKind.PropertySet).ShowStreamStatus = value; } }
 		[DispId(68)]
-		public virtual int TraceLineColor { get { return Ocx("TraceLineColor", AxHost.ActiveXInvokeKind.PropertyGet).TraceLineColor; } set { Ocx("TraceLineColor", AxHost.ActiveXInvokeKind.PropertySet).TraceLineColor = value; } }
+		public virtual int TransMethod { get { return Ocx("TransMethod", AxHost.ActiveXInvokeKind.PropertyGet).TransMethod; } set { Ocx("TransMethod", AxHost.ActiveXInvokeKind.PropertySet).TransMethod = value; } }
 		[DispId(69)]
-		public virtual int TraceLineSize { get { return Ocx("TraceLineSize", AxHost.ActiveXInvokeKind.PropertyGet).TraceLineSize; } set { Ocx("TraceLineSize", AxHost.ActiveXInvokeKind.PropertySet).TraceLineSize = value; } }
+		public virtual int TraceLineColor { get { return Ocx("TraceLineColor", AxHost.ActiveXInvokeKind.PropertyGet).TraceLineColor; } set { Ocx("TraceLineColor", AxHost.ActiveXInvokeKind.PropertySet).TraceLineColor = value; } }
 		[DispId(70)]
-		public virtual int TraceLineValid { get { return Ocx("TraceLineValid", AxHost.ActiveXInvokeKind.PropertyGet).TraceLineValid; } set { Ocx("TraceLineValid", AxHost.ActiveXInvokeKind.PropertySet).TraceLineValid = value; } }
+		public virtual int TraceLineSize { get { return Ocx("TraceLineSize", AxHost.ActiveXInvokeKind.PropertyGet).TraceLineSize; } set { Ocx("TraceLineSize", AxHost.ActiveXInvokeKind.PropertySet).TraceLineSize = value; } }
 		[DispId(71)]
-		public virtual int UDPPort { get { return Ocx("UDPPort", AxHost.ActiveXInvokeKind.PropertyGet).UDPPort; } set { Ocx("UDPPort", AxHost.ActiveXInvokeKind.PropertySet).UDPPort = value; } }
+		public virtual int TraceLineValid { get { return Ocx("TraceLineValid", AxHost.ActiveXInvokeKind.PropertyGet).TraceLineValid; } set { Ocx("TraceLineValid", AxHost.ActiveXInvokeKind.PropertySet).TraceLineValid = value; } }
 		[DispId(72)]
-		public virtual int UseRecordGapEvent { get { return Ocx("UseRecordGapEvent", AxHost.ActiveXInvokeKind.PropertyGet).UseRecordGapEvent; } set { Ocx("UseRecordGapEvent", AxHost.ActiveXInvokeKind.PropertySet).UseRecordGapEvent = value; } }
+		public virtual int UDPPort { get { return Ocx("UDPPort", AxHost.ActiveXInvokeKind.PropertyGet).UDPPort; } set { Ocx("UDPPort", AxHost.ActiveXInvokeKind.PropertySet).UDPPort = value; } }
 		[DispId(73)]
-		public virtual int VMREnable { get { return Ocx("VMREnable", AxHost.ActiveXInvokeKind.PropertyGet).VMREnable; } set { Ocx("VMREnable", AxHost.ActiveXInvokeKind.PropertySet).VMREnable = value; } }
+		public virtual int UseRecordGapEvent { get { return Ocx("UseRecordGapEvent", AxHost.ActiveXInvokeKind.PropertyGet).UseRecordGapEvent; } set { Ocx("UseRecordGapEvent", AxHost.ActiveXInvokeKind.PropertySet).UseRecordGapEvent = value; } }
 		[DispId(74)]
-		public virtual int VmdEnable { get { return Ocx("VmdEnable", AxHost.ActiveXInvokeKind.PropertyGet).VmdEnable; } set { Ocx("VmdEnable", AxHost.ActiveXInvokeKind.PropertySet).VmdEnable = value; } }
+		public virtual int VMREnable { get { return Ocx("VMREnable", AxHost.ActiveXInvokeKind.PropertyGet).VMREnable; } set { Ocx("VMREnable", AxHost.ActiveXInvokeKind.PropertySet).VMREnable = value; } }
 		[DispId(75)]
-		public virtual int VoiceBitRate { get { return Ocx("VoiceBitRate", AxHost.ActiveXInvokeKind.PropertyGet).VoiceBitRate; } set { Ocx("VoiceBitRate", AxHost.ActiveXInvokeKind.PropertySet).VoiceBitRate = value; } }
+		public virtual int VmdEnable { get { return Ocx("VmdEnable", AxHost.ActiveXInvokeKind.PropertyGet).VmdEnable; } set { Ocx("VmdEnable", AxHost.ActiveXInvokeKind.PropertySet).VmdEnable = value; } }
 		[DispId(76)]
-		public virtual int VoiceBuffer { get { return Ocx("VoiceBuffer", AxHost.ActiveXInvokeKind.PropertyGet).VoiceBuffer; } set { Ocx("VoiceBuffer", AxHost.ActiveXInvokeKind.PropertySet).VoiceBuffer = value; } }
+		public virtual int VoiceBitRate { get { return Ocx("VoiceBitRate", AxHost.ActiveXInvokeKind.PropertyGet).VoiceBitRate; } set { Ocx("VoiceBitRate", AxHost.ActiveXInvokeKind.PropertySet).VoiceBitRate = value; } }
 		[DispId(77)]
-		public virtual int VoiceFormat { get { return Ocx("VoiceFormat", AxHost.ActiveXInvokeKind.PropertyGet).VoiceFormat; } set { Ocx("VoiceFormat", AxHost.ActiveXInvokeKind.PropertySet).VoiceFormat = value; } }
+		public virtual int VoiceBuffer { get { return Ocx("VoiceBuffer", AxHost.ActiveXInvokeKind.PropertyGet).VoiceBuffer; } set { Ocx("VoiceBuffer", AxHost.ActiveXInvokeKind.PropertySet).VoiceBuffer = value; } }
 		[DispId(78)]
-		public virtual int VoiceInterval { get { return Ocx("VoiceInterval", AxHost.ActiveXInvokeKind.PropertyGet).VoiceInterval; } set { Ocx("VoiceInterval", AxHost.ActiveXInvokeKind.PropertySet).VoiceInterval = value; } }
+		public virtual int VoiceFormat { get { return Ocx("VoiceFormat", AxHost.ActiveXInvokeKind.PropertyGet).VoiceFormat; } set { Ocx("VoiceFormat", AxHost.ActiveXInvokeKind.PropertySet).VoiceFormat = value; } }
 		[DispId(79)]
-		public virtual int VoiceSendBitRate { get { return Ocx("VoiceSendBitRate", AxHost.ActiveXInvokeKind.PropertyGet).VoiceSendBitRate; } set { Ocx("VoiceSendBitRate", AxHost.ActiveXInvokeKind.PropertySet).VoiceSendBitRate = value; } }
+		public virtual int VoiceInterval { get { return Ocx("VoiceInterval", AxHost.ActiveXInvokeKind.PropertyGet).VoiceInterval; } set { Ocx("VoiceInterval", AxHost.ActiveXInvokeKind.PropertySet).VoiceInterval = value; } }
 		[DispId(80)]
-		public virtual int VoiceSendFormat { get { return Ocx("VoiceSendFormat", AxHost.ActiveXInvokeKind.PropertyGet).VoiceSendFormat; } set { Ocx("VoiceSendFormat", AxHost.ActiveXInvokeKind.PropertySet).VoiceSendFormat = value; } }
+		public virtual int VoiceSendBitRate { get { return Ocx("VoiceSendBitRate", AxHost.ActiveXInvokeKind.PropertyGet).VoiceSendBitRate; } set { Ocx("VoiceSendBitRate", AxHost.ActiveXInvokeKind.PropertySet).VoiceSendBitRate = value; } }
 		[DispId(81)]
-		public virtual int VoiceSendInterval { get { return Ocx("VoiceSendInterval", AxHost.ActiveXInvokeKind.PropertyGet).VoiceSendInterval; } set { Ocx("VoiceSendInterval", AxHost.ActiveXInvokeKind.PropertySet).VoiceSendInterval = value; } }
+		public virtual int VoiceSendFormat { get { return Ocx("VoiceSendFormat", AxHost.ActiveXInvokeKind.PropertyGet).VoiceSendFormat; } set { Ocx("VoiceSendFormat", AxHost.ActiveXInvokeKind.PropertySet).VoiceSendFormat = value; } }
 		[DispId(82)]
+		public virtual int VoiceSendInterval { get { return Ocx("VoiceSendInterval", AxHost.ActiveXInvokeKind.PropertyGet).VoiceSendInterval; } set { Ocx("VoiceSendInterval", AxHost.ActiveXInvokeKind.PropertySet).VoiceSendInterval = value; } }
+		[DispId(83)]
 		public virtual int Volume { get { return Ocx("Volume", AxHost.ActiveXInvokeKind.PropertyGet).Volume; } set { Ocx("Volume", AxHost.ActiveXInvokeKind.PropertySet).Volume = value; } }
 		#endregion
 

@@ -1,4 +1,5 @@
 namespace WEBMEDIALib {
+  using System;
   using System.Runtime.InteropServices;
 
   /// <summary>
@@ -30,7 +31,7 @@ namespace WEBMEDIALib {
     [DispId(12)]
     int ErrorConcealment { get; set; }
     [DispId(13)]
-    int FastPlay { get; set; }
+    double FastPlay { get; set; }
     [DispId(14)]
     int FixUDPPort { get; set; }
     [DispId(15)]
@@ -140,34 +141,36 @@ namespace WEBMEDIALib {
     [DispId(67)]
     int ShowStreamStatus { get; set; }
     [DispId(68)]
-    int TraceLineColor { get; set; }
+    int TransMethod { get; set; }
     [DispId(69)]
-    int TraceLineSize { get; set; }
+    int TraceLineColor { get; set; }
     [DispId(70)]
-    int TraceLineValid { get; set; }
+    int TraceLineSize { get; set; }
     [DispId(71)]
-    int UDPPort { get; set; }
+    int TraceLineValid { get; set; }
     [DispId(72)]
-    int UseRecordGapEvent { get; set; }
+    int UDPPort { get; set; }
     [DispId(73)]
-    int VMREnable { get; set; }
+    int UseRecordGapEvent { get; set; }
     [DispId(74)]
-    int VmdEnable { get; set; }
+    int VMREnable { get; set; }
     [DispId(75)]
-    int VoiceBitRate { get; set; }
+    int VmdEnable { get; set; }
     [DispId(76)]
-    int VoiceBuffer { get; set; }
+    int VoiceBitRate { get; set; }
     [DispId(77)]
-    int VoiceFormat { get; set; }
+    int VoiceBuffer { get; set; }
     [DispId(78)]
-    int VoiceInterval { get; set; }
+    int VoiceFormat { get; set; }
     [DispId(79)]
-    int VoiceSendBitRate { get; set; }
+    int VoiceInterval { get; set; }
     [DispId(80)]
-    int VoiceSendFormat { get; set; }
+    int VoiceSendBitRate { get; set; }
     [DispId(81)]
-    int VoiceSendInterval { get; set; }
+    int VoiceSendFormat { get; set; }
     [DispId(82)]
+    int VoiceSendInterval { get; set; }
+    [DispId(83)]
     int Volume { get; set; }
   }
 }
