@@ -305,14 +305,14 @@ namespace AxWEBMEDIALib
 
 		/// <summary>
 		/// Mono's AxHost throws NotSupportedException here, since it creates no COM object and no
-		/// window for it. The control is attached here instead and keeps no window of its own.
+		/// window for it. The control is attached here instead and keeps no window of its own; no
+		/// sink is made, as Mono's ConnectionPointCookie throws even from its finalizer.
 		/// </summary>
 		protected override void CreateHandle()
 		{
 			if (this.ocx == null)
 			{
 				AttachInterfaces();
-				CreateSink();
 			}
 		}
 
