@@ -19,24 +19,6 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP
     /// </summary>
     public partial class ImageAreaUC : UserControl
     {
-        // コマンド名
-        private const string COMMANDNAME_PLAY = "Play";
-        private const string COMMANDNAME_CAMERAFOCUS = "CameraFocus";
-        private const string COMMANDNAME_CAMERAZOOM = "CameraZoom";
-        private const string COMMANDNAME_CAMERAAUTOPAN = "CameraAutoPan";
-        private const string COMMANDNAME_TEXT = "Text";
-        private const string COMMANDNAME_RECORD = "Record";
-
-        /// <summary>
-        /// This is the index into _area of the area the user selected. The camera text methods read
-        /// it.
-        /// </summary>
-        private int _selectPositon;
-        /// <summary>
-        /// The playback mode last set by GoToPlay or GoToPlayForSearch. Jump direction and camera
-        /// text access depend on it.
-        /// </summary>
-        private PlayStateType _playState;
         /// <summary>
         /// The number of images shown, forwarded to GoToDate, GoToLast and StartPlay.
         /// </summary>

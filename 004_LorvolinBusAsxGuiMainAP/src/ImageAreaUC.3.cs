@@ -49,24 +49,6 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP
             LeftUp = 7
         }
 
-        /// <summary>
-        /// 電子ズームタイプ
-        /// </summary>
-        public enum ElectronicZoomType
-        {
-            /// <summary>
-            /// 1倍
-            /// </summary>
-            OneTimes = 0,
-            /// <summary>
-            /// 2倍
-            /// </summary>
-            TwoTimes = 1,
-            /// <summary>
-            /// 4倍
-            /// </summary>
-            FourTimes = 2
-        }
         #endregion
 
         #region 公開メソッド

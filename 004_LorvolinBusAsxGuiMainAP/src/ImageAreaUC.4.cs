@@ -21,64 +21,9 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP
     {
         #region アクセス名
 
-        /// <summary>
-        /// 映像エリアのパネルのアクセス名
-        /// </summary>
-        private const string CTRNAME_PANEL = "Panel";
-
-        /// <summary>
-        /// 映像エリアの情報バーのアクセス名
-        /// </summary>
-        private const string CTRNAME_INFO = "ImageInformationBar";
-
-        /// <summary>
-        /// 映像エリアのビデオのコントロールアクセス名
-        /// </summary>
-        private const string CTRNAME_VIDEO = "video";
-
-        /// <summary>
-        /// ライブコマンド名
-        /// </summary>
-        private const string COMMANDNAME_LIVE = "Live";
-
-        /// <summary>
-        /// 再生コマンド名
-        /// </summary>
-        private const string COMMANDNAME_PLAY = "Play";
-
-        /// <summary>
-        /// 音声操作コマンド名
-        /// </summary>
-        private const string COMMANDNAME_AUDIO = "Audio";
-
         #endregion
 
         #region メンバ
-
-        /// <summary>
-        /// 選択位置
-        /// </summary>
-        private int _selectPositon;
-
-        /// <summary>
-        /// 再生時間
-        /// </summary>
-        private AsDateTime _playBackTime;
-
-        /// <summary>
-        /// 音量レベル
-        /// </summary>
-        private int _volume;
-
-        /// <summary>
-        /// ミュートレベル
-        /// </summary>
-        private int _mute;
-
-        /// <summary>
-        /// エリア情報
-        /// </summary>
-        private AreaInfo[] _area;
 
         #endregion
 

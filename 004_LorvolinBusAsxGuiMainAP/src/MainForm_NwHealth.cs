@@ -42,60 +42,6 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP
     /// </summary>
     public partial class MainForm : Form
     {
-        #region フィールド
-        /// <summary> NT304-X アイコン index </summary>
-        private const int NT304_X_IMAGE_INDEX = 11;
-        /// <summary> ND400アイコン index </summary>
-        private const int ND400_IMAGE_INDEX = 14;
-        /// <summary> ND400-X アイコン index </summary>
-        private const int ND400_X_IMAGE_INDEX = 15;
-        /// <summary> HD600-X アイコン index </summary>
-        private const int HD600_X_IMAGE_INDEX = 17;
-        /// <summary> NV200アイコン index </summary>
-        private const int NV200_IMAGE_INDEX = 18;
-        /// <summary> NV200-X アイコン index </summary>
-        private const int NV200_X_IMAGE_INDEX = 19;
-
-        /// <summary> アイコンタイプキー </summary>
-        private const String ICON_TYPE = "IconType";
-
-        /// <summary> RT416キー </summary>
-        private const String RT416 = "RT416";
-
-        /// <summary> カテゴリ:プレイ </summary>
-        private const string CATEGORY_TYPE_PLAY = "play";
-
-        /// <summary> ポップアップアラーム表示フラグ</summary>
-        private Boolean _displayPopupAlarmMessageFlg = false;
-        /// <summary> ポップアップトラブル表示フラグ</summary>
-        private Boolean _displayPopupTroubleMessageFlg = false;
-        /// <summary> ポップアップアラーム表示オブジェクト</summary>
-        private AlarmMessageForm _alarmPopupMessageForm = null;
-        /// <summary> ポップアップトラブル表示オブジェクト</summary>
-        private AlarmMessageForm _troublePopupMessageForm = null;
-        /// <summary> ポップアップアラーム表示ID </summary>
-        private String _alarmPopupMessageId = null;
-        /// <summary> ポップアップトラブル表示ID </summary>
-        private String _troublePopupMessageId = null;
-        /// <summary> ポップアップアラーム発生日時 </summary>
-        private AsDateTime _alarmGenerationDate = default(AsDateTime);
-        /// <summary> ポップアップトラブル発生日時 </summary>
-        private AsDateTime _troubleGenerationDate = default(AsDateTime);
-        /// <summary> ポップアップアラーム機器＆カメラ </summary>
-        private CameraModel _alarmCameraInfo = null; 
-        /// <summary> 全画面ポップアップメッセージフラグ </summary>
-        private bool _fullScreenPopupMessageFlg;
-        /// <summary> ポップアップメッセージ前後フラグ</summary>
-        private bool _popupMsgTopState;
-        /// <summary> CU950ControllerのEvent対応クラス </summary>
-        private Cu950ControllerEventManager _cu950ControllerEventManager;
-        /// <summary> MainAP共通リソースマネージャ </summary>
-        private System.Resources.ResourceManager _mainRM;
-
-        private AsDateFormatter _asDateformatter;
-
-        #endregion
-
         #region Nwヘルス時表示コントロール制御
 
         /// <summary>
