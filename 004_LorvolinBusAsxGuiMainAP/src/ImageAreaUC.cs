@@ -209,7 +209,30 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP
             /// <summary>
             /// 16画面
             /// </summary>
-            SixteenMode
+            SixteenMode,
+            /// <summary>
+            /// 4画面（16台中の1～4台目）
+            /// </summary>
+            FourAMode = FourMode,
+            /// <summary>
+            /// 4画面（16台中の5～8台目）
+            /// </summary>
+            FourBMode = 4,
+            /// <summary>
+            /// 4画面（16台中の9～12台目）
+            /// </summary>
+            FourCMode = 5,
+            /// <summary>
+            /// 4画面（16台中の13～16台目）
+            /// </summary>
+            FourDMode = 6,
+            /// <summary>
+            /// ライブモニターでの呼び名（1画面、4画面、9画面、16画面）
+            /// </summary>
+            SingularScreen = OneMode,
+            QuadScreen = FourMode,
+            TesseractScreen = NineMode,
+            SixteenScreen = SixteenMode
         }
         /// <summary>
         /// モニター画面の配置スタイルの定義
@@ -265,7 +288,13 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP
             /// <summary>
             /// 再生(SDデータ)
             /// </summary>
-            PlaySD
+            PlaySD,
+            /// <summary>
+            /// 再生停止中（ライブ）の呼び名
+            /// </summary>
+            Stop = Live,
+            StopLive = Live,
+            Normal = Live
         }
         /// <summary>
         /// 画像領域の再生位置を定義
@@ -283,7 +312,15 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP
             /// <summary>
             /// モニター(4分割以上用)
             /// </summary>
-            QUAD_MONITOR
+            QUAD_MONITOR,
+            /// <summary>
+            /// 映像を左上に寄せて配置する
+            /// </summary>
+            Left,
+            /// <summary>
+            /// 映像を中央に配置する
+            /// </summary>
+            Normal
         }
         /// <summary>
         /// カメラテキスト表示位置の種類
@@ -309,6 +346,14 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP
             OneTimes = 1,
             TwoTimes = 2,
             FourTimes = 4,
+            /// <summary>
+            /// 電子ズームなし（映像なし）
+            /// </summary>
+            NoElectricZoom = 0,
+            /// <summary>
+            /// 電子ズーム有効（1倍から）
+            /// </summary>
+            ElectronicZoomOn = OneTimes,
         }
         /// <summary>
         /// modeを定義、mode値はCUのメソッドと同じである

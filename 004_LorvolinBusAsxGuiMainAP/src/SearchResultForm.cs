@@ -90,8 +90,8 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP
             }
 
             // Set sort object
-            ListViewSort.ListViewItemComparer sorter = new
-                        ListViewSort.ListViewItemComparer(e.Column, order);
+            ListViewItemComparer sorter = new
+                        ListViewItemComparer(e.Column, order);
 
             // Register in listview
             this.lvwSearchResult.ListViewItemSorter = sorter;
