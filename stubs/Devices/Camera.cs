@@ -1,9 +1,10 @@
 // Stand-in for the network cameras and encoders (HTTP CGI devices, HTTP Basic authentication).
 // Covers: the log-on page that hands out a UID with the stream and audio settings (getuid.cgi,
 // /control/login.cgi; 401 on a wrong user or password, UID=-4 for an encoder channel it lacks),
-// the audio status page, and the camera control commands (pan/tilt, position, zoom, focus, iris,
-// auto modes, aux, presets, direct control, centering, drag zoom), which it applies to the
-// position it keeps per channel and records in its log.
+// the audio status page, the start of a stream (stream_start.cgi), and the camera control
+// commands (pan/tilt, position, zoom, focus, iris, auto modes, aux, presets, direct control,
+// centering, drag zoom), which it applies to the position it keeps per channel and records in its
+// log.
 // Families CapabilityCamera, FixedCamera, Np1000 and Nt304 (an encoder: every request names its
 // channel, ch) answer under /cgi-bin/; family SelviBex answers under /control/.
 using System;
@@ -84,6 +85,8 @@ namespace DeviceStandIn
                         return Reply.Ok("OK\r\n");
                     case "audio_status.cgi":
                         return Page("aEnable=" + _audio, "aOutStatus=off", "aOutUID=0");
+                    case "stream_start.cgi":
+                        return Reply.Ok("OK\r\n");
                 }
 
                 Head head;

@@ -467,7 +467,7 @@ namespace DeviceStandIn
             return Reply.Ok("PLAY_MODE=" + _playMode + "\r\nSTEP=" + _playStep + "\r\n");
         }
 
-        /// <summary>Captions per recording and time: cmd=get answers TEXT=, cmd=set stores it.</summary>
+        /// <summary>Captions per recording and time: cmd=get answers TEXT= (URL-encoded), cmd=set stores it.</summary>
         private Reply Text(Dictionary<string, string> query)
         {
             string key = Get(query, "rec") + "/" + Get(query, "time");
@@ -477,7 +477,7 @@ namespace DeviceStandIn
                 return Reply.Ok("OK\r\n");
             }
             string text;
-            return Reply.Ok("TEXT=" + (_texts.TryGetValue(key, out text) ? text : string.Empty) + "\r\n");
+            return Reply.Ok("TEXT=" + Uri.EscapeDataString(_texts.TryGetValue(key, out text) ? text : string.Empty) + "\r\n");
         }
 
         #endregion
