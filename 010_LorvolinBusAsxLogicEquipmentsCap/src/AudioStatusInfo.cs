@@ -38,7 +38,7 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.CapabilityCamera {
 				ret.Result = _equipment.AudioStatus.AudioInfo.Result;
 				
 				// 配信先が専用端末の場合、音声出力状態変換を行う
-				if (_equipment.LogOnInfo.Delivery == DeliveryType.Ap) {
+				if (_equipment.LogOnInfo.Delivery == Delivery.Ap) {
 					// Modes not listed here are passed through unchanged.
 					switch (_equipment.AudioStatus.AudioInfo.AudioMode) {
 						case AudioMode.AudioOutputOff_MicInputOff:		// 音声出力オフ, マイク入力オフ

@@ -1,10 +1,8 @@
 using System;
 using Lorvolin.Bus.Asx.FW.Common;
 using Lorvolin.Bus.Asx.FW.Equipments;
-using Lorvolin.Bus.Asx.FW.Equipments.CameraCommon;
 using Lorvolin.Bus.Asx.Logic.Equipments.Common;
 using System.Windows.Forms;
-using Lorvolin.Bus.Asx.FW.WEBMEDIALIB;
 using Lorvolin.Bus.Asx.FW.APLogLib;
 using Lorvolin.Bus.Asx.Logic.Equipments.CapabilityCamera;
 

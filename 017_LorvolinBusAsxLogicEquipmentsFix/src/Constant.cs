@@ -23,7 +23,11 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.FixedCamera
 		/// <summary>
 		/// dual jpeg
 		/// </summary>
-		DualJpeg = 3
+		DualJpeg = 3,
+		/// <summary>
+		/// multicast（別名）
+		/// </summary>
+		Multicast_Mode = Multicast
 	}
 
 	/// <summary>

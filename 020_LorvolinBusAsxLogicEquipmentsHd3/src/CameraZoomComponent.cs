@@ -4,7 +4,6 @@ using Lorvolin.Bus.Asx.FW.Equipments;
 using Lorvolin.Bus.Asx.FW.Common;
 using Lorvolin.Bus.Asx.FW.APLogLib;
 using Lorvolin.Bus.Asx.Logic.Equipments.Common;
-using Lorvolin.Bus.Asx.Data.Alert;
 
 namespace Lorvolin.Bus.Asx.Logic.Equipments.Hd300
 {

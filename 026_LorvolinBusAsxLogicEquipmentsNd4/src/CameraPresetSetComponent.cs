@@ -6,7 +6,6 @@ using Lorvolin.Bus.Asx.Logic.Equipments.Common;
 using Lorvolin.Bus.Asx.Logic.DataModel.OperationDataModel;
 using Lorvolin.Bus.Asx.Logic.AsDB;
 using Lorvolin.Bus.Asx.Logic.Equipments;
-using Lorvolin.Bus.Asx.Logic.DataModel.SettingResult;
 using System.Collections.ObjectModel;
 
 namespace Lorvolin.Bus.Asx.Logic.Equipments.Nd400

@@ -94,7 +94,7 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Nd400
             try
             {   
                 uid = string.Empty;
-                LogOnResult loginResult = RecorderLogOnCgiSender.AcquireRecorderUId(connection.HostName, connection.Port, connection.UserId, connection.Password, connection.UseProxy, connection.ProxyHostName, connection.ProxyPort, out uid);
+                LogOnResult loginResult = RecorderLogOnCgiSender.AcquireRecorderUId(connection.HostName, connection.Port, connection.UserId, connection.Password, connection.UseProxy, connection.ProxyHostName, connection.ProxyPort, ref uid);
                 // Only a Normal logon yields a usable uid. Any other logon result is reported as
                 // AccessCountOver.
                 if (loginResult == LogOnResult.Normal)

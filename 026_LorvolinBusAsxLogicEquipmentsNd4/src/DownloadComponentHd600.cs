@@ -5,7 +5,6 @@ using System.IO;
 using System.Net;
 using System.Threading;
 using Lorvolin.Bus.Asx.FW.APLogLib;
-using Lorvolin.Bus.Asx.FW.BusLib;
 using Lorvolin.Bus.Asx.FW.CgiLib;
 using Lorvolin.Bus.Asx.FW.Common;
 using Lorvolin.Bus.Asx.FW.DateLib;

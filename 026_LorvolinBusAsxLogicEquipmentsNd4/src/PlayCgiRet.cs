@@ -1,4 +1,3 @@
-using Lorvolin.Bus.Asx.FW.ActiveXLib;
 using Lorvolin.Bus.Asx.FW.APLogLib;
 using Lorvolin.Bus.Asx.FW.CgiLib;
 using Lorvolin.Bus.Asx.FW.Equipments;

@@ -219,7 +219,7 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Nd400
                         throw new ArgumentException("CompressType");
                 }
                 media.RateEstimateMode = 0;
-                ushort channelNo = activeX[i].ChannelNo;
+                ushort channelNo = (ushort)activeX[i].ChannelNo;
                 media.AudioMode = 0;
                 if (activeX[i].AudioPossibleScreen && this._equipment.AudioSetting)
                 {
@@ -821,7 +821,7 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Nd400
             for (int i = 0; i < activeX.Length; i++)
             {
                 str = str.Insert(activeX[i].ChannelNo - 1, "1");
-                ushort channelNo = activeX[i].ChannelNo;
+                ushort channelNo = (ushort)activeX[i].ChannelNo;
                 str = str.Remove((int) channelNo, 1);
             }
             return str;

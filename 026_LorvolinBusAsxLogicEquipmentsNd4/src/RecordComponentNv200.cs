@@ -4,10 +4,7 @@ using Lorvolin.Bus.Asx.FW.APLogLib;
 
 using Lorvolin.Bus.Asx.FW.Equipments;
 
-using Lorvolin.Bus.Asx.FW.MessageLib;
-using Lorvolin.Bus.Asx.FW.NetState;
 using Lorvolin.Bus.Asx.Logic.Equipments.Common;
-using Lorvolin.Bus.Asx.Logic.Equipments.Common.Nv200;
 
 using Lorvolin.Bus.Asx.FW.Common;
 using System.Diagnostics.CodeAnalysis;

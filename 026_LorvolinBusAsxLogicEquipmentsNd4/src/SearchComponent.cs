@@ -6,7 +6,6 @@ using Lorvolin.Bus.Asx.FW.APLogLib;
 using Lorvolin.Bus.Asx.FW.CgiLib;
 using Lorvolin.Bus.Asx.FW.Equipments;
 using Lorvolin.Bus.Asx.FW.Exceptions;
-using Lorvolin.Bus.Asx.FW.StateChange;
 using Lorvolin.Bus.Asx.Logic.Equipments.Common;
 
 namespace Lorvolin.Bus.Asx.Logic.Equipments.Nd400

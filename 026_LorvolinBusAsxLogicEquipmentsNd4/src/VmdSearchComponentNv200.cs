@@ -950,7 +950,7 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Nd400
             this.SendCgi(CGI_ID_SEARCH, param, out searchRet);
 
             //CGI処理要求の結果確認
-            if (searchRet.RequestCompleted == NetworkErrorStatus.Normal)
+            if (searchRet.RequestCompleted == (int)NetworkErrorStatus.Normal)
             {
                 e.Exit = true;
             }
@@ -974,7 +974,7 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Nd400
             this.SendCgi(CGI_ID_SEARCH_POLLING, param, out pollingRet);
 
             //SearchCgiRet.NetworkErrorを判定
-            if (pollingRet.RequestCompleted == NetworkErrorStatus.Normal)
+            if (pollingRet.RequestCompleted == (int)NetworkErrorStatus.Normal)
             {
                 e.Exit = true;
             }
@@ -1057,7 +1057,7 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Nd400
             SearchCgiRet pollingRet;
             this.SendCgi(CGI_ID_SEARCH_POLLING,param, out pollingRet);
             //SearchCgiRet.NetworkErrorを判定
-            if (pollingRet.RequestCompleted == NetworkErrorStatus.Normal)
+            if (pollingRet.RequestCompleted == (int)NetworkErrorStatus.Normal)
             {
                 e.NextState = StateChangeType.NextState;
             }
@@ -1082,7 +1082,7 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Nd400
             this.SendCgi(CGI_ID_LIST_POLLING, param, out resultRet);
 
             //CGI処理要求の結果判定
-            if (resultRet.RequestCompleted == NetworkErrorStatus.Normal)
+            if (resultRet.RequestCompleted == (int)NetworkErrorStatus.Normal)
             {
                 // A MaxItemNo of 0 means the recorder found no hits, so listing ends with Closed.
                 if (resultRet.MaxItemNo != 0)
@@ -1164,7 +1164,7 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Nd400
 
                 // The clear request finishes the cycle on Normal; otherwise its completion is
                 // polled.
-                if (statusClearRet.RequestCompleted == NetworkErrorStatus.Normal)
+                if (statusClearRet.RequestCompleted == (int)NetworkErrorStatus.Normal)
                 {
                     e.Exit = true;
                 }
@@ -1192,7 +1192,7 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Nd400
             SearchCgiRet pollingRet;
             this.SendCgi(CGI_ID_SEARCH_POLLING,param, out pollingRet);
             //SearchCgiRet.NetworkErrorを判定
-            if (pollingRet.RequestCompleted == NetworkErrorStatus.Normal)
+            if (pollingRet.RequestCompleted == (int)NetworkErrorStatus.Normal)
             {
                 e.Exit = true;
             }

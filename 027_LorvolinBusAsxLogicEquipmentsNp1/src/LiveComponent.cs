@@ -4,13 +4,9 @@ using System.Windows.Forms;
 using AxWEBMEDIALib;
 using Lorvolin.Bus.Asx.FW.APLogLib;
 using Lorvolin.Bus.Asx.FW.Common;
-using Lorvolin.Bus.Asx.FW.Utility;
 using Lorvolin.Bus.Asx.FW.Equipments;
-using Lorvolin.Bus.Asx.FW.Login;
 using Lorvolin.Bus.Asx.FW.Account;
 using Lorvolin.Bus.Asx.Logic.Equipments.Common;
-using Lorvolin.Bus.Asx.Logic.Equipments.Data;
-using Lorvolin.Bus.Asx.Logic.Common;
 
 namespace Lorvolin.Bus.Asx.Logic.Equipments.Np1000
 {

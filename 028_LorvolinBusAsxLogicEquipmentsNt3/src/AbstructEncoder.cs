@@ -5,7 +5,6 @@ using Lorvolin.Bus.Asx.FW.APLogLib;
 using Lorvolin.Bus.Asx.FW.Exceptions;
 using System.Threading;
 using Lorvolin.Bus.Asx.Logic.Equipments.Common;
-using Lorvolin.Bus.Asx.FW.DataModel.PlayList;
 
 namespace Lorvolin.Bus.Asx.Logic.Equipments.Nt304
 {
@@ -73,7 +72,9 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Nt304
         /// <summary>ユニキャストが設定された場合</summary>
         ManualUnicast,
         /// <summary>二分岐の場合</summary>
-        DualJpeg
+        DualJpeg,
+        /// <summary>マルチキャスト配信（別名）</summary>
+        Mpeg = Multicast
     }
 
     /// <summary>

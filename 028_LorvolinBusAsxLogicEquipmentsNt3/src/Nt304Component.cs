@@ -400,7 +400,7 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Nt304
                     }
 
                     if ((encoderChInfo.LogOnInfo.Result == LogOnResult.Ok) &&
-                        (encoderChInfo.LogOnInfo.Delivery == FW.Equipments.DeliveryMode.Unicast))
+                        (encoderChInfo.LogOnInfo.Delivery == Delivery.Multicast))
                     {
                         // Only a successful unicast logon with a non-None multicast auto setting
                         // is cached, so later channels on the same stream reuse it.
@@ -708,7 +708,7 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Nt304
         /// <returns>マルチキャスト動作をする場合はtrue</returns>
         private bool MulticastAutoCheck(EncoderChInfo encoderChInfo)
         {
-            if (encoderChInfo.ImageFormat == FW.Equipments.CompressType.MPEG)
+            if (encoderChInfo.ImageFormat == (int)ImageFormat.MPEG4)
             {
                 // Stream types 2 and 3 select the first and second setting of each format; any
                 // other stream type or format returns false.
@@ -727,7 +727,7 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Nt304
                     }
                 }
             }
-            else if (encoderChInfo.ImageFormat == FW.Equipments.CompressType.H264_High)
+            else if (encoderChInfo.ImageFormat == (int)ImageFormat.H264)
             {
                 if (encoderChInfo.StreamType == 2)
                 {
@@ -754,7 +754,7 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Nt304
         /// <returns>自動起動ONCGI送信する場合はtrue</returns>
         private bool AutoStartOnCgiCheck(EncoderChInfo encoderChInfo)
         {
-            if (encoderChInfo.ImageFormat == FW.Equipments.CompressType.MPEG)
+            if (encoderChInfo.ImageFormat == (int)ImageFormat.MPEG4)
             {
                 if (encoderChInfo.StreamType == 2)
                 {
@@ -792,7 +792,7 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Nt304
                     }
                 }
             }
-            else if (encoderChInfo.ImageFormat == FW.Equipments.CompressType.H264_High)
+            else if (encoderChInfo.ImageFormat == (int)ImageFormat.H264)
             {
                 if (encoderChInfo.StreamType == 2)
                 {
@@ -837,7 +837,7 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Nt304
         /// <returns>マルチキャスト音声設定がONまたは、マルチキャスト音声の設定が取れていない場合はtrue</returns>
         public bool MulticastAutoAudioCheck(EncoderChInfo encoderChInfo)
         {
-            if (encoderChInfo.ImageFormat == FW.Equipments.CompressType.MPEG)
+            if (encoderChInfo.ImageFormat == (int)ImageFormat.MPEG4)
             {
                 if (encoderChInfo.StreamType == 2)
                 {
@@ -858,7 +858,7 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Nt304
                     }
                 }
             }
-            else if (encoderChInfo.ImageFormat == FW.Equipments.CompressType.H264_High)
+            else if (encoderChInfo.ImageFormat == (int)ImageFormat.H264)
             {
                 if (encoderChInfo.StreamType == 2)
                 {

@@ -288,6 +288,27 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Rt416
         #region パブリックメソッド
 
         /// <summary>
+        /// インスタンスの初期化を処理します。<br/>
+        /// 機器情報を読み込み、SDKライブラリのオブジェクトとステータス・ログオンリトライの部品を生成します。
+        /// </summary>
+        /// <param name="id">機器ID</param>
+        /// <param name="equipmentType">機器タイプ</param>
+        /// <param name="version">バージョン</param>
+        public override void Load(int id, EquipmentType equipmentType, string version)
+        {
+            base.Load(id, equipmentType, version);
+            this.SetRecorderInfo(id);
+
+            _rt416Controller = new Rt416Controller.CRt416ControllerControlClass();
+            _rt416Controller.Signal += new Rt416Controller._IRt416ControllerControlEvents_SignalEventHandler(_rt416Controller_Signal);
+            _rt416Controller.Error += new Rt416Controller._IRt416ControllerControlEvents_ErrorEventHandler(_rt416Controller_Error);
+            _rt416Controller.Exception += new Rt416Controller._IRt416ControllerControlEvents_ExceptionEventHandler(_rt416Controller_Exception);
+
+            _status = new StatusComponent(this);
+            _logOnRetry = new LogOnRetry(this);
+        }
+
+        /// <summary>
         /// 機器ログオン<br/>
         /// </summary>
         /// <param name="condition">LogOnCondition 取得条件</param>

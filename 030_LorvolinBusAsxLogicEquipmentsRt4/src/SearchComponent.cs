@@ -155,7 +155,7 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Rt416
 
 				// With nothing to search, completion is raised synchronously on the caller's
 				// thread with total 0.
-				if (condition.TextSearch == FW.Equipments.SearchEventExistence.NotOutput
+				if (condition.TextSearch == SearchEventExistence.NotOutput
 					|| _eventType == EVENT_NONE
 					|| _ch == CHANNEL_NONE)
 				{

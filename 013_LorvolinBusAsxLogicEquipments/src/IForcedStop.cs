@@ -1,0 +1,15 @@
+using Lorvolin.Bus.Asx.FW.Equipments;
+
+namespace Lorvolin.Bus.Asx.Logic.Equipments
+{
+    /// <summary>
+    /// 映像の強制停止コマンドのインターフェースです。
+    /// </summary>
+    public interface IForcedStop
+    {
+        /// <summary>
+        /// 映像を強制停止します。
+        /// </summary>
+        bool ForcedStop(IVideoActiveX[] activeX);
+    }
+}

@@ -1,0 +1,15 @@
+using Lorvolin.Bus.Asx.FW.Equipments;
+
+namespace Lorvolin.Bus.Asx.Logic.Equipments
+{
+    /// <summary>
+    /// 静止画取得コマンドのインターフェースです。
+    /// </summary>
+    public interface IPrint
+    {
+        /// <summary>
+        /// 表示中の静止画を取得します。
+        /// </summary>
+        VideoImage GetImageData(IVideoActiveX activeX);
+    }
+}

@@ -1,0 +1,20 @@
+using Lorvolin.Bus.Asx.FW.Equipments;
+
+namespace Lorvolin.Bus.Asx.Logic.Equipments
+{
+    /// <summary>
+    /// 手動録画コマンドのインターフェースです。
+    /// </summary>
+    public interface IRecord
+    {
+        /// <summary>
+        /// 録画を開始します。
+        /// </summary>
+        void RecordStart();
+
+        /// <summary>
+        /// 録画を停止します。
+        /// </summary>
+        void RecordStop();
+    }
+}

@@ -1,0 +1,15 @@
+using Lorvolin.Bus.Asx.FW.Equipments;
+
+namespace Lorvolin.Bus.Asx.Logic.Equipments
+{
+    /// <summary>
+    /// 機器状態取得コマンドのインターフェースです。
+    /// </summary>
+    public interface IStatus
+    {
+        /// <summary>
+        /// レコーダの状態を取得します。
+        /// </summary>
+        StatusInfoData AcquisitionRecorderInfo();
+    }
+}
