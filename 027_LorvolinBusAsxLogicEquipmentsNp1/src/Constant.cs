@@ -22,7 +22,11 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Np1000
         /// <summary>RTSPエラー</summary>
         ActivexRtspError = 7,
         /// <summary>その他理由でログオンできなかった</summary>
-        NG = 8
+        NG = 8,
+        /// <summary>ストリームタイプが合っていない</summary>
+        StreamTypeMismatchError = 9,
+        /// <summary>ストリームタイプが未設定</summary>
+        StreamTypeOffError = 10
     }
 
     /// <summary>

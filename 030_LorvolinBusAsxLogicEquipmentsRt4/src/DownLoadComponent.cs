@@ -125,6 +125,22 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Rt416
 
         #endregion
 
+        #region コンストラクタ
+
+        /// <summary>
+        /// コンストラクタ。SDKのダウンロード通知イベントを受け取るよう登録する。
+        /// </summary>
+        /// <param name="equipment">RT416機器</param>
+        public DownLoadComponent(IEquipment equipment)
+        {
+            this._equipment = (Rt416Component)equipment;
+            this._eventCtrl = new EventControl();
+            this._equipment.Rt416Controller.DownloadProgress += new Rt416Controller._IRt416ControllerControlEvents_DownloadProgressEventHandler(Rt416Controller_DownloadProgress);
+            this._equipment.Rt416Controller.DownloadCompleted += new Rt416Controller._IRt416ControllerControlEvents_DownloadCompletedEventHandler(Rt416Controller_DownloadCompleted);
+        }
+
+        #endregion
+
         #region publicメソッド
 
         /// <summary>

@@ -83,6 +83,22 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Rt416
 
 		#endregion
 
+		#region コンストラクタ
+
+		/// <summary>
+		/// コンストラクタ。SDKのサーチ通知イベントを受け取るよう登録する。
+		/// </summary>
+		/// <param name="equipment">RT416機器</param>
+		public SearchComponent(IEquipment equipment)
+		{
+			_equipment = (Rt416Component)equipment;
+			_searchResultList = new SearchResultCollection();
+			_equipment.Rt416Controller.SearchProgress += new Rt416Controller._IRt416ControllerControlEvents_SearchProgressEventHandler(Rt416Controller_SearchProgress);
+			_equipment.Rt416Controller.SearchCompleted += new Rt416Controller._IRt416ControllerControlEvents_SearchCompletedEventHandler(Rt416Controller_SearchCompleted);
+		}
+
+		#endregion
+
 		#region ISearch メンバ
 
 		/// <summary>
