@@ -27,6 +27,21 @@ namespace Lorvolin.Bus.Asx.Logic.AsDB
         /// パスワード暗号化キー
         /// </summary>
         public const string EncPasswordKey = "<ENC_PASSWORD_KEY>";
+
+        /// <summary>
+        /// DB操作結果：成功
+        /// </summary>
+        public const int RET_OK = 0;
+
+        /// <summary>
+        /// DB操作結果：失敗
+        /// </summary>
+        public const int RET_NG = 1;
+
+        /// <summary>
+        /// レコード件数ゼロ値
+        /// </summary>
+        public const int REC_COUNT_0 = 0;
         #endregion
 
         #region ユーザ管理-マスタ確認用
@@ -77,6 +92,19 @@ namespace Lorvolin.Bus.Asx.Logic.AsDB
         RepetitionErr = 2,
         InvalidData = 3,
         NoAdjustmentErr = 4,
+        /// <summary>
+        /// Names the setting logic (Logic.Setting) returns: Normal, NORMAL, OK and Success equal
+        /// DBRetOk; OK_NG_RECORD (no record) equals DBWithNoData; Error (nothing read or applied)
+        /// is 1; SystemError and UNEXPECTED equal ExceptionErr.
+        /// </summary>
+        Normal = 0,
+        NORMAL = 0,
+        OK = 0,
+        Success = 0,
+        OK_NG_RECORD = 1,
+        Error = 1,
+        SystemError = -9999,
+        UNEXPECTED = -9999,
     }
 #endregion
 #region 選択画面で使用するログ
