@@ -1,12 +1,12 @@
 // Stand-in for the network cameras and encoders (HTTP CGI devices, HTTP Basic authentication).
-// Covers: the log-on page that hands out a UID with the stream and audio settings (getuid.cgi,
-// /control/login.cgi; 401 on a wrong user or password, UID=-4 for an encoder channel it lacks),
-// the audio status page, the start of a stream (stream_start.cgi), and the camera control
+// Covers: the log-on page that hands out a UID with the stream and audio settings (getuid,
+// uidutil; 401 on a wrong user or password, UID=-4 for an encoder channel it lacks), the audio
+// status page, the start of a stream (stream_start), and the camera control
 // commands (pan/tilt, position, zoom, focus, iris, auto modes, aux, presets, direct control,
 // centering, drag zoom), which it applies to the position it keeps per channel and records in its
 // log.
-// Families CapabilityCamera, FixedCamera, Np1000 and Nt304 (an encoder: every request names its
-// channel, ch) answer under /cgi-bin/; family SelviBex answers under /control/.
+// All answer under /cgi-bin/<name>; Nt304 is an encoder: every request names its channel (ch).
+// SelviBex names its parameters in capitals and keeps its UIDs with uidutil (GET, RELEASE).
 using System;
 using System.Collections.Generic;
 using System.Net;
@@ -67,25 +67,23 @@ namespace DeviceStandIn
             }
             Log(cgi + " " + Describe(query));
 
-            bool selviBex = Family == "SelviBex";
-            if (selviBex != path.StartsWith("/control/"))
-            {
-                return Reply.Error(404, "Not Found");
-            }
-
             lock (_sync)
             {
                 switch (cgi)
                 {
-                    case "getuid.cgi":
-                    case "login.cgi":
+                    case "getuid":
                         return LogOn(query);
-                    case "logout.cgi":
-                        _uids.Remove(Number(Get(query, "uid"), -1));
-                        return Reply.Ok("OK\r\n");
-                    case "audio_status.cgi":
+                    case "uidutil":
+                        string util = Get(query, "util");
+                        if (util == "GET")
+                        {
+                            return LogOn(query);
+                        }
+                        bool known = util == "RELEASE" ? _uids.Remove(Number(Get(query, "uid"), -1)) : _uids.Contains(Number(Get(query, "uid"), -1));
+                        return known ? Reply.Ok("OK\r\n") : Reply.Error(400, "NG\r\n");
+                    case "audio_status":
                         return Page("aEnable=" + _audio, "aOutStatus=off", "aOutUID=0");
-                    case "stream_start.cgi":
+                    case "stream_start":
                         return Reply.Ok("OK\r\n");
                 }
 
@@ -156,13 +154,13 @@ namespace DeviceStandIn
         {
             switch (cgi)
             {
-                case "camctrl.cgi":
-                case "pantilt.cgi":
-                case "zoom.cgi":
-                case "focus.cgi":
-                case "iris.cgi":
-                case "autopan.cgi":
-                case "aux.cgi":
+                case "camctrl":
+                case "pantilt":
+                case "zoom":
+                case "focus":
+                case "iris":
+                case "autopan":
+                case "aux":
                     head.Pan += Number(Get(query, "pan"), 0);
                     head.Tilt += Number(Get(query, "tilt"), 0);
                     head.Zoom = Step(head.Zoom, Get(query, "zoom"));
@@ -171,16 +169,16 @@ namespace DeviceStandIn
                     head.Auto = Get(query, "auto") ?? head.Auto;
                     head.Aux = Get(query, "aux") ?? head.Aux;
                     return true;
-                case "camposition.cgi":
-                case "position.cgi":
-                case "direct.cgi":
-                case "centering.cgi":
-                case "dragzoom.cgi":
+                case "camposition":
+                case "position":
+                case "direct":
+                case "centering":
+                case "dragzoom":
                     head.Pan = Number(Get(query, "pan") ?? Get(query, "x") ?? Get(query, "sx"), head.Pan);
                     head.Tilt = Number(Get(query, "tilt") ?? Get(query, "y") ?? Get(query, "sy"), head.Tilt);
                     head.Zoom = Number(Get(query, "zoom"), head.Zoom);
                     return true;
-                case "preset.cgi":
+                case "preset":
                     return Preset(query, head);
             }
             return false;

@@ -45,7 +45,7 @@ namespace DeviceStandIn
         public string User { get; private set; }
         public string Password { get; private set; }
 
-        /// <summary>Answers one CGI request; path is e.g. "/cgi-bin/rec/status.cgi".</summary>
+        /// <summary>Answers one CGI request; path is e.g. "/cgi-bin/status.cgi", parameter names in any case.</summary>
         protected abstract Reply Handle(string path, Dictionary<string, string> query, HttpListenerRequest request);
 
         public virtual void Start()
@@ -172,13 +172,13 @@ namespace DeviceStandIn
             return query.TryGetValue(name, out value) ? value : null;
         }
 
-        /// <summary>The query as "name=value" pairs in the order sent, without the random value r.</summary>
+        /// <summary>The query as "name=value" pairs in the order sent, without the random value (r).</summary>
         protected static string Describe(Dictionary<string, string> query)
         {
             StringBuilder text = new StringBuilder();
             foreach (KeyValuePair<string, string> pair in query)
             {
-                if (pair.Key == "r")
+                if (string.Equals(pair.Key, "r", StringComparison.OrdinalIgnoreCase))
                 {
                     continue;
                 }
@@ -189,7 +189,7 @@ namespace DeviceStandIn
 
         private static Dictionary<string, string> ParseQuery(string query)
         {
-            Dictionary<string, string> values = new Dictionary<string, string>();
+            Dictionary<string, string> values = new Dictionary<string, string>(StringComparer.OrdinalIgnoreCase);
             foreach (string part in query.TrimStart('?').Split('&'))
             {
                 if (part.Length == 0)

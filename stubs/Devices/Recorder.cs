@@ -1,11 +1,12 @@
-// Stand-in for the network recorders of families ND400, HD600 and NV200 (HTTP CGI devices under
-// /cgi-bin/rec/). Covers: log-on with the key step (start.cgi hands out a key, login.cgi checks the
-// user and password enciphered with it and hands out a UID, or AS60_ERR "01" when all its users
-// are taken and "02" for a wrong user or password), screen/logout, the status lines, the catalog
-// (hdr_info, summer time, terminal table), event and VMD search with search and list polling over
-// the recordings it holds, play commands and the play state, captions, SD commands, FTP_On (which
-// opens its FTP server for a while) and control of the cameras on its channels, which it records in
-// its log. Recorders need no HTTP authentication; every command after log-on names the UID.
+// Stand-in for the network recorders of families ND400, HD600 and NV200 (HTTP CGI devices,
+// /cgi-bin/<name>.cgi, parameters UID, CAM, ...). Covers: log-on with the key step (start.cgi hands
+// out a key, login.cgi checks the user and password enciphered with it and hands out a UID, or
+// AS60_ERR "01" when all its users are taken and "02" for a wrong user or password),
+// screen/logout, the status lines, the catalog (hdrinfo, summer time, terminal table), event and
+// VMD search with search and list polling over the recordings it holds, play commands and the play
+// state, captions, SD commands, FTP_On (which opens its FTP server for a while) and control of the
+// cameras on its channels, which it records in its log. Recorders need no HTTP authentication;
+// every command after log-on names the UID.
 using System;
 using System.Collections.Generic;
 using System.Globalization;
@@ -46,12 +47,10 @@ namespace DeviceStandIn
         private static readonly TimeSpan SessionLife = TimeSpan.FromMinutes(2);
         private static readonly TimeSpan FtpOpenTime = TimeSpan.FromMinutes(5);
 
-        /// <summary>Search parameter name -> the recording trigger it asks for.</summary>
-        private static readonly Dictionary<string, string> Triggers = new Dictionary<string, string>
+        /// <summary>The recording triggers a search names as parameters (ON or OFF).</summary>
+        private static readonly string[] Triggers =
         {
-            { "cam", "CMU" }, { "trm", "TRM" }, { "com", "COM" }, { "emg", "EMG" }, { "man", "MAN" },
-            { "sch", "SCH" }, { "sd", "SD" }, { "vmd", "VMD" }, { "loss", "LOSS" }, { "ivmd", "IVMD" },
-            { "left", "LEFT" }, { "dir", "DIR" }, { "intr", "INTR" }, { "motion", "MOTION" }, { "stay", "STAY" },
+            "CMU", "TRM", "COM", "EMG", "MAN", "SCH", "SD", "VMD", "LOSS", "IVMD", "LEFT", "DIR", "INTR", "MOTION", "STAY",
         };
 
         private readonly object _sync = new object();
@@ -106,7 +105,7 @@ namespace DeviceStandIn
 
         protected override Reply Handle(string path, Dictionary<string, string> query, HttpListenerRequest request)
         {
-            string cgi = path.StartsWith("/cgi-bin/rec/") ? path.Substring("/cgi-bin/rec/".Length) : string.Empty;
+            string cgi = path.StartsWith("/cgi-bin/") ? path.Substring("/cgi-bin/".Length) : string.Empty;
             Log(cgi + " " + Describe(query));
             lock (_sync)
             {
@@ -116,7 +115,7 @@ namespace DeviceStandIn
                         return StartLogOn();
                     case "login.cgi":
                         return LogOn(query);
-                    case "hdr_info.cgi":
+                    case "hdrinfo.cgi":
                         return HdrInfo();
                     case "summer_info.cgi":
                     case "as_get_info.cgi":
@@ -146,7 +145,7 @@ namespace DeviceStandIn
                         session.Busy = false;
                         return SearchLines(0, session.Results == null ? 0 : session.Results.Count, null);
                     case "list_request.cgi":
-                        session.Page = Get(query, "page") == "CURRENT" ? 0 : session.Page + 1;
+                        session.Page = Is(Get(query, "page"), "CURRENT") ? 0 : session.Page + 1;
                         session.Busy = true;
                         return SearchLines(1, session.Results == null ? 0 : session.Results.Count, null);
                     case "list_polling.cgi":
@@ -165,13 +164,13 @@ namespace DeviceStandIn
                     case "sd_clear.cgi":
                         return Reply.Ok("OK\r\n");
                     case "sd_backup.cgi":
-                        _sdData = Get(query, "cmd") == "query" && _recordings.Any(r => r.Trigger == "SD") ? 1 : 0;
+                        _sdData = Is(Get(query, "cmd"), "QUERY") && _recordings.Any(r => r.Trigger == "SD") ? 1 : 0;
                         return Reply.Ok("OK\r\n");
                     case "ftp_on.cgi":
                         _ftpUntil = DateTime.Now + FtpOpenTime;
                         return Reply.Ok("OK\r\n");
                     case "camctrl.cgi":
-                        return Channel(Get(query, "ch")) == null ? Reply.Error(400, "NG\r\n") : Reply.Ok("OK\r\n");
+                        return Channel(Get(query, "cam")) == null ? Reply.Error(400, "NG\r\n") : Reply.Ok("OK\r\n");
                 }
                 return Reply.Error(404, "Not Found");
             }
@@ -376,11 +375,11 @@ namespace DeviceStandIn
             {
                 triggers.Add("VMD");
             }
-            foreach (KeyValuePair<string, string> trigger in Triggers)
+            foreach (string trigger in Triggers)
             {
-                if (string.Equals(Get(query, trigger.Key), "ON", StringComparison.OrdinalIgnoreCase))
+                if (Is(Get(query, trigger), "ON"))
                 {
-                    triggers.Add(trigger.Value);
+                    triggers.Add(trigger);
                 }
             }
             session.Results = _recordings
@@ -431,7 +430,8 @@ namespace DeviceStandIn
         private Reply Play(Dictionary<string, string> query)
         {
             string step = Get(query, "step");
-            switch (Get(query, "cmd"))
+            string cmd = Get(query, "cmd");
+            switch (cmd == null ? null : cmd.ToUpperInvariant())
             {
                 case "PLAY":
                     _playMode = 1;
@@ -443,7 +443,7 @@ namespace DeviceStandIn
                     break;
                 case "FF":
                 case "REW":
-                    int mode = Get(query, "cmd") == "FF" ? 3 : 4;
+                    int mode = Is(cmd, "FF") ? 3 : 4;
                     _playStep = step != null ? int.Parse(step) : (_playMode == mode ? Math.Min(_playStep + 1, 5) : 1);
                     _playMode = mode;
                     break;
@@ -467,11 +467,11 @@ namespace DeviceStandIn
             return Reply.Ok("PLAY_MODE=" + _playMode + "\r\nSTEP=" + _playStep + "\r\n");
         }
 
-        /// <summary>Captions per recording and time: cmd=get answers TEXT= (URL-encoded), cmd=set stores it.</summary>
+        /// <summary>Captions per recording and time: CMD=GET answers TEXT= (URL-encoded), CMD=SET stores it.</summary>
         private Reply Text(Dictionary<string, string> query)
         {
             string key = Get(query, "rec") + "/" + Get(query, "time");
-            if (Get(query, "cmd") == "set")
+            if (Is(Get(query, "cmd"), "SET"))
             {
                 _texts[key] = Get(query, "text") ?? string.Empty;
                 return Reply.Ok("OK\r\n");
@@ -530,6 +530,11 @@ namespace DeviceStandIn
         private XmlElement Channel(string no)
         {
             return _channels.FirstOrDefault(c => c.GetAttribute("no") == no && int.Parse(no) <= ChannelCount);
+        }
+
+        private static bool Is(string value, string expected)
+        {
+            return string.Equals(value, expected, StringComparison.OrdinalIgnoreCase);
         }
 
         private static void Line(StringBuilder text, string name, object value)

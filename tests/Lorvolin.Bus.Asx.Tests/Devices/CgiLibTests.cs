@@ -24,7 +24,7 @@ namespace Lorvolin.Bus.Asx.Tests.Devices
 
             Assert.Null(CgiSender.Instance.CallCgi(camera, "Pt_Left_Cgi_CapabilityCamera", "-4", "0"));
 
-            Assert.Contains("camctrl.cgi pan=-4 tilt=0", _devices.Log("capability").Last());
+            Assert.Contains("camctrl pan=-4 tilt=0", _devices.Log("capability").Last());
         }
     }
 }
