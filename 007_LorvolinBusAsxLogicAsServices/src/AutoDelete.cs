@@ -42,7 +42,8 @@ namespace Lorvolin.Bus.Asx.Logic.AsServices
         private static int GetGuiResourcesGDICount()
         {
             // 現在のアプリケーションプロセスを取得
-            return GetGuiResources( Process.GetCurrentProcess().Handle , 0);
+            // User32 (GetGuiResources) exists only on Windows; elsewhere the count is 0.
+            return Environment.OSVersion.Platform == PlatformID.Win32NT ? GetGuiResources( Process.GetCurrentProcess().Handle , 0) : 0;
         }
 
         /// <summary>
@@ -52,7 +53,8 @@ namespace Lorvolin.Bus.Asx.Logic.AsServices
         private static int GetGuiResourcesUserCount()
         {
             // 現在のアプリケーションプロセスを取得
-            return GetGuiResources( Process.GetCurrentProcess().Handle , 1 );
+            // User32 (GetGuiResources) exists only on Windows; elsewhere the count is 0.
+            return Environment.OSVersion.Platform == PlatformID.Win32NT ? GetGuiResources( Process.GetCurrentProcess().Handle , 1 ) : 0;
         }
 
         #endregion

@@ -169,7 +169,8 @@ namespace Lorvolin.Bus.Asx.Logic.AsServices
         /// <returns></returns>
         private static int GetGuiResourcesGDICount()
         {
-            return GetGuiResources(Process.GetCurrentProcess().Handle, 0);
+            // User32 (GetGuiResources) exists only on Windows; elsewhere the count is 0.
+            return Environment.OSVersion.Platform == PlatformID.Win32NT ? GetGuiResources(Process.GetCurrentProcess().Handle, 0) : 0;
         }
 
         /// <summary>
@@ -178,7 +179,8 @@ namespace Lorvolin.Bus.Asx.Logic.AsServices
         /// <returns></returns>
         private static int GetGuiResourcesUserCount()
         {
-            return GetGuiResources(Process.GetCurrentProcess().Handle, 1);
+            // User32 (GetGuiResources) exists only on Windows; elsewhere the count is 0.
+            return Environment.OSVersion.Platform == PlatformID.Win32NT ? GetGuiResources(Process.GetCurrentProcess().Handle, 1) : 0;
         }
         // ---------------------------------------------------
 
