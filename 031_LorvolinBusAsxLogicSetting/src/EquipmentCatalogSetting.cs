@@ -157,7 +157,7 @@ namespace Lorvolin.Bus.Asx.Logic.Setting
             if (useProxy)
             {
                 SystemSetting systemSetting = new SystemSetting();
-                if (systemSetting.GetSystemSetting(out datSystemSetting) != ReturnValue.OK)
+                if (systemSetting.GetSystemSetting(out datSystemSetting) != DBCommon.CONST_RESULT_SUCCESS)
                 {
                     APLog.Print("EquipmentCatalogSetting.GetEquipmentCatalogSetting()", APLog.LogLevel.Error, "設定取得失敗");
                     throw new IllegalDBDataException("Cannot get data from system setting. " +

@@ -171,7 +171,7 @@ namespace Lorvolin.Bus.Asx.Logic.Setting
             }
             // The file name carries a timestamp to the second.
             string fileName = @"\DumpFile_" + DateTime.Now.ToString("yyyyMMddHHmmss") + ".txt";
-            _dumpFilePath = Path.GetPathRoot(Environment.SystemDirectory) + Path.GetFileName(tempPath + fileName);
+            _dumpFilePath = Path.GetPathRoot(Path.GetFullPath(tempPath)) + Path.GetFileName(tempPath + fileName);
         }
 
         /// <summary>
