@@ -472,8 +472,6 @@ namespace SqlServerStandIn
 					{
 						Int();
 						if (t != 0x22) Pos += 5;
-						int parts = Byte();
-						for (int i = 0; i < parts; i++) Unicode(UShort());
 						type = t == 0x22 ? new SqlType(SqlKind.Binary, 0) : new SqlType(SqlKind.String, 0);
 						int len = Int();
 						if (len == -1) return null;
