@@ -456,7 +456,8 @@ namespace SqlServerStandIn
 						c.Expression = true.Equals(s["IsExpression"]) || string.IsNullOrEmpty(s["BaseTableName"] as string);
 						if (!c.Expression)
 						{
-							c.Nullable = !false.Equals(s["AllowDBNull"]);
+							// a NOT NULL column read through an outer join still brings NULLs
+							c.Nullable = !false.Equals(s["AllowDBNull"]) || rs.Rows.Exists(r => r[i] == null);
 							c.Identity = true.Equals(s["IsAutoIncrement"]);
 							c.Key = true.Equals(s["IsKey"]);
 							c.BaseTable = s["BaseTableName"] as string;
