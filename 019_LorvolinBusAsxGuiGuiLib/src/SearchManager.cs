@@ -271,7 +271,7 @@ namespace Lorvolin.Bus.Asx.Gui.GuiLib
                     }
                     switch (this.searchCondition.SearchType)
                     {
-                        case SearchCondition.KindOfSearch.ESD:
+                        case SearchCondition.KindOfSearch.Event:
                             // searchCom_SearchComplete removes items from this list under the same
                             // lock. That handler must not run on this thread during Cancel, or the
                             // loop would fail with a collection-modified error.
@@ -280,7 +280,7 @@ namespace Lorvolin.Bus.Asx.Gui.GuiLib
                                 search.Cancel();
                             }
                             break;
-                        case SearchCondition.KindOfSearch.VMD:
+                        case SearchCondition.KindOfSearch.Vmd:
                             foreach (IVmdSearch search in this.vmdSearchComponentList)
                             {
                                 search.Cancel();
@@ -457,7 +457,7 @@ namespace Lorvolin.Bus.Asx.Gui.GuiLib
                 string key;
                 switch (this.searchCondition.SearchType)
                 {
-                    case SearchCondition.KindOfSearch.ESD:
+                    case SearchCondition.KindOfSearch.Event:
                         // Both keys hold the same value, so event searches and SD backup searches
                         // are checked against the same permission.
                         key = searchCondition.SdBackupSearch == SearchEventExistence.None ? COMMAND_KEY_EVENT_SEARCH : COMMAND_KEY_SD_SEARCH;
@@ -468,7 +468,7 @@ namespace Lorvolin.Bus.Asx.Gui.GuiLib
                             return true;
                         }
                         break;
-                    case SearchCondition.KindOfSearch.VMD:
+                    case SearchCondition.KindOfSearch.Vmd:
                         key = COMMAND_KEY_VMD_SEARCH;
                         if (PermissionController.Instance.QueryCommand(key, info, out commandInfo))
                         {
@@ -519,7 +519,7 @@ namespace Lorvolin.Bus.Asx.Gui.GuiLib
             {
                 switch (this.searchCondition.SearchType)
                 {
-                    case SearchCondition.KindOfSearch.ESD:        
+                    case SearchCondition.KindOfSearch.Event:        
                         ISearch searchCom = (ISearch)sender;
                         // Unsubscribing lets the same component instance be reused without
                         // delivering events twice.
@@ -527,7 +527,7 @@ namespace Lorvolin.Bus.Asx.Gui.GuiLib
                         searchCom.SearchComplete -= new EventHandler<SearchCompleteEventArgs>(this.searchCom_SearchComplete);
                         this.searchingComponentList.Remove(searchCom);
                         break;
-                    case SearchCondition.KindOfSearch.VMD:
+                    case SearchCondition.KindOfSearch.Vmd:
                         IVmdSearch vmdSearchCom = (IVmdSearch)sender;
                         vmdSearchCom.SearchProgress -= new EventHandler<SearchProgressEventArgs>(this.searchCom_SearchProgress);
                         vmdSearchCom.SearchComplete -= new EventHandler<SearchCompleteEventArgs>(this.searchCom_SearchComplete);
@@ -568,7 +568,7 @@ namespace Lorvolin.Bus.Asx.Gui.GuiLib
         {       
             switch (searchCondition.SearchType)
             {
-                case SearchCondition.KindOfSearch.ESD:
+                case SearchCondition.KindOfSearch.Event:
                     if (searchCom != null)
                     {                                     
                         searchCom.MaxSearchNum = this.maxSearchNums[targetEquipment.EquipmentId];                        
@@ -588,7 +588,7 @@ namespace Lorvolin.Bus.Asx.Gui.GuiLib
                         searchCom.Execute(targetEquipment, cond);
                     }
                     break;
-                case SearchCondition.KindOfSearch.VMD:
+                case SearchCondition.KindOfSearch.Vmd:
                     if (vmdSearchCom != null)
                     {
                         vmdSearchCom.MaxSearchNum = this.maxSearchNums[targetEquipment.EquipmentId];                        
