@@ -6,13 +6,8 @@ using System.Resources;
 using System.Threading;
 using System.Windows.Forms;
 using Lorvolin.Bus.Asx.FW.Account;
-using Lorvolin.Bus.Asx.FW.DataModel;
 using Lorvolin.Bus.Asx.FW.DateLib;
 using Lorvolin.Bus.Asx.FW.Equipments;
-using Lorvolin.Bus.Asx.FW.Equipments.Common.Configuration;
-using Lorvolin.Bus.Asx.FW.Equipments.Rt416Controller;
-using Lorvolin.Bus.Asx.FW.LogicMain;
-using Lorvolin.Bus.Asx.Gui.LiveMonitorRemoteObject;
 using Lorvolin.Bus.Asx.Gui.MainAP.Properties;
 
 namespace Lorvolin.Bus.Asx.Gui.MainAP
@@ -38,6 +33,17 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP
         private const string DIS_ALARM_COUNT = "1000<";
         private const string DIS_TROUBLE_COUNT = "2000<";
         private const int ALARM_TYPE_VALUE = 0;
+
+        /// <summary>
+        /// ポップアップの種類（AlarmType の値）：0:アラーム、1:機器障害、それ以外:ネットワーク障害
+        /// </summary>
+        public static class AlarmFormType
+        {
+            /// <summary>アラーム</summary>
+            public const int Alarm = ALARM_TYPE_VALUE;
+            /// <summary>機器障害</summary>
+            public const int HardwareError = 1;
+        }
 
         private System.ComponentModel.IContainer components;
         private System.Windows.Forms.Panel panel1;

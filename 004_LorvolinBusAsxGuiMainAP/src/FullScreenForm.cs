@@ -1426,12 +1426,12 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP
             // status.
             if (playMode == ImageAreaUC.PlayMode.Normal)
             {
-                uiaImageArea.GoToPlay(gotoTime, SdSearchStatus.Normal);
+                uiaImageArea.GoToPlayForSearch(gotoTime, SdSearchStatus.Normal);
                 this._fullScreenMode = FullScreenModeType.Play;
             }
             else
             {
-                uiaImageArea.GoToPlay(gotoTime, SdSearchStatus.Sd);
+                uiaImageArea.GoToPlayForSearch(gotoTime, SdSearchStatus.Sd);
                 this._fullScreenMode = FullScreenModeType.SDPlay;
             }
         }

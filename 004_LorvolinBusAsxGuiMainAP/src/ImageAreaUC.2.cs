@@ -2,14 +2,11 @@ using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
 using Lorvolin.Bus.Asx.FW.APLogLib;
-using Lorvolin.Bus.Asx.FW.EIL.ActiveXForm;
 using Lorvolin.Bus.Asx.FW.Equipments;
 using Lorvolin.Bus.Asx.FW.DateLib;
 using Lorvolin.Bus.Asx.Logic.Equipments;
 using Lorvolin.Bus.Asx.FW.Commands;
 using Lorvolin.Bus.Asx.FW.Common;
-using Lorvolin.Bus.Asx.FW.GUIParts;
-using Lorvolin.Bus.Asx.FW.StartUp;
 
 
 namespace Lorvolin.Bus.Asx.Gui.MainAP

@@ -8,11 +8,8 @@ using Lorvolin.Bus.Asx.FW.DateLib;
 using Lorvolin.Bus.Asx.FW.Equipments;
 using Lorvolin.Bus.Asx.Logic;
 using Lorvolin.Bus.Asx.Logic.Equipments;
-using Lorvolin.Bus.Asx.Logic.Account;
 using Lorvolin.Bus.Asx.FW.Exceptions;
 using Lorvolin.Bus.Asx.Logic.AsDB;
-using Lorvolin.Bus.Asx.FW.PresentationLib;
-using Lorvolin.Bus.Asx.FW.DateLib.Exceptions;
 
 namespace Lorvolin.Bus.Asx.Gui.MainAP
 {

@@ -8,25 +8,14 @@ using System.Windows.Forms;
 using System.Runtime.Remoting.Channels;
 using System.Runtime.Remoting.Channels.Tcp;
 using Lorvolin.Bus.Asx.FW.Account;
-using Lorvolin.Bus.Asx.FW.AplSettingServer.SettingLib;
 using Lorvolin.Bus.Asx.FW.APLogLib;
-using Lorvolin.Bus.Asx.FW.MessageLib;
 using Lorvolin.Bus.Asx.FW.DateLib;
-using Lorvolin.Bus.Asx.FW.SessionControlLib;
 using Lorvolin.Bus.Asx.FW.Common;
-using Lorvolin.Bus.Asx.LogicMain;
 using Lorvolin.Bus.Asx.Logic.AsDB;
 using Lorvolin.Bus.Asx.Logic.DataModel.OperationDataModel;
 using Lorvolin.Bus.Asx.Logic.Equipments;
-using Lorvolin.Bus.Asx.Logic.Equipments.Common.Constants;
-using Lorvolin.Bus.Asx.Logic.Common.AccountLib;
-using Lorvolin.Bus.Asx.Logic.MonitorCommon;
-using Lorvolin.Bus.Asx.Logic.VmdSearchCommon.Constants;
-using Lorvolin.Bus.Asx.Logic.EquipmentSupervise;
-using Lorvolin.Bus.Asx.Logic.PopedomControl;
 
 using Lorvolin.Bus.Asx.FW.Equipments;
-using Lorvolin.Bus.Asx.FW.Equipments.Common.Constants;
 
 namespace Lorvolin.Bus.Asx.Gui.MainAP
 {
@@ -602,8 +591,8 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP
 			        && DateTime.Now  <=DateTime.Parse(TO_DATETIME_RANGE) ) {
                     // Start and end are both set to the current time, which leaves the start
                     // button disabled until the user widens the range.
-                    this.SetDisplayTimeToComboBox(DateTime.Now, cboDownloadFromHour);
-                    this.SetDisplayTimeToComboBox(DateTime.Now, cboDownloadToHour);
+                    SetDisplayTimeToComboBox(DateTime.Now, cboDownloadFromHour);
+                    SetDisplayTimeToComboBox(DateTime.Now, cboDownloadToHour);
 			        // Minutes below 10 get a leading zero so the text matches the two-digit combo
 			        // entries, for example 7 becomes "07".
 			        if ( DateTime.Now.Minute < 10 ) {

@@ -8,23 +8,13 @@ using Lorvolin.Bus.Asx.FW.APLogLib;
 using Lorvolin.Bus.Asx.FW.Common;
 using Lorvolin.Bus.Asx.FW.Account;
 using Lorvolin.Bus.Asx.FW.DateLib;
-using Lorvolin.Bus.Asx.FW.UtilLib;
-using Lorvolin.Bus.Asx.FW.ProcessError;
 using Lorvolin.Bus.Asx.Logic.DataModel;
-using Lorvolin.Bus.Asx.Logic.DataModel.ExtClass;
-using Lorvolin.Bus.Asx.Logic.DataModel.DAL;
-using Lorvolin.Bus.Asx.Logic.DataModel.EventArgsClass;
 using Lorvolin.Bus.Asx.Logic.DataModel.OperationDataModel;
-using Lorvolin.Bus.Asx.Logic.Recorders;
-using Lorvolin.Bus.Asx.Logic.MainAp;
 using Lorvolin.Bus.Asx.Logic.Equipments;
 using Lorvolin.Bus.Asx.Logic.AsDB;
-using Lorvolin.Bus.Asx.Gui.Setting;
 using Lorvolin.Bus.Asx.Gui.MainAP;
 using Lorvolin.Bus.Asx.Gui.GuiLib;
 using System.Drawing.Printing;
-using Lorvolin.Bus.Asx.Gui.MainAP.CustomMenu;
-using Lorvolin.Bus.Asx.Logic.CU950;
 namespace Lorvolin.Bus.Asx.Gui.MainAP
 {
     public partial class MainForm : Form

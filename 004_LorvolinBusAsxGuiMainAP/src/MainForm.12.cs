@@ -10,26 +10,16 @@ using System.Timers;
 using Lorvolin.Bus.Asx.FW;
 using Lorvolin.Bus.Asx.FW.Common;
 using Lorvolin.Bus.Asx.FW.Commands;
-using Lorvolin.Bus.Asx.FW.Ipc;
-using Lorvolin.Bus.Asx.FW.Events;
 using Lorvolin.Bus.Asx.FW.Account;
 using Lorvolin.Bus.Asx.FW.DateLib;
-using Lorvolin.Bus.Asx.FW.Logging;
 using Lorvolin.Bus.Asx.FW.Exceptions;
 
 using Lorvolin.Bus.Asx.Logic.AsDB;
-using Lorvolin.Bus.Asx.Logic.DataAccess;
-using Lorvolin.Bus.Asx.Logic.Common;
 using Lorvolin.Bus.Asx.Logic.Equipments;
 using Lorvolin.Bus.Asx.Logic.DataModel.OperationDataModel;
 using Lorvolin.Bus.Asx.Logic;
 
-using Lorvolin.Bus.Asx.GuiLib.UIHelpers;
-using Lorvolin.Bus.Asx.GuiLib.UIEvents;
 
-using Lorvolin.Bus.Asx.LiveMonitorRemoteObject;
-using Lorvolin.Bus.Asx.MainApRemoteObject;
-using Lorvolin.Bus.Asx.ImageControlRemote.Rt416Controller.RemoteObject;
 
 
 namespace Lorvolin.Bus.Asx.Gui.MainAP
@@ -871,7 +861,7 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP
                     // status is queried on its own.
                     InitializeStatusBar();
                     DisplayPartialStatusBar(false);
-                    if (uiaImageArea.PlayState == PlayStateType.Stop)
+                    if (uiaImageArea.PlayState == ImageAreaUC.PlayStateType.Stop)
                     {
                         picState.Image = img3StaLive;
                     }

@@ -13,7 +13,6 @@ using Lorvolin.Bus.Asx.FW.DateLib;
 using Lorvolin.Bus.Asx.FW.APLogLib;
 using Lorvolin.Bus.Asx.Logic.Equipments;
 using Lorvolin.Bus.Asx.Logic.DataModel.OperationDataModel;
-using Lorvolin.Bus.Asx.Logic.Equipments.Common.OperateCommands;
 
 namespace Lorvolin.Bus.Asx.Gui.MainAP
 {
@@ -434,7 +433,7 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP
         /// requested. When allInfo is set, one line is written for each displayed area. With no
         /// displayed areas, nothing is written.
         /// </summary>
-        private void OperationLogWriterLap(string logMasseg, bool equipment, bool camera, bool allInfo)
+        private void OperationLogWriterLap(string logMasseg, bool equipment = false, bool camera = false, bool allInfo = false)
         {
             int equipmentID = 0;
             int cameraID = 0;
@@ -568,8 +567,8 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP
             APLog.Print("MEMORY", APLog.LogLevel.DEBUG, "☆ReleaseMemory After= " + System.GC.GetTotalMemory(false));
 
             // リソース使用状況を出力する
-            int gdicount = this.GetGuiResourcesGDICount();
-            int usercount = this.GetGuiResourcesUserCount();
+            int gdicount = GetGuiResourcesGDICount();
+            int usercount = GetGuiResourcesUserCount();
             APLog.Print("MainForm Resource", APLog.LogLevel.DEBUG, "■GDI Resource:" + gdicount + " ■USER Resource:" + usercount);
 
             // 表示している日時データ取得
@@ -801,8 +800,8 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP
                         // and the operator has permission.
                         this.GetTroubleNoticeInfo(true);       // 故障通知ログ取得コマンド実行処理
                     }
-                    string eqpName = this.GetEquipmentName(e.EquipmentId);    // 装置名称取得（プロパティデータから取得）
-                    String camName = this.GetCameraName(e.CameraId);          // カメラ名称取得
+                    string eqpName = GetEquipmentName(e.EquipmentId);    // 装置名称取得（プロパティデータから取得）
+                    String camName = GetCameraName(e.CameraId);          // カメラ名称取得
 
                     _fullScreenPopupMessageFlg = false;     //呼ばれたページでtrueになる
                     // 最後のパラメータは「新規取得の場合」は、既定値(-1)で良い。
@@ -818,8 +817,8 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP
                 if (e.CameraState != HardwareErrorEventArgs.CameraConnectionState.NODEVICE)  //No Device発生の場合（被写体検知の場合）はカメラアイコン表示、消去は行わない
                 {
                     // SNMP監視の場合は、カメラ状態にカメラアイコン表示も合わせて行う。
-                    this.SetCameraIcon(e.CameraState, e.EquipmentId, e.CameraId, this.tvwEquipments);
-                    this.SetCameraIcon(e.CameraState, e.EquipmentId, e.CameraId, this.tvwDownload);
+                    SetCameraIcon(e.CameraState, e.EquipmentId, e.CameraId, this.tvwEquipments);
+                    SetCameraIcon(e.CameraState, e.EquipmentId, e.CameraId, this.tvwDownload);
                 }
             }
 
@@ -902,8 +901,8 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP
                         {
                             this.GetNwAlarmNoticeInfo(true);       // ネットワークエラーログ取得コマンド実行処理
                         }
-                        string eqpName = this.GetEquipmentName(e.EquipmentId);    // 装置名称取得
-                        String camName = this.GetCameraName(e.CameraId);          // カメラ名称取得
+                        string eqpName = GetEquipmentName(e.EquipmentId);    // 装置名称取得
+                        String camName = GetCameraName(e.CameraId);          // カメラ名称取得
 
                         _fullScreenPopupMessageFlg = false;     //呼ばれたページでtrueになる
                         // 最後のパラメータは「新規取得」の場合は、既定値(-1)で良い。
@@ -914,10 +913,10 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP
                     this.SoundBuzzer(1);
 
                     // カメラ状態にカメラアイコン表示も合わせて行う。
-                    this.SetRecorderAndCameraIcon(e.MessageId, e.EquipmentId, e.CameraId, this.tvwEquipments);
+                    SetRecorderAndCameraIcon(e.MessageId, e.EquipmentId, e.CameraId, this.tvwEquipments);
                     // Both trees are updated with the same message so their recorder and camera
                     // icons match.
-                    this.SetRecorderAndCameraIcon(e.MessageId, e.EquipmentId, e.CameraId, this.tvwDownload);
+                    SetRecorderAndCameraIcon(e.MessageId, e.EquipmentId, e.CameraId, this.tvwDownload);
                 }
             }
             APLog.Print("MainForm", APLog.LogLevel.DEBUG, "NetworkErrorEventHandler() end");

@@ -2,14 +2,7 @@ using System.Drawing;
 using System.Drawing.Drawing2D;
 using Lorvolin.Bus.Asx.Gui.MainAP.Properties;
 using System.Windows.Forms;
-using Lorvolin.Bus.Asx.Dao;
-using Lorvolin.Bus.Asx.Equipments;
-using Lorvolin.Bus.Asx.Gui.MainAP.Menu;
-using Lorvolin.Bus.Asx.Setting;
 using Lorvolin.Bus.Asx.Gui;
-using Lorvolin.Bus.Asx.Proxy;
-using Lorvolin.Bus.Asx.Controller.MainAP;
-using Lorvolin.Bus.Asx.Equipments.Common;
 
 namespace Lorvolin.Bus.Asx.Gui.MainAP
 {
@@ -118,6 +111,7 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP
             /// サウンドOn
             /// </summary>
             On = 0,
+            SOUND_ON = On,
             /// <summary>
             /// サウンドMute
             /// </summary>

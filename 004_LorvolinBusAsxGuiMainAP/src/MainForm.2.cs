@@ -3,13 +3,7 @@ using System.Collections.Generic;
 using System.Windows.Forms;
 using System.Drawing;
 using Lorvolin.Bus.Asx.Gui.MainAP.Properties;
-using Lorvolin.Bus.Asx.Gui.Account;
-using Lorvolin.Bus.Asx.Gui.Equipments;
-using Lorvolin.Net.Asx.Equipments.DataModel;
-using Lorvolin.Net.Apx.Asm100.RemoteObject.LiveMonitor;
-using Lorvolin.Bus.Asx.Gui.Equipments.Common;
 using System.Runtime.Remoting;
-using Lorvolin.Bus.Asx.Gui.MainAP.RemoteObject;
 
 namespace Lorvolin.Bus.Asx.Gui.MainAP
 {

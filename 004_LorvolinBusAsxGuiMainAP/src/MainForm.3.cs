@@ -11,25 +11,13 @@ using System.Xml.Serialization;
 using Lorvolin.Bus.Asx.FW.APLogLib;
 using Lorvolin.Bus.Asx.FW.Common;
 using Lorvolin.Bus.Asx.FW.DateLib;
-using Lorvolin.Bus.Asx.Gui.Account;
-using Lorvolin.Bus.Asx.Gui.DataModel;
 using Lorvolin.Bus.Asx.Gui.GuiLib;
-using Lorvolin.Bus.Asx.Gui.Setting;
 using Lorvolin.Bus.Asx.Logic.AsDB;
 using Lorvolin.Bus.Asx.Logic.DataModel.OperationDataModel;
-using Lorvolin.Bus.Asx.Logic.DataModel.PlayModel;
 using Lorvolin.Bus.Asx.Logic.Equipments.Common;
 using ListViewSort;
 using Lorvolin.Bus.Asx.Gui.MainAP.Properties;
-using Lorvolin.Bus.Asx.Gui.LiveMonitorRemoteObject;
-using Lorvolin.Bus.Asx.Gui.MainApRemoteObject;
-using Lorvolin.Bus.Asx.Logic.Parameter;
-using Lorvolin.Bus.Asx.Logic.Equipments.ApiCgw;
-using Lorvolin.Bus.Asx.FW.Common.Message;
-using Lorvolin.Bus.Asx.Logic.Equipments.Toolkit;
-using Lorvolin.Bus.Asx.Logic.Equipments.Toolkit.Equipment;
 using System.Resources;
-using Lorvolin.Bus.Asx.Gui.MyControl;
 
 namespace Lorvolin.Bus.Asx.Gui.MainAP {
     /// <summary>

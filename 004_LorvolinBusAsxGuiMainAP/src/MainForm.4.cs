@@ -4,26 +4,14 @@ using System.Drawing;
 using System.Text;
 using System.Windows.Forms;
 
-using Lorvolin.Bus.Asx.FW.AlarmLib;
 using Lorvolin.Bus.Asx.FW.APLogLib;
-using Lorvolin.Bus.Asx.FW.DataModel;
-using Lorvolin.Bus.Asx.FW.DataModel.Equipment;
-using Lorvolin.Bus.Asx.FW.HasiKo;
 using Lorvolin.Bus.Asx.FW.Common;
-using Lorvolin.Bus.Asx.FW.MessageLib;
-using Lorvolin.Bus.Asx.FW.ProcessLib;
-using Lorvolin.Bus.Asx.FW.I18nLib;
 using Lorvolin.Bus.Asx.FW.RemoteObjects;
 using Lorvolin.Bus.Asx.FW.Equipments;
-using Lorvolin.Bus.Asx.FW.ConfigFileLib;
 using Lorvolin.Bus.Asx.FW.Account;
 using Lorvolin.Bus.Asx.FW.DateLib;
 using Lorvolin.Bus.Asx.Gui.LiveMonitor;
-using Lorvolin.Bus.Asx.Gui.MainAP.PluginFw;
-using Lorvolin.Bus.Asx.FW.Threading;
-using Lorvolin.Bus.Asx.FW.DB;
 using Lorvolin.Bus.Asx.Gui.GuiLib;
-using Lorvolin.Bus.Asx.Gui.AsCtrl;
 
 namespace Lorvolin.Bus.Asx.Gui.MainAP
 {

@@ -7,24 +7,13 @@ using System.IO;
 using System.Text;
 using System.Windows.Forms;
 
-using Lorvolin.Bus.Asx.FW.Base;
 using Lorvolin.Bus.Asx.FW.Common;
 using Lorvolin.Bus.Asx.FW.DateLib;
-using Lorvolin.Bus.Asx.FW.ErrorHandling;
 using Lorvolin.Bus.Asx.FW.APLogLib;
-using Lorvolin.Bus.Asx.FW.UAP.Exception;
 using Lorvolin.Bus.Asx.Gui;
-using Lorvolin.Bus.Asx.Gui.Common;
-using Lorvolin.Bus.Asx.Gui.Common.Forms;
 using Lorvolin.Bus.Asx.Logic.DataModel;
 using Lorvolin.Bus.Asx.Logic.Equipments;
-using Lorvolin.Bus.Asx.Logic.Equipments.Cu950;
 using Lorvolin.Bus.Asx.Logic.Equipments.Common;
-using Lorvolin.Bus.Asx.Logic.Equipments.Rt416Controller;
-using Lorvolin.Bus.Asx.Logic.MainMode;
-using Lorvolin.Bus.Asx.Logic.Network;
-using Lorvolin.Bus.Asx.Logic.OperationLog;
-using Lorvolin.Bus.Asx.Logic.Trial;
 using Lorvolin.Bus.Asx.Gui.MainAP;
 namespace Lorvolin.Bus.Asx.Gui.MainAP
 {

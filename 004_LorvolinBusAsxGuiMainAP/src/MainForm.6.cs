@@ -4,20 +4,11 @@ using System.Data;
 using System.Resources;
 using System.Windows.Forms;
 using System.Text;
-using Lorvolin.Bus.Asx.Data.BindingClasses;
 using Lorvolin.Bus.Asx.FW.APLogLib;
-using Lorvolin.Bus.Asx.Gui.FW;
-using Lorvolin.Bus.Asx.Logic.Commu;
-using Lorvolin.Bus.Asx.Logic.Commu.MainAP;
 using Lorvolin.Bus.Asx.Logic.Equipments;
 using Lorvolin.Bus.Asx.Logic.Equipments.Common;
-using Lorvolin.Bus.Asx.Logic.Equipments.LiveMonitorRemoteObject;
-using Lorvolin.Bus.Asx.Logic.LogicMain;
 using Lorvolin.Bus.Asx.Logic.Setting;
 using Lorvolin.Bus.Asx.FW.Account;
-using Lorvolin.Bus.Asx.Logic.Equipments.MainApRemoteObject;
-using Lorvolin.Bus.Asx.Logic.Equipments.Cu950;
-using Lorvolin.Bus.Asx.FW.AppFoundation;
 
 namespace Lorvolin.Bus.Asx.Gui.MainAP
 {

@@ -7,25 +7,10 @@ using Lorvolin.Bus.Asx.Gui;
 using Lorvolin.Bus.Asx.Logic.Setting;
 using Lorvolin.Bus.Asx.Logic.Equipments;
 using Lorvolin.Bus.Asx.Logic.Equipments.Common;
-using Lorvolin.Bus.Asx.Exception;
-using Lorvolin.Bus.Asx.DataModel;
-using Lorvolin.Bus.Asx.Gui.Event;
-using Lorvolin.Bus.Asx.Gui.Dialog;
 using Lorvolin.Bus.Asx.FW.APLogLib;
-using Lorvolin.Bus.Asx.FW.PathConstructor;
-using Lorvolin.Bus.Asx.Common;
-using Lorvolin.Bus.Asx.Common.Diagnosis;
-using Lorvolin.Bus.Asx.Database.ASDB;
-using Lorvolin.Bus.Asx.Database.ASDB.Data;
-using Lorvolin.Bus.Asx.Gui.ActionEx;
 using System.Xml.XPath;
-using Lorvolin.Bus.Asx.Gui.ControlEx;
 using Lorvolin.Bus.Asx.Gui.MainAP;
-using Lorvolin.Bus.Asx.Gui.MainAP.ImageAreaUCLibrary;
 using Lorvolin.Bus.Asx.Logic;
-using Lorvolin.Bus.Asx.Logic.Equipments.Drivers.PlayBackServer;
-using Lorvolin.Bus.Asx.Logic.Equipments.Rt416Controller;
-using Lorvolin.Bus.Asx.Logic.Setting.RefacSystem;
 
 namespace Lorvolin.Bus.Asx.Gui.MainAP
 {

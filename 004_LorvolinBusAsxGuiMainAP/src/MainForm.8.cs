@@ -4,18 +4,14 @@ using System.Windows.Forms;
 using System.Collections.ObjectModel;
 
 using Lorvolin.Bus.Asx.FW.APLogLib;
-using Lorvolin.Bus.Asx.Gui.Setting;
-using Lorvolin.Bus.Asx.LogicMain;
 using Lorvolin.Bus.Asx.FW;
 using Lorvolin.Bus.Asx.FW.Account;
 using Lorvolin.Bus.Asx.FW.Equipments;
 using Lorvolin.Bus.Asx.FW.Common;
-using Lorvolin.Bus.Asx.Gui.Account;
 using Lorvolin.Bus.Asx.Logic.Equipments;
 using Lorvolin.Bus.Asx.Logic.AsDB;
 using Lorvolin.Bus.Asx.Logic.Equipments.Common;
 using Lorvolin.Bus.Asx.Logic.DataModel.OperationDataModel;
-using Lorvolin.Bus.Asx.Logic.Cu950;
 
 namespace Lorvolin.Bus.Asx.Gui.MainAP
 {

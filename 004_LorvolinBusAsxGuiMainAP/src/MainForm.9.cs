@@ -9,8 +9,6 @@ using Lorvolin.Bus.Asx.FW.APLogLib;
 using Lorvolin.Bus.Asx.FW.Common;
 using Lorvolin.Bus.Asx.FW.DateLib;
 using Lorvolin.Bus.Asx.FW.Equipments;
-using Lorvolin.Bus.Asx.Gui.Control20;
-using Lorvolin.Bus.Asx.Gui.MainAP.Scheduler;
 using Lorvolin.Bus.Asx.Logic.AsDB;
 using Lorvolin.Bus.Asx.Logic.DataModel;
 using Lorvolin.Bus.Asx.Logic.DataModel.OperationDataModel;
@@ -697,13 +695,13 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP
                     if (this.chkSdPlay.Checked.Equals(true))
                     {
                         this.SetDisplaySdPlayMode(SdSearchStatus.Playback);
-                        this.uiaImageArea.GoToPlay(asDateTimeFrom, SdSearchStatus.Playback);
+                        this.uiaImageArea.GoToPlayForSearch(asDateTimeFrom, SdSearchStatus.Playback);
                     }
                     else
                     {
                         // Set Live status.
                         this.SetDisplaySdPlayMode(SdSearchStatus.Live);
-                        this.uiaImageArea.GoToPlay(asDateTimeFrom, SdSearchStatus.Live);
+                        this.uiaImageArea.GoToPlayForSearch(asDateTimeFrom, SdSearchStatus.Live);
                     }
 
                     OperationLogWriterLap("OPE_LOG_SIMPLE-PLAY_CLICK_SEARCH_TIME", true, true, true);
@@ -738,7 +736,7 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP
                     (DateTime.Now <= DateTime.Parse(MainForm.TO_DATETIME_RANGE)))
                 {
                     monthCalendar.SelectionStart = DateTime.Now;
-                    this.SetDisplayTimeToComboBox(DateTime.Now, cboEasinessPlayBackHour);
+                    SetDisplayTimeToComboBox(DateTime.Now, cboEasinessPlayBackHour);
                     // Indexes the minute items by the current minute, so the list must hold 60
                     // entries starting at 0.
                     cboEasinessPlayBackMinute.Text = cboEasinessPlayBackMinute.Items[DateTime.Now.Minute].ToString();
@@ -921,12 +919,12 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP
 
                 imageInfo.equipmentID = data.EquipmentId;
 
-                imageInfo.equipmentName = this.GetEquipmentName(data.EquipmentId);
-                imageInfo.equipmentType = this.GetEquipmentType(data.EquipmentId);
+                imageInfo.equipmentName = GetEquipmentName(data.EquipmentId);
+                imageInfo.equipmentType = GetEquipmentType(data.EquipmentId);
                 imageInfo.cameraCH = data.ChannelId;
 
                 imageInfo.cameraID = data.CameraId;
-                imageInfo.cameraName = this.GetCameraName(data.CameraId);
+                imageInfo.cameraName = GetCameraName(data.CameraId);
                 
                 imageInfo.type = COMMAND_TYPE_LIVE;
 

@@ -6,30 +6,14 @@ using System.Threading;
 using System.Windows.Forms;
 using Lorvolin.Bus.Asx.Logic.DataModel;
 using Lorvolin.Bus.Asx.Logic.DataModel.OperationDataModel;
-using Lorvolin.Bus.Asx.Logic.DataModel.ConditionDataModel;
-using Lorvolin.Bus.Asx.Logic.Setting.MainAP;
-using Lorvolin.Bus.Asx.Logic.MainAP;
-using Lorvolin.Bus.Asx.FW.MessageBoxLib;
-using Lorvolin.Bus.Asx.Gui.Shared;
 using Lorvolin.Bus.Asx.FW.DateLib;
 using Lorvolin.Bus.Asx.Logic.Setting;
-using Lorvolin.Bus.Asx.FW.FileIOLib;
-using Lorvolin.Bus.Asx.Logic.MainAP.MainAPRemoteObject;
-using Lorvolin.Bus.Asx.Logic.MainAP.LiveMonitorRemoteObject;
-using Lorvolin.Bus.Asx.Logic.MainAP.LiveMonitor;
-using Lorvolin.Bus.CU950;
 using Lorvolin.Bus.Asx.FW;
 using Lorvolin.Bus.Asx.FW.Common;
-using Lorvolin.Bus.Asx.FW.Extension;
 using Lorvolin.Bus.Asx.Logic.Equipments;
 using Lorvolin.Bus.Asx.FW.Equipments;
-using Lorvolin.Bus.Asx.FW.Equipments.Common;
-using Lorvolin.Bus.Asx.FW.Equipments.Common.IO;
 using System.Windows.Forms.VisualStyles;
 using Lorvolin.Bus.Asx.FW.Account;
-using Lorvolin.Bus.Asx.FW.GuiLib;
-using Lorvolin.Bus.Asx.Logic.MainAP.Cameras;
-using Lorvolin.Bus.Asx.Logic.MainAP.Cameras.EnlargeImageForms;
 
 namespace Lorvolin.Bus.Asx.Gui.MainAP
 {

@@ -3,37 +3,19 @@ using System.Text;
 using System.Windows.Forms;
 
 
-using Lorvolin.Bus.Asx.FW.Components;
-using Lorvolin.Bus.Asx.FW.Server;
-using Lorvolin.Bus.Asx.FW.Application;
 using Lorvolin.Bus.Asx.FW.Equipments;
 using Lorvolin.Bus.Asx.FW.DateLib;
-using Lorvolin.Bus.Asx.FW.UserSetting;
-using Lorvolin.Bus.Asx.FW.Board;
 using Lorvolin.Bus.Asx.FW.Account;
-using Lorvolin.Bus.Asx.FW.Cap;
-using Lorvolin.Bus.Asx.FW.Nvs;
 
-using Lorvolin.Bus.Asx.Logic.BO.MainApBO;
 
 using Lorvolin.Bus.Asx.Logic.DataModel;
-using Lorvolin.Bus.Asx.Logic.DataModel.CommonDataModel;
 using Lorvolin.Bus.Asx.Logic.DataModel.OperationDataModel;
-using Lorvolin.Bus.Asx.Logic.DataModel.PropertyDataModel;
 using Lorvolin.Bus.Asx.Logic.DataModel.SettingDataModel;
 
 using Lorvolin.Bus.Asx.Logic.Equipments;
-using Lorvolin.Bus.Asx.Logic.Event.EventMonitor;
-using Lorvolin.Bus.Asx.Logic.Common.Table;
-using Lorvolin.Bus.Asx.Logic.Common.Constants;
-using Lorvolin.Bus.Asx.Logic.Exception;
 using Lorvolin.Bus.Asx.Logic.Equipments.Common;
-using Lorvolin.Bus.Asx.Logic.Common.Utility;
 
-using Lorvolin.Bus.Asx.Logic.Controller;
 using Lorvolin.Bus.Asx.Gui.MainAP;
-using Lorvolin.Bus.Asx.Gui.Nt304c10;
-using Lorvolin.Bus.Asx.Gui.Nd200a10;
 
 namespace Lorvolin.Bus.Asx.Gui.MainAP
 {

@@ -30,7 +30,7 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP
         public PasswordChangeForm(string userId, string oldPasword)
         {
             //カレンダーで使用する言語、ニューメリックのイメージコンボ等含む
-            System.Threading.Thread.CurrentThread.CurrentUICulture = new System.Globalization.CultureInfo(Setting.SettingData.Instance.Culture);
+            System.Threading.Thread.CurrentThread.CurrentUICulture = new System.Globalization.CultureInfo(SettingData.Instance.Culture);
             
             InitializeComponent();
             //デザイン変更
@@ -138,7 +138,7 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP
                 case 0:
                     // 操作ログ出力
                     OperationLogWriter.Write("OPE_LOG_PASS_CLICK_OK",
-                                             OperationLogWriter.OpeLogResult.SUCCEED,
+                                             0,
                                              0, "OPE_LOG_FORMNAME_MAIN");
                     this.Close();
                     break;
@@ -206,12 +206,12 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP
 
         private void ChageDesigner()
         {
-            switch (Setting.SettingData.Instance.Design)
+            switch (SettingData.Instance.Design)
             {
-                case Setting.SettingData.DesignType.Blue:
+                case SettingData.DesignType.Blue:
                     break;
 
-                case Setting.SettingData.DesignType.Silver:
+                case SettingData.DesignType.Silver:
 
                     //フォーム
                     this.BackColor = Color.FromArgb(95, 95, 95);

@@ -6,10 +6,6 @@ using System.Drawing.Imaging;
 using System.Drawing;
 using Lorvolin.Bus.Asx.Gui.GuiLib;
 using Lorvolin.Bus.Asx;
-using Lorvolin.Bus.Asx.Dataset;
-using Lorvolin.Bus.Asx.LiveMonitorRemoteObject;
-using Lorvolin.Bus.Asx.MainAPRemoteObject;
-using Lorvolin.Bus.Asx.Setting;
 
 namespace Lorvolin.Bus.Asx.Gui.MainAP
 {

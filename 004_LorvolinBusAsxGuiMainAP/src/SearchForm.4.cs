@@ -1,27 +1,15 @@
 using System;
 using System.Collections.ObjectModel;
 using System.Windows.Forms;
-using Lorvolin.Bus.Asx.Db.Server.Host;
-using Lorvolin.Bus.Asx.Dm.Server.Host;
 using Lorvolin.Bus.Asx.FW.Account;
 using Lorvolin.Bus.Asx.FW.APLogLib;
 using Lorvolin.Bus.Asx.FW.Common;
 using Lorvolin.Bus.Asx.FW.Equipments;
-using Lorvolin.Bus.Asx.FW.Setting;
 using Lorvolin.Bus.Asx.Gui.GuiLib;
 using Lorvolin.Bus.Asx.Logic.AsDB;
 using Lorvolin.Bus.Asx.Logic.DataModel;
 using Lorvolin.Bus.Asx.Logic.DataModel.OperationDataModel;
 using Lorvolin.Bus.Asx.Logic.Equipments;
-using Lorvolin.Bus.Asx.Logic.MainAP;
-using Lorvolin.Bus.Asx.Logic.MainAP.Data;
-using Lorvolin.Bus.Asx.Logic.MainAP.ModalResult;
-using Lorvolin.Bus.Asx.Logic.MainAP.SearchResult;
-using Lorvolin.Bus.Asx.MainAP.Server.Host;
-using Lorvolin.Bus.Asx.Rt416Controller;
-using Lorvolin.Bus.Asx.Upgrade.Host;
-using Lorvolin.Bus.Asx.Util.ObjectManagement;
-using Lorvolin.Bus.Asx.Cu950;
 
 namespace Lorvolin.Bus.Asx.Gui.MainAP
 {
@@ -373,7 +361,7 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP
         /// </summary>
         /// <param name="recorderTypes">接続を検討する指定機器</param>
         /// <returns>イベント検索における、指定機器接続についてのtrue/false</returns>
-        private bool CheckFindRecorderEventSearch(string[] recorderTypes)
+        private bool CheckFindRecorderEventSearch(params string[] recorderTypes)
         {
             // The radio buttons choose the search source. If neither the equipment nor the group
             // radio is checked, the map list is used.
@@ -455,7 +443,7 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP
         /// </summary>
         /// <param name="recorderTypes">接続を検討する指定機器</param>
         /// <returns>VMD検索における、指定機器接続についてのtrue/false</returns>
-        private bool CheckFindRecorderVMDSearch(string[] recorderTypes)
+        private bool CheckFindRecorderVMDSearch(params string[] recorderTypes)
         {
             foreach (TreeNode node in tvwVmdSearchEquipment.Nodes)
             {

@@ -5,12 +5,10 @@ using System.Windows.Forms;
 using System.Drawing;
 using System.Resources;
 
-using Lorvolin.Bus.Asx.Gui.Equipments;
 using Lorvolin.Bus.Asx.Logic.Equipments;
 using Lorvolin.Bus.Asx.FW.DateLib;
 using Lorvolin.Bus.Asx.Gui.GuiLib;
 using Lorvolin.Bus.Asx.Logic;
-using Lorvolin.Bus.Asx.Gui.Asx;
 
 namespace Lorvolin.Bus.Asx.Gui.MainAP
 {

@@ -7,13 +7,10 @@ using System.Threading;
 using System.Windows.Forms;
 using Lorvolin.Bus.Asx.FW.Common;
 using Lorvolin.Bus.Asx.FW.Commands;
-using Lorvolin.Bus.Asx.FW.Components;
-using Lorvolin.Bus.Asx.FW.Data;
 using Lorvolin.Bus.Asx.FW.Services;
 using Lorvolin.Bus.Asx.Gui.GuiLib;
 using Lorvolin.Bus.Asx.Logic.Equipments;
 using Lorvolin.Bus.Asx.Logic.Equipments.Common;
-using Lorvolin.Bus.Asx.Logic.Transaction;
 
 namespace Lorvolin.Bus.Asx.Gui.MainAP
 {

@@ -4,27 +4,16 @@ using System.Drawing;
 using System.Windows.Forms;
 
 using Lorvolin.Bus.Asx.Gui.GuiLib;
-using Lorvolin.Bus.Asx.Logic.Common;
-using Lorvolin.Bus.Asx.Logic.Config;
 using Lorvolin.Bus.Asx.Logic.Equipments;
-using Lorvolin.Bus.Asx.Logic.MainAP;
-using Lorvolin.Bus.Asx.Gui.DataModel;
-using Lorvolin.Bus.Asx.Logic.Account;
 using Lorvolin.Bus.Asx.Gui.MainAP;
 
 namespace Lorvolin.Bus.Asx.Gui.MainAP
 {
     using Lorvolin.Bus.Asx.Logic.Setting;
-    using Lorvolin.Bus.Asx.Logic.MainAP.Remoting;
-    using LiveMonitorRemoteObject;
     using Lorvolin.Bus.Asx.Gui.LiveMonitor;
-    using MainApRemoteObject;
-    using Lorvolin.Bus.Asx.Gui.GuiLib.User;
     using System.Resources;
-    using Lorvolin.Bus.Asx.FW.UIProcess;
     using Lorvolin.Bus.Asx.Logic.Equipments.Common;
     using Lorvolin.Bus.Asx.FW.DateLib;
-    using Region = GuiLib.Region;
 
     public partial class SearchForm : Form
     {

@@ -6,7 +6,6 @@ using System.Windows.Forms;
 using System.Diagnostics;
 
 using Lorvolin.Bus.Asx.FW.Common;
-using Lorvolin.Bus.Asx.Gui.GUIComponent;
 using Lorvolin.Bus.Asx.Logic.AsDB;
 using Lorvolin.Bus.Asx.Gui.MainAP.Properties;
 
