@@ -29,14 +29,20 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP {
         /// <returns>GDIhandleCount数</returns>
         private static int GetGuiResourcesGDICount() {
             // The value 0 requests the GDI object count for this process.
-            return GetGuiResources(Process.GetCurrentProcess().Handle, 0);
+            // Porting: without user32 (Mono on Linux) the count is logged as 0.
+            try { return GetGuiResources(Process.GetCurrentProcess().Handle, 0); }
+            catch (EntryPointNotFoundException) { return 0; }
+            catch (DllNotFoundException) { return 0; }
         }
 
         /// <summary> Userhandle 取得 </summary>
         /// <returns>userhandle 数</returns>
         private static int GetGuiResourcesUserCount() {
             // The value 1 requests the USER object count for this process.
-            return GetGuiResources(Process.GetCurrentProcess().Handle, 1);
+            // Porting: without user32 (Mono on Linux) the count is logged as 0.
+            try { return GetGuiResources(Process.GetCurrentProcess().Handle, 1); }
+            catch (EntryPointNotFoundException) { return 0; }
+            catch (DllNotFoundException) { return 0; }
         }
         #endregion
 
