@@ -30,7 +30,13 @@ namespace Lorvolin.Bus.Asx.Tests.Services
                 info.EnvironmentVariables["TZ"] = timeZone;
             }
             _process = Process.Start(info);
-            Assert.True(WaitFor(() => RemoteObjectManager.Instance.CheckRemoteObjectClient("ServiceRemoteObject"), 60), "the service did not start");
+            bool started = WaitFor(() => _process.HasExited || RemoteObjectManager.Instance.CheckRemoteObjectClient("ServiceRemoteObject"), 60)
+                && !_process.HasExited;
+            if (!started)
+            {
+                Dispose();
+                Assert.Fail("the service did not start");
+            }
         }
 
         public void Dispose()
