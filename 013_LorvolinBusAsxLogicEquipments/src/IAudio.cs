@@ -5,7 +5,7 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments
     /// <summary>
     /// 音声の受信/送信コマンドのインターフェースです。
     /// </summary>
-    public interface IAudio
+    public interface IAudio : Lorvolin.Bus.Asx.FW.Common.ICommand
     {
         /// <summary>
         /// 音声受信を開始します。

@@ -5,7 +5,7 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments
     /// <summary>
     /// カメラのオートパン系操作コマンドのインターフェースです。
     /// </summary>
-    public interface ICameraAutoPan
+    public interface ICameraAutoPan : Lorvolin.Bus.Asx.FW.Common.ICommand
     {
         /// <summary>
         /// オートパンを開始します。

@@ -5,7 +5,7 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments
     /// <summary>
     /// カメラのAUX操作コマンドのインターフェースです。
     /// </summary>
-    public interface ICameraAux
+    public interface ICameraAux : Lorvolin.Bus.Asx.FW.Common.ICommand
     {
         /// <summary>
         /// AUXをオンにします。

@@ -6,7 +6,7 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments
     /// <summary>
     /// カメラの直接制御コマンドのインターフェースです。
     /// </summary>
-    public interface ICameraDirectCtrl
+    public interface ICameraDirectCtrl : Lorvolin.Bus.Asx.FW.Common.ICommand
     {
         /// <summary>
         /// 直接制御を開始します。

@@ -5,7 +5,7 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments
     /// <summary>
     /// カメラのフォーカス操作コマンドのインターフェースです。
     /// </summary>
-    public interface ICameraFocus
+    public interface ICameraFocus : Lorvolin.Bus.Asx.FW.Common.ICommand
     {
         /// <summary>
         /// フォーカスをニア側へ動かします。

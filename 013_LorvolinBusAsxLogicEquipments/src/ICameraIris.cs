@@ -5,7 +5,7 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments
     /// <summary>
     /// カメラのアイリス操作コマンドのインターフェースです。
     /// </summary>
-    public interface ICameraIris
+    public interface ICameraIris : Lorvolin.Bus.Asx.FW.Common.ICommand
     {
         /// <summary>
         /// アイリスを開きます。

@@ -5,7 +5,7 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments
     /// <summary>
     /// カメラのパンチルト操作コマンドのインターフェースです。
     /// </summary>
-    public interface ICameraPanTilt
+    public interface ICameraPanTilt : Lorvolin.Bus.Asx.FW.Common.ICommand
     {
         /// <summary>
         /// 上方向へ移動します。

@@ -5,7 +5,7 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments
     /// <summary>
     /// カメラのプリセット登録コマンドのインターフェースです。
     /// </summary>
-    public interface ICameraPresetEntry
+    public interface ICameraPresetEntry : Lorvolin.Bus.Asx.FW.Common.ICommand
     {
         /// <summary>
         /// プリセットを登録します。結果はPresetEntryInfoCommonで返します。

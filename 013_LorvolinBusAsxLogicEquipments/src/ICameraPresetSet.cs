@@ -5,7 +5,7 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments
     /// <summary>
     /// カメラのプリセット呼出コマンドのインターフェースです。
     /// </summary>
-    public interface ICameraPresetSet
+    public interface ICameraPresetSet : Lorvolin.Bus.Asx.FW.Common.ICommand
     {
         /// <summary>
         /// プリセットを呼び出します。

@@ -5,7 +5,7 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments
     /// <summary>
     /// カメラ状態(音声)取得コマンドのインターフェースです。
     /// </summary>
-    public interface ICameraStatus
+    public interface ICameraStatus : Lorvolin.Bus.Asx.FW.Common.ICommand
     {
         /// <summary>
         /// チャンネルの音声情報を取得します。

@@ -5,7 +5,7 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments
     /// <summary>
     /// カメラのズーム操作コマンドのインターフェースです。
     /// </summary>
-    public interface ICameraZoom
+    public interface ICameraZoom : Lorvolin.Bus.Asx.FW.Common.ICommand
     {
         /// <summary>
         /// テレ側へズームします。

@@ -7,7 +7,7 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments
     /// <summary>
     /// 機器のカタログ情報取得コマンドのインターフェースです。
     /// </summary>
-    public interface ICatalogInfo
+    public interface ICatalogInfo : Lorvolin.Bus.Asx.FW.Common.ICommand
     {
         /// <summary>
         /// HDR情報を取得します。

@@ -5,7 +5,7 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments
     /// <summary>
     /// 映像の強制停止コマンドのインターフェースです。
     /// </summary>
-    public interface IForcedStop
+    public interface IForcedStop : Lorvolin.Bus.Asx.FW.Common.ICommand
     {
         /// <summary>
         /// 映像を強制停止します。

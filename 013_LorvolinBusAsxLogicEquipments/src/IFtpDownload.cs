@@ -8,7 +8,7 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments
     /// <summary>
     /// 録画データのダウンロードコマンドのインターフェースです。
     /// </summary>
-    public interface IFtpDownload
+    public interface IFtpDownload : Lorvolin.Bus.Asx.FW.Common.ICommand
     {
         /// <summary>
         /// ダウンロードの進捗通知イベントです。

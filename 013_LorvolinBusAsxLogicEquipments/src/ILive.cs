@@ -6,7 +6,7 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments
     /// <summary>
     /// ライブ映像コマンドのインターフェースです。
     /// </summary>
-    public interface ILive
+    public interface ILive : Lorvolin.Bus.Asx.FW.Common.ICommand
     {
         /// <summary>
         /// ライブ映像を開始します。

@@ -7,7 +7,7 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments
     /// <summary>
     /// 再生コマンドのインターフェースです。
     /// </summary>
-    public interface IPlay
+    public interface IPlay : Lorvolin.Bus.Asx.FW.Common.ICommand
     {
         /// <summary>
         /// 再生を開始します。

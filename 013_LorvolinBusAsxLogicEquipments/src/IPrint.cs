@@ -5,7 +5,7 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments
     /// <summary>
     /// 静止画取得コマンドのインターフェースです。
     /// </summary>
-    public interface IPrint
+    public interface IPrint : Lorvolin.Bus.Asx.FW.Common.ICommand
     {
         /// <summary>
         /// 表示中の静止画を取得します。

@@ -5,7 +5,7 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments
     /// <summary>
     /// 手動録画コマンドのインターフェースです。
     /// </summary>
-    public interface IRecord
+    public interface IRecord : Lorvolin.Bus.Asx.FW.Common.ICommand
     {
         /// <summary>
         /// 録画を開始します。

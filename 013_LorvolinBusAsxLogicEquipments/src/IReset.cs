@@ -5,7 +5,7 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments
     /// <summary>
     /// アラーム/エラーのリセットコマンドのインターフェースです。
     /// </summary>
-    public interface IReset
+    public interface IReset : Lorvolin.Bus.Asx.FW.Common.ICommand
     {
         /// <summary>
         /// リセットします。

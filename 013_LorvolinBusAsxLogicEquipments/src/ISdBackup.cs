@@ -5,7 +5,7 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments
     /// <summary>
     /// SDバックアップコマンドのインターフェースです。
     /// </summary>
-    public interface ISdBackup
+    public interface ISdBackup : Lorvolin.Bus.Asx.FW.Common.ICommand
     {
         /// <summary>
         /// SDデータの有無を問い合わせます。

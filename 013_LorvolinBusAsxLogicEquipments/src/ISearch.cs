@@ -6,7 +6,7 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments
     /// <summary>
     /// イベント検索コマンドのインターフェースです。
     /// </summary>
-    public interface ISearch
+    public interface ISearch : Lorvolin.Bus.Asx.FW.Common.ICommand
     {
         /// <summary>
         /// 検索の進捗通知イベントです。

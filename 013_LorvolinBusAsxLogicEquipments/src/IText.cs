@@ -5,7 +5,7 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments
     /// <summary>
     /// テキスト表示コマンドのインターフェースです。
     /// </summary>
-    public interface IText
+    public interface IText : Lorvolin.Bus.Asx.FW.Common.ICommand
     {
         /// <summary>
         /// テキストを取得します。

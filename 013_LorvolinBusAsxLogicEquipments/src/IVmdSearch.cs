@@ -7,7 +7,7 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments
     /// <summary>
     /// VMD検索コマンドのインターフェースです。
     /// </summary>
-    public interface IVmdSearch
+    public interface IVmdSearch : Lorvolin.Bus.Asx.FW.Common.ICommand
     {
         /// <summary>
         /// 検索の進捗通知イベントです。
