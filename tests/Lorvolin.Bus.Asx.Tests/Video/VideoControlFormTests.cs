@@ -1,15 +1,18 @@
 using System;
 using System.Drawing;
+using System.Reflection;
 using System.Windows.Forms;
+using ActiveXStandIn;
 using AxRt416Video;
 using AxWEBMEDIALib;
+using Lorvolin.Bus.Asx.Logic.Equipments;
 using Xunit;
 
 namespace Lorvolin.Bus.Asx.Tests.Video
 {
     /// <summary>
     /// A form holding a video control shows under Mono (whose AxHost makes no COM object and no
-    /// window), and the calls made on the control then reach the control's object.
+    /// window), and what the control is told then reaches the control's object.
     /// </summary>
     public class VideoControlFormTests
     {
@@ -28,31 +31,38 @@ namespace Lorvolin.Bus.Asx.Tests.Video
             }
         }
 
-        [Fact]
-        public void WebMediaControlShowsAndKeepsWhatItIsTold()
+        /// <summary>The object behind a WEBMEDIA control (its wrapper's ocx).</summary>
+        internal static WebMediaControl WebMediaOf(AxWebMedia control)
         {
-            AxWebMedia control = new AxWebMedia();
+            return (WebMediaControl)typeof(AxWebMedia).GetField("ocx", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(control);
+        }
+
+        [Fact]
+        public void FormHoldingWebMediaActiveXShowsAndTheControlGetsTheStreamStatusSetBeforeIt()
+        {
+            // As the drivers' NewVideoActiveX does: set before the control is in a form.
+            WebMediaActiveX control = new WebMediaActiveX();
+            control.ShowStreamStatus = 1;
             ShowInForm(control, delegate
             {
-                control.JPEGPullUrl = "http://127.0.0.1:18001/cgi-bin/camera.cgi?UID=1&CAM=2";
-                control.HttpPort = 18001;
                 Assert.Equal(0, control.StartLive());
-                Assert.Equal("http://127.0.0.1:18001/cgi-bin/camera.cgi?UID=1&CAM=2", control.JPEGPullUrl);
-                Assert.Equal(18001, control.HttpPort);
+                WebMediaControl webMedia = WebMediaOf(control);
+                Assert.Equal(1, webMedia.ShowStreamStatus);
+                Assert.Equal(VideoState.Live, webMedia.State);
             });
         }
 
         [Fact]
-        public void Rt416VideoControlShowsAndPlays()
+        public void FormHoldingRt416VideoControlShowsAndGivesThePlayPosition()
         {
-            AxCRt416VideoControl control = new AxCRt416VideoControl();
+            Rt416VideoControl control = new Rt416VideoControl();
             ShowInForm(control, delegate
             {
-                control.IPAddress = "127.0.0.1";
-                control.Channel = 1;
-                Assert.Equal(0, control.StartPlay(new DateTime(2024, 1, 15, 10, 0, 0)));
-                Assert.Equal(2, control.PlayerState);
-                Assert.Equal("2024/01/15 10:00:00", control.FrameDate);
+                DateTime playTime = new DateTime(2024, 1, 15, 10, 0, 0);
+                Assert.Equal(0, control.StartPlay(playTime));
+                Assert.Equal(playTime, control.FrameDate.LocalTime);
+                control.StopPlay();
+                Assert.Null(control.FrameDate);
             });
         }
     }
