@@ -154,12 +154,16 @@ namespace ActiveXStandIn
                 recorder.Sessions++;
             }
             _recorder = recorder;
-            if (Report && Signal != null)
+            if (Report)
             {
-                foreach (int ch in recorder.VideoLoss)
+                // The recorder's notices come on a thread of their own, after the logon.
+                ThreadPool.QueueUserWorkItem(delegate
                 {
-                    Signal(ch, VIDEO_LOSS);
-                }
+                    foreach (int ch in recorder.VideoLoss)
+                    {
+                        if (Signal != null) Signal(ch, VIDEO_LOSS);
+                    }
+                });
             }
             return 0;
         }
