@@ -1,10 +1,10 @@
 // Stand-in for the network cameras and encoders (HTTP CGI devices, HTTP Basic authentication).
 // Covers: the log-on page that hands out a UID with the stream and audio settings (getuid,
-// uidutil; 401 on a wrong user or password, UID=-4 for an encoder channel it lacks), the audio
-// status page, the start of a stream (stream_start), and the camera control
-// commands (pan/tilt, position, zoom, focus, iris, auto modes, aux, presets, direct control,
-// centering, drag zoom), which it applies to the position it keeps per channel and records in its
-// log.
+// uidutil; 401 on a wrong user or password, UID=-4 for an encoder channel it lacks), GetInfo
+// (model, version, MAC), the capability lines of a capability camera, the audio status page, the
+// start of a stream (stream_start), and the camera control commands (pan/tilt, position, zoom,
+// focus, iris, auto modes, aux, presets, direct control, centering, drag zoom), which it applies
+// to the position it keeps per channel and records in its log.
 // All answer under /cgi-bin/<name>; Nt304 is an encoder: every request names its channel (ch).
 // SelviBex names its parameters in capitals and keeps its UIDs with uidutil (GET, RELEASE).
 using System;
@@ -40,6 +40,7 @@ namespace DeviceStandIn
         private readonly string _delivery;
         private readonly string _audio;
         private readonly string _capture;
+        private readonly string _capability;
         private int _nextUid = 1;
 
         public Camera(XmlElement setting) : base(setting)
@@ -49,6 +50,8 @@ namespace DeviceStandIn
             _delivery = setting.GetAttribute("delivery");
             _audio = setting.GetAttribute("audio");
             _capture = setting.GetAttribute("capture");
+            XmlNode capability = setting.SelectSingleNode("capability");
+            _capability = capability == null ? null : capability.InnerText.Replace("\r", "").Replace("\n", "\r\n") + "\r\n";
             for (int ch = 1; ch <= _channels; ch++)
             {
                 _heads[ch] = new Head();
@@ -83,6 +86,10 @@ namespace DeviceStandIn
                         return known ? Reply.Ok("OK\r\n") : Reply.Error(400, "NG\r\n");
                     case "audio_status":
                         return Page("aEnable=" + _audio, "aOutStatus=off", "aOutUID=0");
+                    case "getinfo":
+                        return Info();
+                    case "capability":
+                        return _capability == null ? Reply.Error(404, "Not Found") : Reply.Ok(_capability);
                     case "stream_start":
                         return Reply.Ok("OK\r\n");
                 }

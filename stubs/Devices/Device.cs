@@ -29,6 +29,7 @@ namespace DeviceStandIn
     {
         private readonly HttpListener _listener = new HttpListener();
         private readonly List<string> _log = new List<string>();
+        private readonly string _info;
 
         protected Device(XmlElement setting)
         {
@@ -37,6 +38,8 @@ namespace DeviceStandIn
             Port = int.Parse(setting.GetAttribute("port"));
             User = setting.GetAttribute("user");
             Password = setting.GetAttribute("password");
+            _info = "NAME=" + setting.GetAttribute("model") + "\r\nVERSION=" + setting.GetAttribute("version")
+                + "\r\nAS_VERSION=" + setting.GetAttribute("version") + "\r\nMAC=" + setting.GetAttribute("mac") + "\r\n";
         }
 
         public string Name { get; private set; }
@@ -44,6 +47,12 @@ namespace DeviceStandIn
         public int Port { get; private set; }
         public string User { get; private set; }
         public string Password { get; private set; }
+
+        /// <summary>GetInfo: the model (catalog name), firmware version and MAC address, one a line.</summary>
+        protected Reply Info()
+        {
+            return Reply.Ok(_info);
+        }
 
         /// <summary>Answers one CGI request; path is e.g. "/cgi-bin/status.cgi", parameter names in any case.</summary>
         protected abstract Reply Handle(string path, Dictionary<string, string> query, HttpListenerRequest request);

@@ -2,11 +2,11 @@
 // /cgi-bin/<name>.cgi, parameters UID, CAM, ...). Covers: log-on with the key step (start.cgi hands
 // out a key, login.cgi checks the user and password enciphered with it and hands out a UID, or
 // AS60_ERR "01" when all its users are taken and "02" for a wrong user or password),
-// screen/logout, the status lines, the catalog (hdrinfo, summer time, terminal table), event and
-// VMD search with search and list polling over the recordings it holds, play commands and the play
-// state, captions, SD commands, FTP_On (which opens its FTP server for a while) and control of the
-// cameras on its channels, which it records in its log. Recorders need no HTTP authentication;
-// every command after log-on names the UID.
+// screen/logout, the status lines, the catalog (getinfo, hdrinfo, summer time, terminal table),
+// event and VMD search with search and list polling over the recordings it holds, play commands
+// and the play state, captions, SD commands, FTP_On (which opens its FTP server for a while) and
+// control of the cameras on its channels, which it records in its log. Recorders need no HTTP
+// authentication; every command after log-on names the UID.
 using System;
 using System.Collections.Generic;
 using System.Globalization;
@@ -115,6 +115,8 @@ namespace DeviceStandIn
                         return StartLogOn();
                     case "login.cgi":
                         return LogOn(query);
+                    case "getinfo.cgi":
+                        return Info();
                     case "hdrinfo.cgi":
                         return HdrInfo();
                     case "summer_info.cgi":
