@@ -1,7 +1,9 @@
 // Stand-in for the cameras, encoders and recorders (HTTP CGI devices, FTP for recorder downloads):
 // starts every device of DeviceStandIn.xml on its 127.0.0.1 port(s), gives the recorders their
 // recordings from DeviceStandIn.recordings.txt, prints one "ready" line and runs until it is ended.
-//   mono DeviceStandIn.exe [--config file.xml] [--recordings file.txt]
+//   mono DeviceStandIn.exe [--config file.xml] [--recordings file.txt] [--port-offset n]
+// --port-offset moves every port of the settings (devices, FTP, cameras on recorder channels) by n,
+// for a second copy on the same machine.
 using System;
 using System.Collections.Generic;
 using System.Globalization;
@@ -19,14 +21,23 @@ namespace DeviceStandIn
             string here = AppDomain.CurrentDomain.BaseDirectory;
             string config = Path.Combine(here, "DeviceStandIn.xml");
             string recordings = Path.Combine(here, "DeviceStandIn.recordings.txt");
+            int offset = 0;
             for (int i = 0; i + 1 < args.Length; i += 2)
             {
                 if (args[i] == "--config") config = args[i + 1];
                 else if (args[i] == "--recordings") recordings = args[i + 1];
+                else if (args[i] == "--port-offset") offset = int.Parse(args[i + 1]);
             }
 
             XmlDocument doc = new XmlDocument();
             doc.Load(config);
+            foreach (XmlAttribute port in doc.SelectNodes("//@port | //@ftpPort"))
+            {
+                if (port.Value != "0")
+                {
+                    port.Value = (int.Parse(port.Value) + offset).ToString(CultureInfo.InvariantCulture);
+                }
+            }
             List<Device> devices = new List<Device>();
             Dictionary<string, Recorder> recorders = new Dictionary<string, Recorder>();
             foreach (XmlElement element in doc.DocumentElement.ChildNodes.OfType())

@@ -16,21 +16,39 @@ namespace Lorvolin.Bus.Asx.Tests.Devices
     /// </summary>
     public sealed class DeviceStandInFixture : IDisposable
     {
-        private readonly Process _process;
         private readonly XmlDocument _settings = new XmlDocument();
         private readonly StringBuilder _output = new StringBuilder();
+        private Process _process;
 
         public DeviceStandInFixture()
         {
             _settings.Load(Path.Combine(TestPaths.OutDir, "DeviceStandIn.xml"));
 
+            // Another copy (another test run on this machine) may hold the ports of the settings:
+            // the stand-in then ends at once, and the next try moves every port.
+            for (int attempt = 0; attempt < 5; attempt++)
+            {
+                PortOffset = attempt * 1000;
+                if (Start())
+                {
+                    return;
+                }
+            }
+            throw new InvalidOperationException("The device stand-in did not start: " + Output);
+        }
+
+        /// <summary>How far the stand-in moved the ports of its settings (0 unless they were taken).</summary>
+        public int PortOffset { get; private set; }
+
+        private bool Start()
+        {
             ManualResetEvent ready = new ManualResetEvent(false);
-            ProcessStartInfo info = new ProcessStartInfo("mono", "\"" + Path.Combine(TestPaths.OutDir, "DeviceStandIn.exe") + "\"");
+            ProcessStartInfo info = new ProcessStartInfo("mono", "\"" + Path.Combine(TestPaths.OutDir, "DeviceStandIn.exe") + "\" --port-offset " + PortOffset);
             info.WorkingDirectory = TestPaths.OutDir;
             info.UseShellExecute = false;
             info.RedirectStandardOutput = true;
             info.RedirectStandardError = true;
-            _process = new Process { StartInfo = info };
+            _process = new Process { StartInfo = info, EnableRaisingEvents = true };
             DataReceivedEventHandler collect = delegate (object sender, DataReceivedEventArgs e)
             {
                 lock (_output)
@@ -44,14 +62,16 @@ namespace Lorvolin.Bus.Asx.Tests.Devices
             };
             _process.OutputDataReceived += collect;
             _process.ErrorDataReceived += collect;
+            _process.Exited += delegate { ready.Set(); };
             _process.Start();
             _process.BeginOutputReadLine();
             _process.BeginErrorReadLine();
-            if (!ready.WaitOne(30000))
+            if (ready.WaitOne(30000) && !_process.HasExited)
             {
-                Dispose();
-                throw new InvalidOperationException("The device stand-in did not start: " + Output);
+                return true;
             }
+            Dispose();
+            return false;
         }
 
         /// <summary>What the stand-in printed so far.</summary>
@@ -67,9 +87,15 @@ namespace Lorvolin.Bus.Asx.Tests.Devices
             return element.GetAttribute(name);
         }
 
+        /// <summary>The HTTP port of the named device (FtpPort: its FTP port).</summary>
         public int Port(string device)
         {
-            return int.Parse(Setting(device, "port"));
+            return int.Parse(Setting(device, "port")) + PortOffset;
+        }
+
+        public int FtpPort(string device)
+        {
+            return int.Parse(Setting(device, "ftpPort")) + PortOffset;
         }
 
         /// <summary>The lines the named device logged (what it received and did); clear empties its log.</summary>
