@@ -125,9 +125,9 @@ namespace Lorvolin.Bus.Asx.Tests.Devices
         }
     }
 
-    /// <summary>Tests that talk to the device stand-in share one running copy of it.</summary>
+    /// <summary>Tests that talk to the device stand-in share one running copy of it, and of the database stand-in for the equipment rows.</summary>
     [CollectionDefinition("Devices")]
-    public class DevicesCollection : ICollectionFixture<DeviceStandInFixture>
+    public class DevicesCollection : ICollectionFixture<DeviceStandInFixture>, ICollectionFixture<Database.SqlServerFixture>
     {
     }
 }

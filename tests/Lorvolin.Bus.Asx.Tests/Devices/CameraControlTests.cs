@@ -1,0 +1,68 @@
+using Lorvolin.Bus.Asx.FW.Account;
+using Lorvolin.Bus.Asx.FW.Equipments;
+using Lorvolin.Bus.Asx.Logic.Equipments;
+using Lorvolin.Bus.Asx.Logic.Equipments.Common;
+using Lorvolin.Bus.Asx.Tests.Database;
+using Xunit;
+
+namespace Lorvolin.Bus.Asx.Tests.Devices
+{
+    /// <summary>
+    /// Camera control as MainAP does it: the command classes EquipmentManager hands out for a
+    /// registered camera send pan/tilt, zoom and preset entry, which the stand-in camera records.
+    /// </summary>
+    [Collection("Devices")]
+    public class CameraControlTests
+    {
+        private const int CameraEquipment = 10;
+
+        private readonly DeviceStandInFixture _devices;
+        private readonly SqlServerFixture _database;
+
+        public CameraControlTests(DeviceStandInFixture devices, SqlServerFixture database)
+        {
+            _devices = devices;
+            _database = database;
+        }
+
+        [Fact]
+        public void PanTiltZoomAndPresetReachTheCamera()
+        {
+            _database.ResetDatabase();
+            EquipmentManager.ClearEquipmentKeyList();
+            try
+            {
+                DeviceRows.AddEquipment(CameraEquipment, "IND_SELVIBEX", "CAM-SB1", 2, _devices.Port("selvibex"), 21);
+                DeviceRows.AddCamera(1010, CameraEquipment, 1, "IND_SELVIBEX", "CAM-SB1", _devices.Port("selvibex"), 1);
+                DeviceRows.AddKey(CameraEquipment, "IND_SELVIBEX", 1010, 1);
+                DeviceRows.LogOnUser();
+                EquipmentManager manager = EquipmentManager.Instance;
+                manager.Load();
+                manager.Equipments[CameraEquipment].AfterLogOn(30);
+                _devices.Log("selvibex", true);
+
+                ICameraPanTilt panTilt = (ICameraPanTilt)manager.QueryCommand(CameraEquipment, "CameraPanTilt", null).Command;
+                panTilt.Left(1, null);
+                panTilt.End(1, null);
+                ICameraZoom zoom = (ICameraZoom)manager.QueryCommand(CameraEquipment, "CameraZoom", null).Command;
+                zoom.Tele(1, null);
+                zoom.End(1, null);
+                ICameraPresetEntry preset = (ICameraPresetEntry)manager.QueryCommand(CameraEquipment, "CameraEntry", null).Command;
+                PresetEntryInfoCommon entry = (PresetEntryInfoCommon)preset.PresetEntry(1, 5, null);
+
+                Assert.Equal(PresetEntryResult.OK, entry.Result);
+                string[] log = _devices.Log("selvibex");
+                Assert.Contains("pantilt PAN=-4 TILT=0", log);
+                Assert.Contains("zoom ZOOM=3", log);
+                Assert.Contains("preset ENTRY=5", log);
+                // A preset number the camera does not have is refused.
+                Assert.Equal(PresetEntryResult.ComInvError, ((PresetEntryInfoCommon)preset.PresetEntry(1, 999, null)).Result);
+            }
+            finally
+            {
+                EquipmentManager.ClearEquipmentKeyList();
+                PermissionController.Instance.UnloadUserInfo();
+            }
+        }
+    }
+}
