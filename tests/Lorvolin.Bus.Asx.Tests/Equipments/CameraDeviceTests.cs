@@ -23,8 +23,8 @@ namespace Lorvolin.Bus.Asx.Tests.Equipments
     /// (RT416) and deliver themselves, so each component reads its address and credentials from
     /// its T_MCAMERA row, logs on, is steered and reports its audio status.
     /// </summary>
-    [Collection("Database")]
-    public class CameraDeviceTests : IClassFixture<DeviceStandInFixture>
+    [Collection("Devices")]
+    public class CameraDeviceTests
     {
         private const int RecorderId = 6;
         private const int FixedId = 3001;
@@ -55,28 +55,28 @@ namespace Lorvolin.Bus.Asx.Tests.Equipments
                 fixedCamera.LogOn();
                 Assert.Equal(FixedCamera.LogOnResult.Ok, fixedCamera.LogOnInfo.Result);
                 Assert.False(string.IsNullOrEmpty(fixedCamera.LogOnInfo.Uid));
-                Assert.Contains(_devices.Log("fixed"), line => line.Contains("getuid.cgi"));
+                Assert.Contains(_devices.Log("fixed"), line => line.StartsWith("getuid"));
 
                 _devices.Log("np1000", true);
                 Np1000.Np1000Component np1000 = (Np1000.Np1000Component)manager.Equipments[Np1000Id];
                 np1000.LogOn();
                 Assert.Equal(Np1000.LogOnResult.Ok, np1000.LogOnInfo.Result);
                 Assert.False(string.IsNullOrEmpty(np1000.LogOnInfo.Uid));
-                Assert.Contains(_devices.Log("np1000"), line => line.Contains("getuid.cgi"));
+                Assert.Contains(_devices.Log("np1000"), line => line.StartsWith("getuid"));
 
                 _devices.Log("capability", true);
                 CapabilityCamera.CapabilityCameraComponent capability = (CapabilityCamera.CapabilityCameraComponent)manager.Equipments[CapabilityId];
                 capability.LogOn();
                 Assert.Equal(CapabilityCamera.LogOnResult.Ok, capability.LogOnInfo.Result);
                 Assert.False(string.IsNullOrEmpty(capability.LogOnInfo.Uid));
-                Assert.Contains(_devices.Log("capability"), line => line.Contains("getuid.cgi"));
+                Assert.Contains(_devices.Log("capability"), line => line.StartsWith("getuid"));
 
                 _devices.Log("selvibex", true);
                 SelviBex.SelviBexComponent selviBex = (SelviBex.SelviBexComponent)manager.Equipments[SelviBexId];
                 selviBex.CameraLogOn();
                 Assert.Equal(SelviBex.LogOnResult.Ok, selviBex.LogOnInfo.Result);
                 Assert.False(string.IsNullOrEmpty(selviBex.LogOnInfo.Uid));
-                Assert.Contains(_devices.Log("selvibex"), line => line.Contains("login.cgi"));
+                Assert.Contains(_devices.Log("selvibex"), line => line.StartsWith("uidutil UTIL=GET"));
             }
             finally
             {
@@ -134,7 +134,7 @@ namespace Lorvolin.Bus.Asx.Tests.Equipments
                     }
                     Assert.Equal(CameraAudioResult.OK, audio.Result);
                     Assert.Equal(AudioMode.In, audio.AudioMode);
-                    Assert.Contains(_devices.Log("fixed"), line => line.Contains("audio_status.cgi"));
+                    Assert.Contains(_devices.Log("fixed"), line => line.StartsWith("audio_status"));
                 }
                 finally
                 {
