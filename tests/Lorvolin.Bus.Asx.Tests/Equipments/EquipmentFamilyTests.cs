@@ -37,8 +37,11 @@ namespace Lorvolin.Bus.Asx.Tests.Equipments
         /// <summary>Id, catalog name, component class, family namespace of the commands (a recorder row each).</summary>
         private static readonly object[][] Recorders =
         {
-            // ND400, HD600, NV200, ND300 (Nd400.Nd400Component) and HD300 (Hd300.Hd300Component)
-            // join when parts 026 and 020 are in the library (026 needs Logic.Setting, part 031).
+            new object[] { 1, "ND400", "Nd400.Nd400Component", "Nd400" },
+            new object[] { 2, "HD600", "Nd400.Nd400Component", "Nd400" },
+            new object[] { 3, "NV200", "Nd400.Nd400Component", "Nd400" },
+            new object[] { 4, "HD300", "Hd300.Hd300Component", "Hd300" },
+            new object[] { 5, "ND300", "Nd400.Nd400Component", "Nd400" },
             new object[] { 6, "RT416", "Rt416.Rt416Component", "Rt416" },
         };
 
