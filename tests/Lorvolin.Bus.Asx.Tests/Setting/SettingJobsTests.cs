@@ -268,14 +268,22 @@ namespace Lorvolin.Bus.Asx.Tests.Setting
             string backup = Path.Combine(_database.DataFolder, "saved.bak");
             AddGroup("BeforeSave", 1);
 
-            // save: the maintenance screen's "save" job
+            // save: the maintenance screen's "save" job (its work file goes to %TEMP%)
+            string temp = Environment.GetEnvironmentVariable("TEMP");
             Environment.SetEnvironmentVariable("TEMP", _database.DataFolder);
-            using (DatabaseMaintenance maintenance = new DatabaseMaintenance())
-            using (WorkProgressDialog work = new WorkProgressDialog())
+            try
             {
-                maintenance.SaveDBData(backup, work);
-                work.RunWork(new ProgressDialog());
-                Assert.Equal(0, maintenance.Result);
+                using (DatabaseMaintenance maintenance = new DatabaseMaintenance())
+                using (WorkProgressDialog work = new WorkProgressDialog())
+                {
+                    maintenance.SaveDBData(backup, work);
+                    work.RunWork(new ProgressDialog());
+                    Assert.Equal(0, maintenance.Result);
+                }
+            }
+            finally
+            {
+                Environment.SetEnvironmentVariable("TEMP", temp);
             }
             Assert.True(File.Exists(backup));
 
