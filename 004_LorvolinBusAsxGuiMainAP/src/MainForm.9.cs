@@ -9,8 +9,6 @@ using Lorvolin.Bus.Asx.FW.APLogLib;
 using Lorvolin.Bus.Asx.FW.Common;
 using Lorvolin.Bus.Asx.FW.DateLib;
 using Lorvolin.Bus.Asx.FW.Equipments;
-using Lorvolin.Bus.Asx.Gui.Control20;
-using Lorvolin.Bus.Asx.Gui.MainAP.Scheduler;
 using Lorvolin.Bus.Asx.Logic.AsDB;
 using Lorvolin.Bus.Asx.Logic.DataModel;
 using Lorvolin.Bus.Asx.Logic.DataModel.OperationDataModel;
@@ -23,217 +21,6 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP
     /// </summary>
     public partial class MainForm : Form
     {
-        #region Constants
-
-        /// <summary>
-        /// ND400 X image index.
-        /// </summary>
-        private const int ND400_X_IMAGE_INDEX = 15;
-        
-        /// <summary>
-        /// Recorder type.
-        /// </summary>
-        private const string RT416 = "RT416";
-
-        /// <summary>
-        /// Recorder type.
-        /// </summary>
-        private const string HD300 = "HD300";
-
-        /// <summary>
-        /// Recorder type.
-        /// </summary>
-        private const string HD600 = "HD600";
-
-        /// <summary>
-        /// Recorder type.
-        /// </summary>
-        private const string NV200 = "NV200";
-        
-        /// <summary>
-        /// Command type LIVE search.
-        /// </summary>
-        private const string COMMAND_TYPE_LIVE = "NW";
-
-        /// <summary>
-        /// Command type equipment info.
-        /// </summary>
-        private const string COMMAND_TYPE_EQUIPMENTINFO = "EquipmentInfo";
-
-        /// <summary>
-        /// Command type camera group.
-        /// </summary>
-        private const string COMMAND_TYPE_CAMERAGROUP = "CameraGroup";
-
-        /// <summary>
-        /// Command type sequence group.
-        /// </summary>
-        private const string COMMAND_TYPE_SEQUENCELIST = "SequenceList";
-        /// <summary>
-        /// Icon type.
-        /// </summary>
-        private const string ICON_TYPE = "IconType";
-
-        /// <summary>
-        /// Easiness play back search from date time range.
-        /// </summary>
-        private const string FROM_DATETIME_RANGE = "2005/01/01";
-
-        /// <summary>
-        /// Easiness play back search to date time range.
-        /// </summary>
-        private const string TO_DATETIME_RANGE = "2034/12/31";
-        
-        #endregion
-
-        #region Private field
-
-        /// <summary>
-        /// Group list view.
-        /// </summary>
-        private System.Windows.Forms.ListView lvwGroup;
-
-        /// <summary>
-        /// Start group sequence.
-        /// </summary>
-        private int _startGroupSeq;
-
-        /// <summary>
-        /// Start sequence sequence.
-        /// </summary>
-        private int _startSequenceSeq;
-
-        /// <summary>
-        /// Sequence interval combo box.
-        /// </summary>
-        private System.Windows.Forms.ComboBox cboSequenceInterval;
-
-        /// <summary>
-        /// Sequence selection combo box.
-        /// </summary>
-        private System.Windows.Forms.ComboBox cboSequenceSelection;
-
-        /// <summary>
-        /// Month calendar.
-        /// </summary>
-        private System.Windows.Forms.MonthCalendar monthCalendar;
-
-        /// <summary>
-        /// Easiness play back minute combo box.
-        /// </summary>
-        private System.Windows.Forms.ComboBox cboEasinessPlayBackMinute;
-
-        /// <summary>
-        /// Easiness play back hour combo box.
-        /// </summary>
-        private System.Windows.Forms.ComboBox cboEasinessPlayBackHour;
-
-        /// <summary>
-        /// Reference to Search form.
-        /// </summary>
-        private SearchForm _searchForm;
-
-        /// <summary>
-        /// Name tool strip menu item.
-        /// </summary>
-        private System.Windows.Forms.ToolStripMenuItem mnuFullScreen;
-
-        /// <summary>
-        /// Sequence form flag.
-        /// </summary>
-        private bool _flgFullScreenForm;
-
-        /// <summary>
-        /// Full screen form.
-        /// </summary>
-        private FullScreenForm _fullScreenForm;
-
-        /// <summary>
-        /// Current location of the MainForm.
-        /// </summary>
-        private Point _mainFormLocation;
-
-        /// <summary>
-        /// Recorder and camera name label.
-        /// </summary>
-        private System.Windows.Forms.Label lblRecorderAndCamName;
-
-        /// <summary>
-        /// Check box sd play.
-        /// </summary>
-        private System.Windows.Forms.CheckBox chkSdPlay;
-
-        /// <summary>
-        /// Date time for goto date time.
-        /// </summary>
-        private DateTime _goToDateTime;
-
-        /// <summary>
-        /// Display goto date flag.
-        /// </summary>
-        private bool _displayGoToDateFlg;
-
-        /// <summary>
-        /// Go to last label.
-        /// </summary>
-        private System.Windows.Forms.Label lblGoToLast;
-
-        /// <summary>
-        /// Go to last picture box.
-        /// </summary>
-        private System.Windows.Forms.PictureBox picGoToLast;
-
-        /// <summary>
-        /// Sequence start label.
-        /// </summary>
-        private System.Windows.Forms.Label lblSequenceStart;
-
-        /// <summary>
-        /// Sequence start picture box.
-        /// </summary>
-        private System.Windows.Forms.PictureBox picSequenceStart;
-
-        /// <summary>
-        /// Image area user control.
-        /// </summary>
-        private ImageAreaUC uiaImageArea;
-
-        /// <summary>
-        /// Search result list.
-        /// </summary>
-        private System.Windows.Forms.ListView lvwSearchResult;
-
-        /// <summary>
-        /// Cu950 controller event manager.
-        /// </summary>
-        private Cu950ControllerEventManager _cu950ControllerEventManager;
-
-        /// <summary>
-        /// One display mode menu item.
-        /// </summary>
-        private ToolStripMenuItem mnuOneDisplayMode;
-
-        /// <summary>
-        /// Operation max no of camera.
-        /// </summary>
-        private int _operationMaxScreenNumber;
-
-        /// <summary>
-        /// Sort.
-        /// </summary>
-        private ListViewSort.ListViewItemComparer _itemSorter;
-
-        /// <summary>
-        /// M main string table.
-        /// </summary>
-        private ResourceManager _mainRM;
-
-        /// <summary>
-        /// Sequence list
-        /// </summary>
-        private Collection<SequenceListModel> _sequenceListModel;
-        #endregion
-
         #region Private Method
 
         /// <summary>
@@ -908,13 +695,13 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP
                     if (this.chkSdPlay.Checked.Equals(true))
                     {
                         this.SetDisplaySdPlayMode(SdSearchStatus.Playback);
-                        this.uiaImageArea.GoToPlay(asDateTimeFrom, SdSearchStatus.Playback);
+                        this.uiaImageArea.GoToPlayForSearch(asDateTimeFrom, SdSearchStatus.Playback);
                     }
                     else
                     {
                         // Set Live status.
                         this.SetDisplaySdPlayMode(SdSearchStatus.Live);
-                        this.uiaImageArea.GoToPlay(asDateTimeFrom, SdSearchStatus.Live);
+                        this.uiaImageArea.GoToPlayForSearch(asDateTimeFrom, SdSearchStatus.Live);
                     }
 
                     OperationLogWriterLap("OPE_LOG_SIMPLE-PLAY_CLICK_SEARCH_TIME", true, true, true);
@@ -949,7 +736,7 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP
                     (DateTime.Now <= DateTime.Parse(MainForm.TO_DATETIME_RANGE)))
                 {
                     monthCalendar.SelectionStart = DateTime.Now;
-                    this.SetDisplayTimeToComboBox(DateTime.Now, cboEasinessPlayBackHour);
+                    SetDisplayTimeToComboBox(DateTime.Now, cboEasinessPlayBackHour);
                     // Indexes the minute items by the current minute, so the list must hold 60
                     // entries starting at 0.
                     cboEasinessPlayBackMinute.Text = cboEasinessPlayBackMinute.Items[DateTime.Now.Minute].ToString();
@@ -1132,12 +919,12 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP
 
                 imageInfo.equipmentID = data.EquipmentId;
 
-                imageInfo.equipmentName = this.GetEquipmentName(data.EquipmentId);
-                imageInfo.equipmentType = this.GetEquipmentType(data.EquipmentId);
+                imageInfo.equipmentName = GetEquipmentName(data.EquipmentId);
+                imageInfo.equipmentType = GetEquipmentType(data.EquipmentId);
                 imageInfo.cameraCH = data.ChannelId;
 
                 imageInfo.cameraID = data.CameraId;
-                imageInfo.cameraName = this.GetCameraName(data.CameraId);
+                imageInfo.cameraName = GetCameraName(data.CameraId);
                 
                 imageInfo.type = COMMAND_TYPE_LIVE;
 

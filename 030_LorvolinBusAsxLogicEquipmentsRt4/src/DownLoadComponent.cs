@@ -4,7 +4,6 @@ using Lorvolin.Bus.Asx.FW.Common;
 using Lorvolin.Bus.Asx.FW.DateLib;
 using Lorvolin.Bus.Asx.FW.Equipments;
 using Lorvolin.Bus.Asx.FW.APLogLib;
-using Lorvolin.Bus.Asx.FW.PacketLib;
 using Lorvolin.Bus.Asx.Logic.Equipments.Common;
 using Lorvolin.Bus.Asx.FW.Exceptions;
 using System.IO;
@@ -123,6 +122,22 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Rt416
         /// ダウンロード完了イベント
         /// </summary>
         public event EventHandler<DownloadFinalEventArgs> DownloadFinalEvent;
+
+        #endregion
+
+        #region コンストラクタ
+
+        /// <summary>
+        /// コンストラクタ。SDKのダウンロード通知イベントを受け取るよう登録する。
+        /// </summary>
+        /// <param name="equipment">RT416機器</param>
+        public DownLoadComponent(IEquipment equipment)
+        {
+            this._equipment = (Rt416Component)equipment;
+            this._eventCtrl = new EventControl();
+            this._equipment.Rt416Controller.DownloadProgress += new Rt416Controller._IRt416ControllerControlEvents_DownloadProgressEventHandler(Rt416Controller_DownloadProgress);
+            this._equipment.Rt416Controller.DownloadCompleted += new Rt416Controller._IRt416ControllerControlEvents_DownloadCompletedEventHandler(Rt416Controller_DownloadCompleted);
+        }
 
         #endregion
 
