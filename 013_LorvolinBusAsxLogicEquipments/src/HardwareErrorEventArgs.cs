@@ -202,7 +202,21 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments
             Connected,
 
             // 切断
-            Disconnected
+            Disconnected,
+
+            // 画面(MainAP)が使う呼び名：どちらにも該当しない（NODEVICE は被写体検知のNo Device）
+            None = NotChanged,
+            NODEVICE = NotChanged,
+
+            // 画面(MainAP)が使う呼び名：切断
+            NoConnection = Disconnected,
+            Cutoff = Disconnected,
+            Lost = Disconnected,
+
+            // 画面(MainAP)が使う呼び名：接続
+            Normal = Connected,
+            Connect_Behind = Connected,
+            Restoration = Connected
         }
     }
 }
