@@ -346,7 +346,7 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP
                         imgInfo.iconType = EquipmentManager.Instance.GetInfo(alarmItem.EquipmentId, ICON_TYPE, null);
                         // An empty message means no alarm text is laid over the played image.
                         imgInfo.additionImageInfo.alarmMessage = "";
-                        imgInfo.getTarget = (int)GetTarget.OnlyEquipment;
+                        imgInfo.getTarget = (int)Lorvolin.Bus.Asx.Logic.Equipments.Nd400.GetTarget.Recorder;
                         
                         // 録画は開始時刻が正確ではないため、アラームログ発報時刻から5秒戻す
                         AsDateTime start = new AsDateTime(alarmItem.AsDateTime.Gmt.AddSeconds(-5), alarmItem.AsDateTime.TimeZone, alarmItem.AsDateTime.Summertime);
