@@ -64,10 +64,18 @@ namespace Lorvolin.Bus.Asx.Gui.GuiLib
         {
             // CopyImage makes a private copy of the shared cursor, because SetSystemCursor takes
             // ownership of the handle it is given and destroys it.
+            // Porting: without user32 (Mono on Linux) there is no system cursor to change, and the
+            // handles stay zero.
+            try
+            {
             _hcursorWait = CopyImage(LoadCursor(IntPtr.Zero, IDC_APPSTARTING), 2, 0, 0, 0x00004000);
             // The arrow copy is kept so the system cursor can be put back later, even after the
             // wait cursor has replaced it.
             _hcursorArrow = CopyImage(LoadCursor(IntPtr.Zero, IDC_ARROW), 2, 0, 0, 0x00004000);
+            }
+            catch (EntryPointNotFoundException)
+            {
+            }
         }
 
         /// <summary>
@@ -77,7 +85,21 @@ namespace Lorvolin.Bus.Asx.Gui.GuiLib
         {
             // Puts the arrow back when the single instance is finalized, so the busy cursor does
             // not stay after the process ends.
-            SetSystemCursor(_hcursorArrow, OCR_NORMAL);
+            SetSystemCursorIfAny(_hcursorArrow);
+        }
+
+        /// <summary>
+        /// Porting: SetSystemCursor where user32 exists (not under Mono on Linux).
+        /// </summary>
+        private static void SetSystemCursorIfAny(IntPtr hcur)
+        {
+            try
+            {
+                SetSystemCursor(hcur, OCR_NORMAL);
+            }
+            catch (EntryPointNotFoundException)
+            {
+            }
         }
 
         /// <summary>
@@ -97,7 +119,7 @@ namespace Lorvolin.Bus.Asx.Gui.GuiLib
         {
             // Replaces the system-wide normal cursor, which changes it for every application until
             // SetArrow is called.
-            SetSystemCursor(_hcursorWait, OCR_NORMAL);
+            SetSystemCursorIfAny(_hcursorWait);
         }
 
         /// <summary>
@@ -105,7 +127,7 @@ namespace Lorvolin.Bus.Asx.Gui.GuiLib
         /// </summary>
         public void SetArrow()
         {
-            SetSystemCursor(_hcursorArrow, OCR_NORMAL);
+            SetSystemCursorIfAny(_hcursorArrow);
         }
     }
 }
