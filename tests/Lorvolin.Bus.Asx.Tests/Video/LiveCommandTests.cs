@@ -47,14 +47,14 @@ namespace Lorvolin.Bus.Asx.Tests.Video
         [Fact]
         public void LiveOnACameraStartsTheControlWithTheCamerasAddressAndStream()
         {
-            // The fixed camera of the device stand-in: 127.0.0.1:18012, user admin/campass,
-            // registered with H.264 (COMPRESS_TYPE 2) on stream 1 (STREAM_TYPE 2).
+            // The fixed camera of the device stand-in: 127.0.0.1:18012, user admin/admin,
+            // registered with H.264 (COMPRESS_TYPE 3) on stream 1 (STREAM_TYPE 2).
             const int equipmentId = 9;
             const int cameraId = 1009;
             _database.ResetDatabase();
             EquipmentManager.ClearEquipmentKeyList();
             PermissionController permission = PermissionController.Instance;
-            permission.LoadUserInfo(new UserRows("admin", "campass"));
+            permission.LoadUserInfo(new UserRows("admin", "admin"));
             try
             {
                 using (SqlConnection connection = new SqlConnection(DBConnection.GetConnectionString("Default")))
@@ -63,7 +63,7 @@ namespace Lorvolin.Bus.Asx.Tests.Video
                     Execute(connection, "INSERT INTO T_MEQUIPMENT (EQUIPMENT_ID, EQUIPMENT_NAME, EQUIPMENT_TYPE, IP_ADDRESS, HTTP_PORT_NO, FTP_PORT_NO, CATALOG_NAME, DISP_CATALOG_NAME, VERSION_NO) " +
                         "VALUES (@id, 'Fixed', 2, '127.0.0.1', 18012, 21, 'IND_FIXED_CAMERA', 'IND_FIXED_CAMERA', '1.00')", equipmentId, cameraId);
                     Execute(connection, "INSERT INTO T_MCAMERA (CAMERA_ID, EQUIPMENT_ID, CAMERA_NAME, CHANNEL_ID, ENC_CHANNEL_ID, CATALOG_NAME, DISP_CATALOG_NAME, VERSION_NO, IP_ADDRESS, HTTP_PORT_NO, FTP_PORT_NO, CAMERA_LOG_ID, CAMERA_LOG_PASS, GET_TARGET, COMPRESS_TYPE, STREAM_TYPE, RESOLUTION_TYPE, FRAME_RATE) " +
-                        "VALUES (@camera, @id, 'Fixed', 1, 1, 'IND_FIXED_CAMERA', 'IND_FIXED_CAMERA', '1.00', '127.0.0.1', 18012, 1, 'admin', '', 1, 2, 2, 3, 15)", equipmentId, cameraId);
+                        "VALUES (@camera, @id, 'Fixed', 1, 1, 'IND_FIXED_CAMERA', 'IND_FIXED_CAMERA', '1.00', '127.0.0.1', 18012, 1, 'admin', '', 1, 3, 2, 3, 15)", equipmentId, cameraId);
                 }
                 Collection<CameraKey> cameras = new Collection<CameraKey>();
                 cameras.Add(new CameraKey(cameraId, 1, false, 0));
