@@ -94,6 +94,54 @@ namespace Lorvolin.Bus.Asx.Tests.Video
             }
         }
 
+        [Fact]
+        public void LiveOnAnNd400RecorderStartsTheControlWithTheRecordersAddressAndChannel()
+        {
+            // The ND400 recorder of the device stand-in: 127.0.0.1:18001 (FTP 18021), user
+            // admin/recpass; its camera on channel 1 shown from the recorder (GET_TARGET 1) in H.264
+            // (COMPRESS_TYPE 3).
+            const int equipmentId = 1;
+            const int cameraId = 1001;
+            _database.ResetDatabase();
+            EquipmentManager.ClearEquipmentKeyList();
+            PermissionController permission = PermissionController.Instance;
+            permission.LoadUserInfo(new UserRows("admin", "recpass"));
+            try
+            {
+                using (SqlConnection connection = new SqlConnection(DBConnection.GetConnectionString("Default")))
+                {
+                    connection.Open();
+                    Execute(connection, "INSERT INTO T_MEQUIPMENT (EQUIPMENT_ID, EQUIPMENT_NAME, EQUIPMENT_TYPE, IP_ADDRESS, HTTP_PORT_NO, FTP_PORT_NO, CATALOG_NAME, DISP_CATALOG_NAME, VERSION_NO) " +
+                        "VALUES (@id, 'ND400', 0, '127.0.0.1', 18001, 18021, 'ND400', 'ND400', '1.00')", equipmentId, cameraId);
+                    Execute(connection, "INSERT INTO T_MCAMERA (CAMERA_ID, EQUIPMENT_ID, CAMERA_NAME, CHANNEL_ID, ENC_CHANNEL_ID, CATALOG_NAME, DISP_CATALOG_NAME, VERSION_NO, IP_ADDRESS, HTTP_PORT_NO, FTP_PORT_NO, CAMERA_LOG_ID, CAMERA_LOG_PASS, GET_TARGET, COMPRESS_TYPE, STREAM_TYPE, RESOLUTION_TYPE, FRAME_RATE) " +
+                        "VALUES (@camera, @id, 'Entrance', 1, 1, 'ND400', 'ND400', '1.00', '127.0.0.1', 18011, 1, 'admin', '', 1, 3, 2, 3, 15)", equipmentId, cameraId);
+                }
+                Collection<CameraKey> cameras = new Collection<CameraKey>();
+                cameras.Add(new CameraKey(cameraId, 1, false, 0));
+                EquipmentManager.AddEquipmentKey(new EquipmentKey(equipmentId, "ND400", "1.00", null, cameras));
+                EquipmentManager manager = EquipmentManager.Instance;
+                manager.Load();
+                manager.Equipments[equipmentId].AfterLogOn(0);
+
+                WebMediaActiveX control = (WebMediaActiveX)manager.NewVideoActiveX(equipmentId, cameraId, "NW");
+                VideoControlFormTests.ShowInForm(control, delegate
+                {
+                    ILive live = (ILive)manager.QueryCommand(equipmentId, "Live", null).Command;
+                    live.StartLive(new IVideoActiveX[] { control }, 1);
+
+                    Assert.Equal(VideoState.Live, VideoControlFormTests.WebMediaOf(control).State);
+                    Assert.Equal(18001, control.HttpPort);
+                    Assert.StartsWith("http://127.0.0.1/cgi-bin/push.cgi?UID=", control.H264StartUrl);
+                    Assert.EndsWith("&CAM=1&CMD=START&COMP=H264", control.H264StartUrl);
+                });
+            }
+            finally
+            {
+                permission.UnloadUserInfo();
+                EquipmentManager.ClearEquipmentKeyList();
+            }
+        }
+
         private static void Execute(SqlConnection connection, string sql, int equipmentId, int cameraId)
         {
             using (SqlCommand command = new SqlCommand(sql, connection))
