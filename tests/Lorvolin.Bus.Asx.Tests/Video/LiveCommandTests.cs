@@ -98,14 +98,14 @@ namespace Lorvolin.Bus.Asx.Tests.Video
         public void LiveOnAnNd400RecorderStartsTheControlWithTheRecordersAddressAndChannel()
         {
             // The ND400 recorder of the device stand-in: 127.0.0.1:18001 (FTP 18021), user
-            // admin/recpass; its camera on channel 1 shown from the recorder (GET_TARGET 1) in H.264
+            // admin/admin; its camera on channel 1 shown from the recorder (GET_TARGET 1) in H.264
             // (COMPRESS_TYPE 3).
             const int equipmentId = 1;
             const int cameraId = 1001;
             _database.ResetDatabase();
             EquipmentManager.ClearEquipmentKeyList();
             PermissionController permission = PermissionController.Instance;
-            permission.LoadUserInfo(new UserRows("admin", "recpass"));
+            permission.LoadUserInfo(new UserRows("admin", "admin"));
             try
             {
                 using (SqlConnection connection = new SqlConnection(DBConnection.GetConnectionString("Default")))
