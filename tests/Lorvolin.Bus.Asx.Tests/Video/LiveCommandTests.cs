@@ -137,6 +137,13 @@ namespace Lorvolin.Bus.Asx.Tests.Video
             }
             finally
             {
+                // Log the recorder off so its status polling stops with the test.
+                Lorvolin.Bus.Asx.Logic.Equipments.Common.ExistingRecorder recorder =
+                    EquipmentManager.Instance.Equipments.ContainsKey(equipmentId) ? EquipmentManager.Instance.Equipments[equipmentId] as Lorvolin.Bus.Asx.Logic.Equipments.Common.ExistingRecorder : null;
+                if (recorder != null)
+                {
+                    recorder.RecorderLogOff(NetworkErrorStatus.Normal);
+                }
                 permission.UnloadUserInfo();
                 EquipmentManager.ClearEquipmentKeyList();
             }
