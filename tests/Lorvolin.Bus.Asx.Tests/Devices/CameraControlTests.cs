@@ -9,7 +9,8 @@ namespace Lorvolin.Bus.Asx.Tests.Devices
 {
     /// <summary>
     /// Camera control as MainAP does it: the command classes EquipmentManager hands out for a
-    /// registered camera send pan/tilt, zoom and preset entry, which the stand-in camera records.
+    /// registered camera send zoom and preset entry, which the stand-in camera records (pan/tilt:
+    /// Equipments.CameraDeviceTests).
     /// </summary>
     [Collection("Devices")]
     public class CameraControlTests
@@ -26,7 +27,7 @@ namespace Lorvolin.Bus.Asx.Tests.Devices
         }
 
         [Fact]
-        public void PanTiltZoomAndPresetReachTheCamera()
+        public void ZoomAndPresetReachTheCamera()
         {
             _database.ResetDatabase();
             EquipmentManager.ClearEquipmentKeyList();
@@ -41,9 +42,6 @@ namespace Lorvolin.Bus.Asx.Tests.Devices
                 manager.Equipments[CameraEquipment].AfterLogOn(30);
                 _devices.Log("selvibex", true);
 
-                ICameraPanTilt panTilt = (ICameraPanTilt)manager.QueryCommand(CameraEquipment, "CameraPanTilt", null).Command;
-                panTilt.Left(1, null);
-                panTilt.End(1, null);
                 ICameraZoom zoom = (ICameraZoom)manager.QueryCommand(CameraEquipment, "CameraZoom", null).Command;
                 zoom.Tele(1, null);
                 zoom.End(1, null);
@@ -52,7 +50,6 @@ namespace Lorvolin.Bus.Asx.Tests.Devices
 
                 Assert.Equal(PresetEntryResult.OK, entry.Result);
                 string[] log = _devices.Log("selvibex");
-                Assert.Contains("pantilt PAN=-4 TILT=0", log);
                 Assert.Contains("zoom ZOOM=3", log);
                 Assert.Contains("preset ENTRY=5", log);
                 // A preset number the camera does not have is refused.

@@ -4,7 +4,7 @@ using Xunit;
 
 namespace Lorvolin.Bus.Asx.Tests.Devices
 {
-    /// <summary>A camera's log-on through its driver's own classes, against the device stand-in.</summary>
+    /// <summary>A camera refuses its driver's log-on with a wrong password (the log-on itself: Equipments.CameraDeviceTests).</summary>
     [Collection("Devices")]
     public class CameraDriverTests
     {
@@ -13,16 +13,6 @@ namespace Lorvolin.Bus.Asx.Tests.Devices
         public CameraDriverTests(DeviceStandInFixture devices)
         {
             _devices = devices;
-        }
-
-        [Fact]
-        public void CameraLogOnGetsAUid()
-        {
-            LogOnInfo info = LogOnCgiSender.SendCgi("127.0.0.1", _devices.Port("selvibex"),
-                _devices.Setting("selvibex", "user"), _devices.Setting("selvibex", "password"), null, 0, false);
-
-            Assert.Equal(LogOnResult.Ok, info.Result);
-            Assert.False(string.IsNullOrEmpty(info.Uid));
         }
 
         [Fact]
