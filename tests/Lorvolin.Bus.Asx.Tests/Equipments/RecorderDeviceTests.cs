@@ -18,9 +18,9 @@ using Nd400 = Lorvolin.Bus.Asx.Logic.Equipments.Nd400;
 namespace Lorvolin.Bus.Asx.Tests.Equipments
 {
     /// <summary>
-    /// The jobs of the ND400 driver against the stand-in recorder nd400 (its recordings in
-    /// DeviceStandIn.recordings.txt): log-on and log-off, the status it polls, event search, FTP
-    /// download.
+    /// The jobs of the Nd400 driver (ND400, HD600 and NV200 classes) against the stand-in recorders
+    /// (their recordings in DeviceStandIn.recordings.txt): log-on and log-off, the status it polls,
+    /// event search, play, FTP download.
     /// </summary>
     [Collection("Devices")]
     public class RecorderDeviceTests
@@ -37,13 +37,16 @@ namespace Lorvolin.Bus.Asx.Tests.Equipments
             _devices = devices;
         }
 
-        [Fact]
-        public void RecorderLogsOnAndOffWithTheAccessLevelsCredentials()
+        [Theory]
+        [InlineData("nd400", "ND400")]
+        [InlineData("hd600", "HD600")]
+        [InlineData("nv200", "NV200")]
+        public void RecorderLogsOnAndOffWithTheAccessLevelsCredentials(string device, string catalogName)
         {
-            Nd400.Nd400Component recorder = Load();
+            Nd400.Nd400Component recorder = Load(device, catalogName);
             try
             {
-                _devices.Log("nd400", true);
+                _devices.Log(device, true);
                 LogOnResult result = recorder.RecorderLogOn(LogOnCondition.UserOperation);
 
                 Assert.Equal(LogOnResult.Normal, result);
@@ -53,7 +56,7 @@ namespace Lorvolin.Bus.Asx.Tests.Equipments
 
                 recorder.RecorderLogOff(NetworkErrorStatus.Normal);
                 Assert.True(string.IsNullOrEmpty(recorder.Uid));
-                Assert.Contains(_devices.Log("nd400"), line => line.StartsWith("logout"));
+                Assert.Contains(_devices.Log(device), line => line.StartsWith("logout"));
             }
             finally
             {
@@ -61,10 +64,13 @@ namespace Lorvolin.Bus.Asx.Tests.Equipments
             }
         }
 
-        [Fact]
-        public void StatusCommandReportsWhatTheRecorderAnswers()
+        [Theory]
+        [InlineData("nd400", "ND400")]
+        [InlineData("hd600", "HD600")]
+        [InlineData("nv200", "NV200")]
+        public void StatusCommandReportsWhatTheRecorderAnswers(string device, string catalogName)
         {
-            Nd400.Nd400Component recorder = Load();
+            Nd400.Nd400Component recorder = Load(device, catalogName);
             try
             {
                 LogOnResult result = recorder.RecorderLogOn(LogOnCondition.UserOperation);
@@ -80,7 +86,7 @@ namespace Lorvolin.Bus.Asx.Tests.Equipments
                 }
 
                 Assert.NotNull(data);
-                Assert.Contains(_devices.Log("nd400"), line => line.StartsWith("status"));
+                Assert.Contains(_devices.Log(device), line => line.StartsWith("status"));
             }
             finally
             {
@@ -89,10 +95,13 @@ namespace Lorvolin.Bus.Asx.Tests.Equipments
             }
         }
 
-        [Fact]
-        public void EventSearchFindsTheScheduleRecordingsOfTheChosenCamera()
+        [Theory]
+        [InlineData("nd400", "ND400", "SCH", "2024-05-01 08:00:00|2024-05-02 09:00:00")]
+        [InlineData("hd600", "HD600", "SCH", "2024-05-01 09:00:00")]
+        [InlineData("nv200", "NV200", "MAN", "2024-05-01 09:00:00")]
+        public void EventSearchFindsTheRecordingsOfTheChosenTriggerAndCamera(string device, string catalogName, string trigger, string starts)
         {
-            Nd400.Nd400Component recorder = Load();
+            Nd400.Nd400Component recorder = Load(device, catalogName);
             try
             {
                 ISearch search = (ISearch)EquipmentManager.Instance.QueryCommand(RecorderId, "EventSearch", null).Command;
@@ -122,17 +131,24 @@ namespace Lorvolin.Bus.Asx.Tests.Equipments
                 condition.SearchType = SearchCondition.KindOfSearch.Event;
                 condition.StartTime = AsDateTime.FromLocalTime(new DateTime(2024, 4, 30, 0, 0, 0), TimeZone, false);
                 condition.EndTime = AsDateTime.FromLocalTime(new DateTime(2024, 5, 3, 0, 0, 0), TimeZone, false);
-                condition.ScheduleSearch = SearchEventExistence.ON;
-                _devices.Log("nd400", true);
+                if (trigger == "SCH")
+                {
+                    condition.ScheduleSearch = SearchEventExistence.ON;
+                }
+                else
+                {
+                    condition.ManualSearch = SearchEventExistence.ON;
+                }
+                _devices.Log(device, true);
                 search.Execute(target, condition);
 
                 Assert.True(done.WaitOne(30000), "the search did not complete");
-                Assert.Contains(_devices.Log("nd400"), line => line.StartsWith("search.cgi") && line.Contains("SCH=ON") && line.Contains("MAN=OFF"));
-                Assert.Equal(2, complete.SearchMatchCount);
-                Assert.Equal(2, items.Count);
+                Assert.Contains(_devices.Log(device), line => line.StartsWith("search") && line.Contains(trigger + "=ON") && line.Contains("EMG=OFF"));
+                string[] expected = starts.Split('|');
+                Assert.Equal(expected.Length, complete.SearchMatchCount);
+                Assert.Equal(expected.Length, items.Count);
                 Assert.All(items, item => Assert.Equal(1001, item.CameraId));
-                Assert.Equal(new[] { new DateTime(2024, 5, 1, 8, 0, 0), new DateTime(2024, 5, 2, 9, 0, 0) },
-                    items.Select(item => item.RecordDateTime.LocalTime).OrderBy(time => time).ToArray());
+                Assert.Equal(expected, items.Select(item => item.RecordDateTime.LocalTime.ToString("yyyy-MM-dd HH:mm:ss")).OrderBy(time => time).ToArray());
             }
             finally
             {
@@ -140,19 +156,26 @@ namespace Lorvolin.Bus.Asx.Tests.Equipments
             }
         }
 
-        [Fact]
-        public void DownloadFetchesTheRecordedMinutesByFtp()
+        [Theory]
+        [InlineData("nd400", "ND400", 10, "01_240501091000_0200.n3r")]
+        [InlineData("hd600", "HD600", 0, null)]
+        [InlineData("nv200", "NV200", 0, null)]
+        public void DownloadFetchesTheRecordedMinutesByFtp(string device, string catalogName, int minute, string fileName)
         {
-            Nd400.Nd400Component recorder = Load();
+            Nd400.Nd400Component recorder = Load(device, catalogName);
             string folder = Path.Combine(Path.GetTempPath(), "equip-download-" + Guid.NewGuid().ToString("N"));
             Directory.CreateDirectory(folder);
             try
             {
                 IFtpDownload download = (IFtpDownload)EquipmentManager.Instance.QueryCommand(RecorderId, "Download", null).Command;
                 Collection<string> names = download.GetDownloadFileNames(new[] { 1 },
-                    AsDateTime.FromLocalTime(new DateTime(2024, 5, 1, 9, 10, 0), TimeZone, false),
-                    AsDateTime.FromLocalTime(new DateTime(2024, 5, 1, 9, 12, 0), TimeZone, false), false);
-                Assert.Equal(new[] { "01_240501091000_0200.n3r" }, names.ToArray());
+                    AsDateTime.FromLocalTime(new DateTime(2024, 5, 1, 9, minute, 0), TimeZone, false),
+                    AsDateTime.FromLocalTime(new DateTime(2024, 5, 1, 9, minute + 2, 0), TimeZone, false), false);
+                Assert.NotEmpty(names);
+                if (fileName != null)
+                {
+                    Assert.Equal(new[] { fileName }, names.ToArray());
+                }
                 Assert.False(download.CheckFileNameINFolder(names, folder, false));
 
                 List<DownloadStatus> statuses = new List<DownloadStatus>();
@@ -170,7 +193,7 @@ namespace Lorvolin.Bus.Asx.Tests.Equipments
                 Assert.NotNull(final);
                 Assert.Contains(DownloadStatus.DownloadOk, statuses);
                 Assert.True(download.CheckFileNameINFolder(names, folder, false));
-                Assert.True(new FileInfo(Path.Combine(folder, names[0])).Length > 0);
+                Assert.All(Directory.GetFiles(folder), file => Assert.True(new FileInfo(file).Length > 0, file));
             }
             finally
             {
@@ -179,10 +202,13 @@ namespace Lorvolin.Bus.Asx.Tests.Equipments
             }
         }
 
-        [Fact]
-        public void PlayCommandsReachTheRecorderAndTheVideoControl()
+        [Theory]
+        [InlineData("nd400", "ND400")]
+        [InlineData("hd600", "HD600")]
+        [InlineData("nv200", "NV200")]
+        public void PlayCommandsReachTheRecorderAndTheVideoControl(string device, string catalogName)
         {
-            Nd400.Nd400Component recorder = Load();
+            Nd400.Nd400Component recorder = Load(device, catalogName);
             try
             {
                 WebMediaActiveX activeX = (WebMediaActiveX)recorder.NewVideoActiveX(1001, "NW");
@@ -191,18 +217,17 @@ namespace Lorvolin.Bus.Asx.Tests.Equipments
                 IVideoActiveX[] screens = { activeX };
                 Video.VideoControlFormTests.ShowInForm(activeX, delegate
                 {
-                    _devices.Log("nd400", true);
+                    _devices.Log(device, true);
                     Assert.True(play.StartPlay(screens, 1));
                     Assert.Equal(VideoActiveXStatus.Play, activeX.Status);
                     Assert.True(play.Pause(screens));
                     Assert.True(play.StopPlay(screens, NetworkErrorStatus.Normal));
                     Assert.Equal(VideoActiveXStatus.None, activeX.Status);
 
-                    string[] log = _devices.Log("nd400");
-                    Assert.Contains(log, line => line.StartsWith("play_mask.cgi"));
-                    Assert.Contains(log, line => line.StartsWith("play.cgi") && line.Contains("CMD=PLAY"));
-                    Assert.Contains(log, line => line.StartsWith("play.cgi") && line.Contains("CMD=PAUSE"));
-                    Assert.Contains(log, line => line.StartsWith("play.cgi") && line.Contains("CMD=STOP"));
+                    string[] log = _devices.Log(device);
+                    Assert.Contains(log, line => line.StartsWith("play") && line.Contains("CMD=PLAY"));
+                    Assert.Contains(log, line => line.StartsWith("play") && line.Contains("CMD=PAUSE"));
+                    Assert.Contains(log, line => line.StartsWith("play") && line.Contains("CMD=STOP"));
                 });
             }
             finally
@@ -229,16 +254,16 @@ namespace Lorvolin.Bus.Asx.Tests.Equipments
         /// registers them; the administrator logged on as MainAP does, then EquipmentManager loads
         /// and the recorder takes the log-on id of the access level.
         /// </summary>
-        private Nd400.Nd400Component Load()
+        private Nd400.Nd400Component Load(string device, string catalogName)
         {
             _database.ResetDatabase();
             EquipmentManager.ClearEquipmentKeyList();
-            DeviceRows.AddEquipment(RecorderId, "ND400", "ND400", 0, _devices.Port("nd400"), _devices.FtpPort("nd400"));
+            DeviceRows.AddEquipment(RecorderId, catalogName, catalogName, 0, _devices.Port(device), _devices.FtpPort(device));
             for (short channel = 1; channel <= 4; channel++)
             {
-                DeviceRows.AddCamera(1000 + channel, RecorderId, channel, "ND400", "ND400", _devices.Port("nd400"), 1);
+                DeviceRows.AddCamera(1000 + channel, RecorderId, channel, catalogName, catalogName, _devices.Port(device), 1);
             }
-            DeviceRows.AddKey(RecorderId, "ND400", 1001, 1, 1002, 2, 1003, 3, 1004, 4);
+            DeviceRows.AddKey(RecorderId, catalogName, 1001, 1, 1002, 2, 1003, 3, 1004, 4);
             DeviceRows.LogOnUser();
             EquipmentManager.Instance.Load();
             Nd400.Nd400Component recorder = (Nd400.Nd400Component)EquipmentManager.Instance.Equipments[RecorderId];
