@@ -1,0 +1,280 @@
+using System;
+using System.Collections.Generic;
+using System.Collections.ObjectModel;
+using System.IO;
+using System.Linq;
+using System.Threading;
+using System.Windows.Forms;
+using Lorvolin.Bus.Asx.FW.Common;
+using Lorvolin.Bus.Asx.FW.DateLib;
+using Lorvolin.Bus.Asx.FW.Equipments;
+using Lorvolin.Bus.Asx.Logic.Equipments;
+using Lorvolin.Bus.Asx.Logic.Equipments.Common;
+using Lorvolin.Bus.Asx.Tests.Database;
+using Lorvolin.Bus.Asx.Tests.Devices;
+using Xunit;
+using Nd400 = Lorvolin.Bus.Asx.Logic.Equipments.Nd400;
+
+namespace Lorvolin.Bus.Asx.Tests.Equipments
+{
+    /// <summary>
+    /// The jobs of the Nd400 driver (ND400, HD600 and NV200 classes) against the stand-in recorders
+    /// (their recordings in DeviceStandIn.recordings.txt): log-on and log-off, the status it polls,
+    /// event search, play, FTP download.
+    /// </summary>
+    [Collection("Devices")]
+    public class RecorderDeviceTests
+    {
+        private const int RecorderId = 1;
+        private const int TimeZone = 540;
+
+        private readonly SqlServerFixture _database;
+        private readonly DeviceStandInFixture _devices;
+
+        public RecorderDeviceTests(SqlServerFixture database, DeviceStandInFixture devices)
+        {
+            _database = database;
+            _devices = devices;
+        }
+
+        [Theory]
+        [InlineData("nd400", "ND400")]
+        [InlineData("hd600", "HD600")]
+        [InlineData("nv200", "NV200")]
+        public void RecorderLogsOnAndOffWithTheAccessLevelsCredentials(string device, string catalogName)
+        {
+            Nd400.Nd400Component recorder = Load(device, catalogName);
+            try
+            {
+                _devices.Log(device, true);
+                LogOnResult result = recorder.RecorderLogOn(LogOnCondition.UserOperation);
+
+                Assert.Equal(LogOnResult.Normal, result);
+                Assert.False(string.IsNullOrEmpty(recorder.Uid));
+                // A second log-on while the first holds its id is refused as busy.
+                Assert.Equal(LogOnResult.Busy, recorder.RecorderLogOn(LogOnCondition.UserOperation));
+
+                recorder.RecorderLogOff(NetworkErrorStatus.Normal);
+                Assert.True(string.IsNullOrEmpty(recorder.Uid));
+                Assert.Contains(_devices.Log(device), line => line.StartsWith("logout"));
+            }
+            finally
+            {
+                Unload(recorder);
+            }
+        }
+
+        [Theory]
+        [InlineData("nd400", "ND400")]
+        [InlineData("hd600", "HD600")]
+        [InlineData("nv200", "NV200")]
+        public void StatusCommandReportsWhatTheRecorderAnswers(string device, string catalogName)
+        {
+            Nd400.Nd400Component recorder = Load(device, catalogName);
+            try
+            {
+                LogOnResult result = recorder.RecorderLogOn(LogOnCondition.UserOperation);
+                Assert.Equal(LogOnResult.Normal, result);
+                recorder.StartStatus(result);
+                IStatus status = (IStatus)EquipmentManager.Instance.QueryCommand(RecorderId, "Status", null).Command;
+
+                StatusInfoData data = status.AcquisitionRecorderInfo();
+                for (int i = 0; i < 100 && data == null; i++)
+                {
+                    Thread.Sleep(100);
+                    data = status.AcquisitionRecorderInfo();
+                }
+
+                Assert.NotNull(data);
+                Assert.Contains(_devices.Log(device), line => line.StartsWith("status"));
+            }
+            finally
+            {
+                recorder.RecorderLogOff(NetworkErrorStatus.Normal);
+                Unload(recorder);
+            }
+        }
+
+        [Theory]
+        [InlineData("nd400", "ND400", "SCH", "2024-05-01 08:00:00|2024-05-02 09:00:00")]
+        [InlineData("hd600", "HD600", "SCH", "2024-05-01 09:00:00")]
+        [InlineData("nv200", "NV200", "MAN", "2024-05-01 09:00:00")]
+        public void EventSearchFindsTheRecordingsOfTheChosenTriggerAndCamera(string device, string catalogName, string trigger, string starts)
+        {
+            Nd400.Nd400Component recorder = Load(device, catalogName);
+            try
+            {
+                ISearch search = (ISearch)EquipmentManager.Instance.QueryCommand(RecorderId, "EventSearch", null).Command;
+                List<SearchResultItem> items = new List<SearchResultItem>();
+                SearchCompleteEventArgs complete = null;
+                ManualResetEvent done = new ManualResetEvent(false);
+                search.SearchProgress += delegate (object sender, SearchProgressEventArgs e)
+                {
+                    if (e.SearchResultDataList != null)
+                    {
+                        lock (items)
+                        {
+                            items.AddRange(e.SearchResultDataList);
+                        }
+                    }
+                };
+                search.SearchComplete += delegate (object sender, SearchCompleteEventArgs e)
+                {
+                    complete = e;
+                    done.Set();
+                };
+
+                SearchTargetEquipmentInfo target = new SearchTargetEquipmentInfo();
+                target.EquipmentId = RecorderId;
+                target.TargetCameraIdList.Add(1001);
+                SearchCondition condition = new SearchCondition();
+                condition.SearchType = SearchCondition.KindOfSearch.Event;
+                condition.StartTime = AsDateTime.FromLocalTime(new DateTime(2024, 4, 30, 0, 0, 0), TimeZone, false);
+                condition.EndTime = AsDateTime.FromLocalTime(new DateTime(2024, 5, 3, 0, 0, 0), TimeZone, false);
+                if (trigger == "SCH")
+                {
+                    condition.ScheduleSearch = SearchEventExistence.ON;
+                }
+                else
+                {
+                    condition.ManualSearch = SearchEventExistence.ON;
+                }
+                _devices.Log(device, true);
+                search.Execute(target, condition);
+
+                Assert.True(done.WaitOne(30000), "the search did not complete");
+                Assert.Contains(_devices.Log(device), line => line.StartsWith("search") && line.Contains(trigger + "=ON") && line.Contains("EMG=OFF"));
+                string[] expected = starts.Split('|');
+                Assert.Equal(expected.Length, complete.SearchMatchCount);
+                Assert.Equal(expected.Length, items.Count);
+                Assert.All(items, item => Assert.Equal(1001, item.CameraId));
+                Assert.Equal(expected, items.Select(item => item.RecordDateTime.LocalTime.ToString("yyyy-MM-dd HH:mm:ss")).OrderBy(time => time).ToArray());
+            }
+            finally
+            {
+                Unload(recorder);
+            }
+        }
+
+        [Theory]
+        [InlineData("nd400", "ND400", 10, "01_240501091000_0200.n3r")]
+        [InlineData("hd600", "HD600", 0, null)]
+        [InlineData("nv200", "NV200", 0, null)]
+        public void DownloadFetchesTheRecordedMinutesByFtp(string device, string catalogName, int minute, string fileName)
+        {
+            Nd400.Nd400Component recorder = Load(device, catalogName);
+            string folder = Path.Combine(Path.GetTempPath(), "equip-download-" + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(folder);
+            try
+            {
+                IFtpDownload download = (IFtpDownload)EquipmentManager.Instance.QueryCommand(RecorderId, "Download", null).Command;
+                Collection<string> names = download.GetDownloadFileNames(new[] { 1 },
+                    AsDateTime.FromLocalTime(new DateTime(2024, 5, 1, 9, minute, 0), TimeZone, false),
+                    AsDateTime.FromLocalTime(new DateTime(2024, 5, 1, 9, minute + 2, 0), TimeZone, false), false);
+                Assert.NotEmpty(names);
+                if (fileName != null)
+                {
+                    Assert.Equal(new[] { fileName }, names.ToArray());
+                }
+                Assert.False(download.CheckFileNameINFolder(names, folder, false));
+
+                List<DownloadStatus> statuses = new List<DownloadStatus>();
+                DownloadFinalEventArgs final = null;
+                download.DownloadEvent += delegate (object sender, DownloadEventArgs e) { statuses.Add(e.ResultDownloadFilesStatus); };
+                download.DownloadFinalEvent += delegate (object sender, DownloadFinalEventArgs e) { final = e; };
+                download.StartDownloadFiles(names, folder, false, false);
+                // The events come through the control the command made on this thread.
+                for (int i = 0; i < 600 && final == null; i++)
+                {
+                    Application.DoEvents();
+                    Thread.Sleep(50);
+                }
+
+                Assert.NotNull(final);
+                Assert.Contains(DownloadStatus.DownloadOk, statuses);
+                Assert.True(download.CheckFileNameINFolder(names, folder, false));
+                Assert.All(Directory.GetFiles(folder), file => Assert.True(new FileInfo(file).Length > 0, file));
+            }
+            finally
+            {
+                Unload(recorder);
+                Directory.Delete(folder, true);
+            }
+        }
+
+        [Theory]
+        [InlineData("nd400", "ND400")]
+        [InlineData("hd600", "HD600")]
+        [InlineData("nv200", "NV200")]
+        public void PlayCommandsReachTheRecorderAndTheVideoControl(string device, string catalogName)
+        {
+            Nd400.Nd400Component recorder = Load(device, catalogName);
+            try
+            {
+                WebMediaActiveX activeX = (WebMediaActiveX)recorder.NewVideoActiveX(1001, "NW");
+                Assert.Equal(1, activeX.ChannelNo);
+                IPlay play = (IPlay)EquipmentManager.Instance.QueryCommand(RecorderId, "Play", null).Command;
+                IVideoActiveX[] screens = { activeX };
+                Video.VideoControlFormTests.ShowInForm(activeX, delegate
+                {
+                    _devices.Log(device, true);
+                    Assert.True(play.StartPlay(screens, 1));
+                    Assert.Equal(VideoActiveXStatus.Play, activeX.Status);
+                    Assert.True(play.Pause(screens));
+                    Assert.True(play.StopPlay(screens, NetworkErrorStatus.Normal));
+                    Assert.Equal(VideoActiveXStatus.None, activeX.Status);
+
+                    string[] log = _devices.Log(device);
+                    Assert.Contains(log, line => line.StartsWith("play") && line.Contains("CMD=PLAY"));
+                    Assert.Contains(log, line => line.StartsWith("play") && line.Contains("CMD=PAUSE"));
+                    Assert.Contains(log, line => line.StartsWith("play") && line.Contains("CMD=STOP"));
+                });
+            }
+            finally
+            {
+                recorder.RecorderLogOff(NetworkErrorStatus.Normal);
+                Unload(recorder);
+            }
+        }
+
+        [Fact]
+        public void SearchFlagsAreSentUnderTheWordsTheRecorderReads()
+        {
+            // The Nd400 searches send the flag's name: every name of a value gives the same word.
+            Assert.Equal("OFF", SearchEventExistence.Off.ToString().ToUpper());
+            Assert.Equal("OFF", SearchEventExistence.None.ToString().ToUpper());
+            Assert.Equal("ON", SearchEventExistence.NotOutput.ToString().ToUpper());
+            Assert.Equal("ON", SearchEventExistence.Valid.ToString().ToUpper());
+            Assert.Equal("ON", SearchEventExistence.Existence.ToString().ToUpper());
+            Assert.Equal("BOTH", SearchEventExistence.Nop.ToString().ToUpper());
+        }
+
+        /// <summary>
+        /// The recorder and its four cameras as the setup tool stores them and AsLogicMain
+        /// registers them; the administrator logged on as MainAP does, then EquipmentManager loads
+        /// and the recorder takes the log-on id of the access level.
+        /// </summary>
+        private Nd400.Nd400Component Load(string device, string catalogName)
+        {
+            _database.ResetDatabase();
+            EquipmentManager.ClearEquipmentKeyList();
+            DeviceRows.AddEquipment(RecorderId, catalogName, catalogName, 0, _devices.Port(device), _devices.FtpPort(device));
+            for (short channel = 1; channel <= 4; channel++)
+            {
+                DeviceRows.AddCamera(1000 + channel, RecorderId, channel, catalogName, catalogName, _devices.Port(device), 1);
+            }
+            DeviceRows.AddKey(RecorderId, catalogName, 1001, 1, 1002, 2, 1003, 3, 1004, 4);
+            DeviceRows.LogOnUser();
+            EquipmentManager.Instance.Load();
+            Nd400.Nd400Component recorder = (Nd400.Nd400Component)EquipmentManager.Instance.Equipments[RecorderId];
+            recorder.AfterLogOn(30);
+            return recorder;
+        }
+
+        private static void Unload(Nd400.Nd400Component recorder)
+        {
+            recorder.Dispose();
+            EquipmentManager.ClearEquipmentKeyList();
+        }
+    }
+}
