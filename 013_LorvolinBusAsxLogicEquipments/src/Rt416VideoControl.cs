@@ -25,12 +25,13 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments
         //---------------------------------------------------------------------
         {
             // コントロールのマウス操作を画面のイベント(Click, MouseDown...)として通知する
-            ClickEvent += delegate(object sender, _IRt416VideoControlEvents_ClickEventEvent e) { OnClick(EventArgs.Empty); };
-            DblClick += delegate(object sender, _IRt416VideoControlEvents_DblClickEvent e) { OnDoubleClick(EventArgs.Empty); };
-            MouseDownEvent += delegate(object sender, _IRt416VideoControlEvents_MouseDownEventEvent e) { OnMouseDown(ToMouseEventArgs(e.sButton, e.x, e.y, 0)); };
-            MouseMoveEvent += delegate(object sender, _IRt416VideoControlEvents_MouseMoveEventEvent e) { OnMouseMove(ToMouseEventArgs(e.sButton, e.x, e.y, 0)); };
-            MouseUpEvent += delegate(object sender, _IRt416VideoControlEvents_MouseUpEventEvent e) { OnMouseUp(ToMouseEventArgs(e.sButton, e.x, e.y, 0)); };
-            MouseWheelEvent += delegate(object sender, _IRt416VideoControlEvents_MouseWheelEventEvent e) { OnMouseWheel(ToMouseEventArgs(e.sButton, e.x, e.y, e.sDelta)); };
+            // (AxHostのClick等は登録できないため、このクラスのイベントで通知する)
+            ClickEvent += delegate(object sender, _IRt416VideoControlEvents_ClickEventEvent e) { if (Click != null) Click(this, EventArgs.Empty); };
+            DblClick += delegate(object sender, _IRt416VideoControlEvents_DblClickEvent e) { if (DoubleClick != null) DoubleClick(this, EventArgs.Empty); };
+            MouseDownEvent += delegate(object sender, _IRt416VideoControlEvents_MouseDownEventEvent e) { if (MouseDown != null) MouseDown(this, ToMouseEventArgs(e.sButton, e.x, e.y, 0)); };
+            MouseMoveEvent += delegate(object sender, _IRt416VideoControlEvents_MouseMoveEventEvent e) { if (MouseMove != null) MouseMove(this, ToMouseEventArgs(e.sButton, e.x, e.y, 0)); };
+            MouseUpEvent += delegate(object sender, _IRt416VideoControlEvents_MouseUpEventEvent e) { if (MouseUp != null) MouseUp(this, ToMouseEventArgs(e.sButton, e.x, e.y, 0)); };
+            MouseWheelEvent += delegate(object sender, _IRt416VideoControlEvents_MouseWheelEventEvent e) { if (MouseWheel != null) MouseWheel(this, ToMouseEventArgs(e.sButton, e.x, e.y, e.sDelta)); };
         }
 
         /// <summary>機器ID</summary>
@@ -104,6 +105,24 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments
 
         /// <summary>映像が黒画像になった</summary>
         public event EventHandler BlackImage;
+
+        /// <summary>コントロールのクリック</summary>
+        public new event EventHandler Click;
+
+        /// <summary>コントロールのダブルクリック</summary>
+        public new event EventHandler DoubleClick;
+
+        /// <summary>コントロール上でのマウスボタンの押下</summary>
+        public new event MouseEventHandler MouseDown;
+
+        /// <summary>コントロール上でのマウスの移動</summary>
+        public new event MouseEventHandler MouseMove;
+
+        /// <summary>コントロール上でのマウスボタンの解放</summary>
+        public new event MouseEventHandler MouseUp;
+
+        /// <summary>コントロール上でのマウスホイールの回転</summary>
+        public new event MouseEventHandler MouseWheel;
 
         // このコントロールにない描画の設定
         int IVideoActiveX.AvmdFrameValid { set { } }

@@ -27,12 +27,13 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments
         //---------------------------------------------------------------------
         {
             // コントロールのマウス操作を画面のイベント(Click, MouseDown...)として通知する
-            ClickEvent += delegate(object sender, _DWebMediaEvents_ClickEvent e) { OnClick(EventArgs.Empty); };
-            DblClick += delegate(object sender, _DWebMediaEvents_DblClickEvent e) { OnDoubleClick(EventArgs.Empty); };
-            MouseDownEvent += delegate(object sender, _DWebMediaEvents_MouseDownEvent e) { OnMouseDown(ToMouseEventArgs(e.button, e.x, e.y, 0)); };
-            MouseMoveEvent += delegate(object sender, _DWebMediaEvents_MouseMoveEvent e) { OnMouseMove(ToMouseEventArgs(e.button, e.x, e.y, 0)); };
-            MouseUpEvent += delegate(object sender, _DWebMediaEvents_MouseUpEvent e) { OnMouseUp(ToMouseEventArgs(e.button, e.x, e.y, 0)); };
-            MouseWheelEvent += delegate(object sender, _DWebMediaEvents_MouseWheelEventEvent e) { OnMouseWheel(ToMouseEventArgs(e.button, e.x, e.y, e.delta)); };
+            // (AxHostのClick等は登録できないため、このクラスのイベントで通知する)
+            ClickEvent += delegate(object sender, _DWebMediaEvents_ClickEvent e) { if (Click != null) Click(this, EventArgs.Empty); };
+            DblClick += delegate(object sender, _DWebMediaEvents_DblClickEvent e) { if (DoubleClick != null) DoubleClick(this, EventArgs.Empty); };
+            MouseDownEvent += delegate(object sender, _DWebMediaEvents_MouseDownEvent e) { if (MouseDown != null) MouseDown(this, ToMouseEventArgs(e.button, e.x, e.y, 0)); };
+            MouseMoveEvent += delegate(object sender, _DWebMediaEvents_MouseMoveEvent e) { if (MouseMove != null) MouseMove(this, ToMouseEventArgs(e.button, e.x, e.y, 0)); };
+            MouseUpEvent += delegate(object sender, _DWebMediaEvents_MouseUpEvent e) { if (MouseUp != null) MouseUp(this, ToMouseEventArgs(e.button, e.x, e.y, 0)); };
+            MouseWheelEvent += delegate(object sender, _DWebMediaEvents_MouseWheelEventEvent e) { if (MouseWheel != null) MouseWheel(this, ToMouseEventArgs(e.button, e.x, e.y, e.delta)); };
             // 録画の途切れ(UseRecordGapEvent)は黒画像として通知する
             RecordEnd += delegate(object sender, EventArgs e)
             {
@@ -126,6 +127,24 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments
 
         /// <summary>映像が黒画像になった(録画の途切れ)</summary>
         public event EventHandler BlackImage;
+
+        /// <summary>コントロールのクリック</summary>
+        public new event EventHandler Click;
+
+        /// <summary>コントロールのダブルクリック</summary>
+        public new event EventHandler DoubleClick;
+
+        /// <summary>コントロール上でのマウスボタンの押下</summary>
+        public new event MouseEventHandler MouseDown;
+
+        /// <summary>コントロール上でのマウスの移動</summary>
+        public new event MouseEventHandler MouseMove;
+
+        /// <summary>コントロール上でのマウスボタンの解放</summary>
+        public new event MouseEventHandler MouseUp;
+
+        /// <summary>コントロール上でのマウスホイールの回転</summary>
+        public new event MouseEventHandler MouseWheel;
 
         /// <summary>
         /// VMDを使うかをコントロールに設定する。
