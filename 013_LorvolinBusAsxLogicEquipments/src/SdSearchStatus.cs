@@ -28,8 +28,6 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments
         /// <summary>SD検索なし（別名）</summary>
         LocalPlay = None,
         /// <summary>SD検索なし（別名）</summary>
-        Playback = None,
-        /// <summary>SD検索なし（別名）</summary>
         Stop = None,
         /// <summary>SD検索なし（別名）</summary>
         Close = None,
@@ -41,6 +39,8 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments
         Play = Sd,
         /// <summary>SD検索あり（別名）</summary>
         PLAY = Sd,
+        /// <summary>SD検索あり（別名）</summary>
+        Playback = Sd,
         /// <summary>SD検索あり（別名）</summary>
         AlreadyDetected = Sd,
         /// <summary>SD検索あり（別名）</summary>
