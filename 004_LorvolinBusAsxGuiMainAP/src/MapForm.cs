@@ -996,7 +996,9 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP
                             mapIcon.MouseClick += picMapIcon_MouseClick;
                             // Image.FromFile keeps the file open until the image is disposed.
                             // ClearIconInMap releases it when the map changes.
-                            mapIcon.Image = Image.FromFile(mapIcon.MapIconFileName);
+                            // The path is built with backslashes, which Image.FromFile does not map on
+                            // other systems; the separator of this system is put in.
+                            mapIcon.Image = Image.FromFile(mapIcon.MapIconFileName.Replace('\\', Path.DirectorySeparatorChar));
                             mapIcon.BaseSize = picMap.Size;
                             mapIcon.Name = "mapIconPicture";
 
