@@ -58,11 +58,12 @@ namespace AxRt416Video
         {
             get
             {
-                // The live value is read from the control only when it exists and AxHost reports
-                // its properties valid. Otherwise the value stored in the base Control is
-                // returned.
-                if ((object)this.ocx != null && PropsValid())
-                    return AxHost.GetColorFromOleColor(this.ocx.BackColor);
+                // The live value is read from the control only when it exists (ocx is attached
+                // once the control runs). Otherwise the value stored in the base Control is
+                // returned. The OLE color is converted by ColorTranslator, as AxHost does (Mono's
+                // AxHost implements neither PropsValid nor its color conversions).
+                if ((object)this.ocx != null)
+                    return ColorTranslator.FromOle(unchecked((int)this.ocx.BackColor));
                 return base.BackColor;
             }
             set
@@ -70,7 +71,7 @@ namespace AxRt416Video
                 // The base value is set first so the form keeps the color even when no control
                 // exists yet. It is pushed to the control only once ocx is attached.
                 base.BackColor = value;
-                if ((object)this.ocx != null) this.ocx.BackColor = AxHost.GetOleColorFromColor(value);
+                if ((object)this.ocx != null) this.ocx.BackColor = unchecked((uint)ColorTranslator.ToOle(value));
             }
         }
 
