@@ -159,6 +159,8 @@ namespace DeviceStandIn
                     case "play_mask.cgi":
                     case "play_rate.cgi":
                         return Play(query);
+                    case "camera.cgi":
+                        return Frame();
                     case "play_info.cgi":
                         return Reply.Ok("PLAY_MODE=" + _playMode + "\r\n");
                     case "text.cgi":
@@ -465,8 +467,23 @@ namespace DeviceStandIn
                     _playMode = _playMode == 0 ? 1 : _playMode;
                     break;
             }
-            _playDate = Get(query, "date") ?? _playDate;
+            // The position moves to a date only (GMT "yyMMddHHmmss" and hundredths); AS60_UNKNOWN leaves it.
+            string date = Get(query, "date");
+            _playDate = date != null && date.Length >= 12 && Date(date.Substring(0, 12)) != DateTime.MinValue ? date : _playDate;
             return Reply.Ok("PLAY_MODE=" + _playMode + "\r\nSTEP=" + _playStep + "\r\n");
+        }
+
+        /// <summary>The picture a video control pulls while it plays: the play position (device local time) and its zone.</summary>
+        private Reply Frame()
+        {
+            if (_playDate.Length < 12)
+            {
+                return Reply.Error(404, "NG\r\n");
+            }
+            StringBuilder text = new StringBuilder();
+            Line(text, "FRAME_DATE", Date(_playDate.Substring(0, 12)).AddMinutes(_timeZone).ToString("yyyy/MM/dd HH:mm:ss:fff", CultureInfo.InvariantCulture));
+            Line(text, "TMZ", _timeZone);
+            return Reply.Ok(text.ToString());
         }
 
         /// <summary>Captions per recording and time: CMD=GET answers TEXT= (URL-encoded), CMD=SET stores it.</summary>
