@@ -1,10 +1,12 @@
 // Stand-in for the WEBMEDIA video ActiveX control (the COM object behind AxWEBMEDIALib.AxWebMedia,
 // reached through WEBMEDIALib._DWebMedia): a renderer that keeps every property it is told
 // (addresses, ports, stream URLs, formats), its state (stopped, live, playing, paused), the play
-// position, the user, VMD areas, titles and settings it is given, and draws a blank picture.
+// position, the user, VMD areas, titles and settings it is given, and draws a blank picture. The
+// pictures it takes while playing come from the pull URL of its format: their date and zone.
 using System;
 using System.Collections.Generic;
 using System.Drawing;
+using System.Net;
 
 namespace ActiveXStandIn
 {
@@ -132,13 +134,45 @@ namespace ActiveXStandIn
         public int StopLive() { State = VideoState.Stopped; return 0; }
         public int StopLiveCompel() { State = VideoState.Stopped; return 0; }
 
-        /// <summary>Plays from the given time ("yyyy/MM/dd HH:mm:ss"), which becomes the play position.</summary>
-        public int StartPlay(string time) { FrameDate = time; State = VideoState.Playing; ImageShown = true; return 0; }
+        /// <summary>Plays from the given time ("yyyy/MM/dd HH:mm:ss", GMT as the drivers give it), which becomes the play position.</summary>
+        public int StartPlay(string time) { FrameDate = time; FrameTimeZone = 0; State = VideoState.Playing; ImageShown = true; return 0; }
         public int StopPlay() { State = VideoState.Stopped; return 0; }
         public int Pause() { if (State != VideoState.Stopped) State = VideoState.Paused; return 0; }
-        public int NextImageSync() { if (State != VideoState.Stopped) State = VideoState.Paused; return 0; }
 
-        public int ClearBuffer() { FrameDate = string.Empty; NextFrameDate = string.Empty; return 0; }
+        /// <summary>
+        /// Takes the next picture from the pull URL of the image format (its host at HttpPort): the
+        /// answer's FRAME_DATE and TMZ become the date and zone of the picture shown and of the next.
+        /// </summary>
+        public int NextImageSync()
+        {
+            if (State != VideoState.Stopped) State = VideoState.Paused;
+            string url = ImageFormat == 0 ? JPEGPullUrl : ImageFormat == 1 ? MPEG4PullUrl : H264PullUrl;
+            if (string.IsNullOrEmpty(url))
+            {
+                return 0;
+            }
+            UriBuilder uri = new UriBuilder(url);
+            uri.Port = HttpPort > 0 ? HttpPort : uri.Port;
+            try
+            {
+                using (WebClient client = new WebClient())
+                {
+                    foreach (string line in client.DownloadString(uri.Uri).Split(new[] { "\r\n" }, StringSplitOptions.RemoveEmptyEntries))
+                    {
+                        if (line.StartsWith("FRAME_DATE=")) NextFrameDate = FrameDate = line.Substring("FRAME_DATE=".Length);
+                        if (line.StartsWith("TMZ=")) NextFrameTimeZone = FrameTimeZone = int.Parse(line.Substring("TMZ=".Length));
+                    }
+                }
+            }
+            catch (WebException)
+            {
+                // No picture there: the dates stay as they were.
+            }
+            return 0;
+        }
+
+        /// <summary>Drops the pictures not shown yet (the picture shown keeps its date).</summary>
+        public int ClearBuffer() { NextFrameDate = string.Empty; return 0; }
         public int ClearImage() { ImageShown = false; return 0; }
         public int ShowImage() { ImageShown = true; return 0; }
         public int StopSend() { return 0; }
