@@ -65,7 +65,7 @@ namespace Lorvolin.Bus.Asx.Tests.MainAP
 
         public MainForm Form { get; private set; }
 
-        /// <summary>A recorder and its cameras as the setup tool stores them (IP address, HTTP and FTP ports of the stand-in).</summary>
+        /// <summary>A recorder and its cameras as the setup tool stores them (IP address, HTTP and FTP ports and time zone (+09:00) of the stand-in).</summary>
         private static void Register(string name, string catalogName, int httpPort, int ftpPort, string[] cameras)
         {
             EquipmentModel recorder = new EquipmentModel();
@@ -75,6 +75,7 @@ namespace Lorvolin.Bus.Asx.Tests.MainAP
             recorder.IPAddress = "127.0.0.1";
             recorder.HttpPortNo = httpPort;
             recorder.FtpPortNo = ftpPort;
+            recorder.TimeZone = 540;
             for (int channel = 1; channel <= cameras.Length; channel++)
             {
                 CameraModel camera = new CameraModel();
@@ -87,6 +88,7 @@ namespace Lorvolin.Bus.Asx.Tests.MainAP
                 camera.FrameRate = 15;
                 camera.ResolutionType = 3;
                 camera.StreamType = 2;
+                camera.TimeZone = 540;
                 recorder.CameraList.Add(channel, camera);
             }
             Assert.Equal(RetValue.OK, new EquipmentSetting().AddEquipmentInfo(recorder));
