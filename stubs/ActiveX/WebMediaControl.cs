@@ -134,8 +134,21 @@ namespace ActiveXStandIn
         public int StopLive() { State = VideoState.Stopped; return 0; }
         public int StopLiveCompel() { State = VideoState.Stopped; return 0; }
 
-        /// <summary>Plays from the given time ("yyyy/MM/dd HH:mm:ss", GMT as the drivers give it), which becomes the play position.</summary>
-        public int StartPlay(string time) { FrameDate = time; FrameTimeZone = 0; State = VideoState.Playing; ImageShown = true; return 0; }
+        /// <summary>
+        /// Plays from the given time ("yyyy/MM/dd HH:mm:ss", GMT as the drivers give it): the picture
+        /// taken for it (NextImageSync) keeps its own date and zone, else the time is the play position.
+        /// </summary>
+        public int StartPlay(string time)
+        {
+            if (string.IsNullOrEmpty(NextFrameDate))
+            {
+                FrameDate = time;
+                FrameTimeZone = 0;
+            }
+            State = VideoState.Playing;
+            ImageShown = true;
+            return 0;
+        }
         public int StopPlay() { State = VideoState.Stopped; return 0; }
         public int Pause() { if (State != VideoState.Stopped) State = VideoState.Paused; return 0; }
 
