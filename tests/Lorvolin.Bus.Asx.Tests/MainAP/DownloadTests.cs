@@ -47,7 +47,7 @@ namespace Lorvolin.Bus.Asx.Tests.MainAP
         private void Choose(RecorderConsole console, string recorder, DateTime from, DateTime to)
         {
             MainForm form = console.Form;
-            RecorderConsole.Call(form, "ControlPanel_MouseClick", Field<Control>(form, "picDownLoad"), RecorderConsole.LeftClick);
+            console.OpenPanel("picDownLoad");
             TreeView tree = Field<TreeView>(form, "tvwDownload");
             TreeNode camera = tree.Nodes.Cast<TreeNode>().Single(node => node.Text == recorder).Nodes[0];
             if (!camera.Checked)
@@ -115,6 +115,8 @@ namespace Lorvolin.Bus.Asx.Tests.MainAP
         {
             using (RecorderConsole console = new RecorderConsole(_database, _devices, "nd400", "hd600"))
             {
+                _devices.Log("nd400", true);
+                _devices.Log("hd600", true);
                 // An end before the start: the download cannot be started.
                 Choose(console, "Store", new DateTime(2024, 5, 1, 9, 12, 0), new DateTime(2024, 5, 1, 9, 10, 0));
                 Assert.False(DownloadStartEnabled(console));

@@ -58,10 +58,10 @@ namespace Lorvolin.Bus.Asx.Tests.MainAP
                 Assert.True(RecorderConsole.Field<Panel>(form, "pnlHddOperation").Visible);
 
                 // Quick playback: 2024/05/01 9:10 of the PC's clock.
-                RecorderConsole.Call(form, "ControlPanel_MouseClick", RecorderConsole.Field<Control>(form, "picEasinessPlayBack"), RecorderConsole.LeftClick);
+                console.OpenPanel("picEasinessPlayBack");
                 RecorderConsole.Field<MonthCalendar>(form, "monthCalendar").SetDate(new DateTime(2024, 5, 1));
-                RecorderConsole.Field<ComboBox>(form, "cboEasinessPlayBackHour").Text = "9";
-                RecorderConsole.Field<ComboBox>(form, "cboEasinessPlayBackMinute").Text = "10";
+                RecorderConsole.Field<ComboBox>(form, "cboEasinessPlayBackHour").SelectedIndex = 9;
+                RecorderConsole.Field<ComboBox>(form, "cboEasinessPlayBackMinute").SelectedIndex = 10;
                 RecorderConsole.Field<ComboBox>(form, "cboJumpInterval").SelectedIndex = 1;
                 PlayCommands("nd400");
                 console.Click("picGoToDate_MouseClick");
@@ -124,7 +124,7 @@ namespace Lorvolin.Bus.Asx.Tests.MainAP
             {
                 MainForm form = console.Form;
                 console.ShowLive("Gate house", 0);
-                RecorderConsole.Call(form, "ControlPanel_MouseClick", RecorderConsole.Field<Control>(form, "picEasinessPlayBack"), RecorderConsole.LeftClick);
+                console.OpenPanel("picEasinessPlayBack");
                 RecorderConsole.Field<CheckBox>(form, "chkSdPlay").Checked = true;
                 _devices.Log("hd600", true);
 

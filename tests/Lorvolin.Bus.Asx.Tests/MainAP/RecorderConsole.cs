@@ -6,6 +6,7 @@ using System.Threading;
 using System.Windows.Forms;
 using Lorvolin.Bus.Asx.FW.Account;
 using Lorvolin.Bus.Asx.FW.Equipments;
+using Lorvolin.Bus.Asx.FW.RegistryLib;
 using Lorvolin.Bus.Asx.Gui.MainAP;
 using Lorvolin.Bus.Asx.Logic.AsDB;
 using Lorvolin.Bus.Asx.Logic.DataModel.OperationDataModel;
@@ -35,6 +36,10 @@ namespace Lorvolin.Bus.Asx.Tests.MainAP
         {
             database.ResetDatabase();
             _service = new AsServicesProcess(null);
+            // The console set (as the setup tool sets it) to start in its normal screen, not full screen.
+            RegistryKey setting = RegistryFolder.Instance.GetKey("AS100_Setting");
+            setting.SetIntValue("OpeStartMonitor", 0);
+            setting.Save();
             SettingData.Instance.ReadSettingData();
             Type maintenanceData = typeof(MainForm).Assembly.GetType("Lorvolin.Bus.Asx.Gui.MainAP.MaintenanceData");
             object maintenance = maintenanceData.GetProperty("Instance", BindingFlags.Static | BindingFlags.Public | BindingFlags.NonPublic).GetValue(null);
@@ -129,6 +134,16 @@ namespace Lorvolin.Bus.Asx.Tests.MainAP
             tree.SelectedNode = node;
             node.Checked = !node.Checked;
             Call(form, afterCheck, tree, new TreeViewEventArgs(node, TreeViewAction.ByMouse));
+        }
+
+        /// <summary>Opens a panel of the control column by a click on its header (the header's picture), unless it is open (the last session's may be).</summary>
+        public void OpenPanel(string header)
+        {
+            Control picture = Field<Control>(Form, header);
+            if (Field<int>(Form, "_panelOpenRowNo") != Convert.ToInt32(picture.Tag))
+            {
+                Call(Form, "ControlPanel_MouseClick", picture, LeftClick);
+            }
         }
 
         /// <summary>The camera node of the main form's equipment tree clicked: its live image in the selected area.</summary>

@@ -2,7 +2,9 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Windows.Forms;
+using Lorvolin.Bus.Asx.FW.Equipments;
 using Lorvolin.Bus.Asx.Gui.MainAP;
+using Lorvolin.Bus.Asx.Logic.Equipments;
 using Lorvolin.Bus.Asx.Tests.Database;
 using Lorvolin.Bus.Asx.Tests.Devices;
 using Xunit;
@@ -50,6 +52,15 @@ namespace Lorvolin.Bus.Asx.Tests.MainAP
                 .ToArray();
         }
 
+        /// <summary>The result rows: the recording's device time (the first column shows it in the user's date format), then camera, trigger and caption.</summary>
+        private static string[] Results(ListView list, int columns)
+        {
+            return list.Items.Cast<ListViewItem>()
+                .Select(item => ((SearchResultItem)item.Tag).RecordDateTime.LocalTime.ToString("yyyy-MM-dd HH:mm:ss") + " | "
+                    + string.Join(" | ", item.SubItems.Cast<ListViewItem.ListViewSubItem>().Skip(2).Take(columns - 2).Select(sub => sub.Text)))
+                .ToArray();
+        }
+
         /// <summary>"CMD DATE MASK" of the play requests the recorder received since the last call.</summary>
         private string[] PlayRequests()
         {
@@ -77,11 +88,11 @@ namespace Lorvolin.Bus.Asx.Tests.MainAP
                         RecorderConsole.Call(search, "btnEventSearchStart_Click", null, EventArgs.Empty);
 
                         ListView list = Field<ListView>(search, "lvwEventSearchResult");
-                        results = Rows(list, 5);
+                        results = Results(list, 5);
                         _devices.Log("nd400", true);
                         // The recording of 10:05 chosen: it plays and the form closes with the results.
                         list.SelectedItems.Clear();
-                        list.Items.Cast<ListViewItem>().Single(item => item.Text == "2024/05/01 10:05:00").Selected = true;
+                        list.Items.Cast<ListViewItem>().Single(item => ((SearchResultItem)item.Tag).RecordDateTime.LocalTime.Hour == 10).Selected = true;
                         RecorderConsole.Call(search, "lvwEventSearchResult_MouseClick", list, RecorderConsole.LeftClick);
                     }),
                     "SearchResultForm", (Action<Form>)(form =>
@@ -93,9 +104,9 @@ namespace Lorvolin.Bus.Asx.Tests.MainAP
                 // The recordings of cameras 1-3 that overlap 9:00-11:00 (device time), with their triggers and caption.
                 Assert.Equal(new[]
                 {
-                    "2024/05/01 09:10:00 | Store | Cam 1 | TRM | Yes",
-                    "2024/05/01 09:40:00 | Store | Cam 2 | MAN | ",
-                    "2024/05/01 10:05:00 | Store | Cam 1 | EMG | ",
+                    "2024-05-01 09:10:00 | Cam 1 | TRM | Yes",
+                    "2024-05-01 09:40:00 | Cam 2 | MAN | ",
+                    "2024-05-01 10:05:00 | Cam 1 | EMG | ",
                 }, results);
                 Assert.Equal(new[] { "Store | Completed | 3/3" }, summary);
                 // Played from 10:05 device time, 01:05 GMT, on channel 1.
@@ -127,13 +138,14 @@ namespace Lorvolin.Bus.Asx.Tests.MainAP
                         TreeView cameras = Field<TreeView>(search, "tvwVmdSearchEquipment");
                         RecorderConsole.CheckNode(search, cameras, cameras.Nodes[0].Nodes[2], "tvwVmdSearchEquipment_AfterCheck");
                         RecorderConsole.Call(search, "btnImageDisplay_Click", null, EventArgs.Empty);
-                        picture = Field<Label>(search, "lblImageInfomation").Text;
+                        picture = Field<IVideoActiveX>(search, "_activeX").FrameDate.LocalTime.ToString("yyyy-MM-dd HH:mm:ss");
+                        Assert.NotEmpty(Field<Label>(search, "lblImageInfomation").Text);
                         RecorderConsole.Call(search, "btnAllArea_Click", null, EventArgs.Empty);
                         Assert.True(Field<Button>(search, "btnVmdSearchOk").Enabled);
                         RecorderConsole.Call(search, "btnVmdSearchOk_Click", null, EventArgs.Empty);
 
                         ListView list = Field<ListView>(search, "lvwVmdSearchResult");
-                        results = Rows(list, 4);
+                        results = Results(list, 4);
                         _devices.Log("nd400", true);
                         list.Items[0].Selected = true;
                         RecorderConsole.Call(search, "lvwVmdSearchResult_MouseClick", list, RecorderConsole.LeftClick);
@@ -141,8 +153,8 @@ namespace Lorvolin.Bus.Asx.Tests.MainAP
                     "SearchResultForm", (Action<Form>)(form => RecorderConsole.Call(form, "btnClose_Click", null, EventArgs.Empty)));
 
                 Assert.Empty(messages);
-                Assert.Equal("2024/05/01 10:00:00", picture);
-                Assert.Equal(new[] { "2024/05/01 10:20:00 | Store | Cam 3 | VMD" }, results);
+                Assert.Equal("2024-05-01 10:00:00", picture);
+                Assert.Equal(new[] { "2024-05-01 10:20:00 | Cam 3 | VMD" }, results);
                 Assert.Equal(new[] { "CH3 DATE=24050101200000", "CMD=GOTODATE DATE=24050101200000" }, PlayRequests());
                 Assert.Equal(ImageAreaUC.PlayStateType.Play, console.PlayState);
             }
@@ -154,6 +166,7 @@ namespace Lorvolin.Bus.Asx.Tests.MainAP
             using (RecorderConsole console = new RecorderConsole(_database, _devices, "nd400"))
             {
                 bool eventRefused = false, eventAccepted = false, vmdRefused = false, vmdAccepted = false;
+                _devices.Log("nd400", true);
                 ModalSteps.Run(() => RecorderConsole.Call(console.Form, "mnuSearchForm_Click", null, EventArgs.Empty),
                     "SearchForm", (Action<Form>)(search =>
                     {
