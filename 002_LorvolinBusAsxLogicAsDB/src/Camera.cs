@@ -15,6 +15,15 @@ namespace Lorvolin.Bus.Asx.Logic.AsDB
     public class Camera : ICameraInfo, ICameraGroup, ICommand, IDisposable
     {
         /// <summary>
+        /// 処理結果（GetCameraList などの戻り値）
+        /// </summary>
+        public enum ExecResult
+        {
+            /// <summary>正常終了</summary>
+            OK = 0,
+        }
+
+        /// <summary>
         /// Owned by this instance and released in Dispose. It also holds state between calls (query
         /// IDs and the last results), so one instance must not serve concurrent calls.
         /// </summary>

@@ -16,6 +16,15 @@ namespace Lorvolin.Bus.Asx.Logic.AsDB
     /// </summary>
     public class EquipmentInfo : IEquipmentInfo, ICommand, IDisposable
     {
+        /// <summary>
+        /// 処理結果（GetEquipmentList などの戻り値：0 正常終了）
+        /// </summary>
+        public enum ExecResult
+        {
+            /// <summary>正常終了</summary>
+            OK = 0,
+        }
+
         // 選択機器情報取得SQLのパラメータクラス
         private SqlEquipmentInfo _sqlEquipmentInfo;
 
