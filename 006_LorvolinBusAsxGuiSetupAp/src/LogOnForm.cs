@@ -3,8 +3,6 @@ using System.Resources;
 using System.Windows.Forms;
 
 using Lorvolin.Bus.Asx.FW.APLogLib;
-using Lorvolin.Bus.Asx.FW.GuiLib;
-using Lorvolin.Bus.Asx.Gui.SetupAp.Logic;
 using Lorvolin.Bus.Asx.Logic.AsDB;
 using Lorvolin.Bus.Asx.Logic.Setting;
 

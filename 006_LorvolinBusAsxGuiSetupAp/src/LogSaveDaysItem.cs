@@ -12,13 +12,13 @@ namespace Lorvolin.Bus.Asx.Gui.SetupAp
 		#region 定数
 
 		/// <summary>アイテムタイプ-31日</summary>
-		public const int ItemTypeSaveDay31 = 31;
+		public const int ItemLogSaveDays31 = 31;
 		/// <summary>アイテムタイプ-92日</summary>
-		public const int ItemTypeSaveDay92 = 92;
+		public const int ItemLogSaveDays92 = 92;
 		/// <summary>アイテムタイプ-184日</summary>
-		public const int ItemTypeSaveDay184 = 184;
+		public const int ItemLogSaveDays184 = 184;
 		/// <summary>アイテムタイプ-366日</summary>
-		public const int ItemTypeSaveDay366 = 366;
+		public const int ItemLogSaveDays366 = 366;
 
 		/// <summary>リソースファイル用文字列</summary>
 		private const string ITEM_NAME_RESOURCE_KEY = "MNT_CTL_LOG_SAVE_DAYS_{0}";		

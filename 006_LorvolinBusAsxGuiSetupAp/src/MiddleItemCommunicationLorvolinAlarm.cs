@@ -1,5 +1,4 @@
 using System.Windows.Forms;
-using Lorvolin.Bus.Asx.FW.Logging;
 using Lorvolin.Bus.Asx.FW.RemoteObjects;
 using Lorvolin.Bus.Asx.Logic.AsServices;
 using Lorvolin.Bus.Asx.Logic.DataModel.SettingDataModel;

@@ -8,6 +8,7 @@ using System.Resources;
 
 using Lorvolin.Bus.Asx.Logic.Setting;
 using Lorvolin.Bus.Asx.Logic.DataModel;
+using SettingDataModel = Lorvolin.Bus.Asx.Logic.DataModel.SettingDataModel;
 
 
 namespace Lorvolin.Bus.Asx.Gui.SetupAp

@@ -1,7 +1,5 @@
 using System.ComponentModel;
 using System.Windows.Forms;
-using Lorvolin.Bus.Asx.DataModel;
-using Lorvolin.Bus.Asx.Fw;
 
 namespace Lorvolin.Bus.Asx.Gui.SetupAp
 {

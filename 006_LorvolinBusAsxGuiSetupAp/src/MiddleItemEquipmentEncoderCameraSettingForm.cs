@@ -7,14 +7,10 @@ using System.Windows.Forms;
 using System.Resources;
 using Lorvolin.Bus.Asx.FW.APLogLib;
 using Lorvolin.Bus.Asx.Gui;
-using Lorvolin.Bus.Asx.Logic.Acccount;
 using Lorvolin.Bus.Asx.Logic.DataModel;
 using Lorvolin.Bus.Asx.Logic.DataModel.OperationDataModel;
 using Lorvolin.Bus.Asx.Logic.Equipments;
 using Lorvolin.Bus.Asx.Logic.Equipments.Common;
-using Lorvolin.Bus.Asx.Logic.ServiceIF;
-using Lorvolin.Bus.Asx.Logic.ServiceIF.CmdScanSvr;
-using Lorvolin.Bus.Asx.Logic.ServiceIF.ScanSvrRemoteObject;
 
 namespace Lorvolin.Bus.Asx.Gui.SetupAp
 {
@@ -118,7 +114,7 @@ namespace Lorvolin.Bus.Asx.Gui.SetupAp
         /// <param name="maxCamera">最大登録可能カメラ数</param>
         public MiddleItemEquipmentEncoderCameraSettingForm(SortedList<int, CameraModel> cameraList, int okFlag, int maxCamera)
         {
-            APLog.Print(SetupAp.LOG_KEY, APLog.LogLevel.TRACE, "MiddleItemEquipmentEncoderCameraSettingForm.MiddleItemEquipmentEncoderCameraSettingForm()");
+            APLog.Print(EnumLayer.SetupAP, APLog.LogLevel.TRACE, "MiddleItemEquipmentEncoderCameraSettingForm.MiddleItemEquipmentEncoderCameraSettingForm()");
 
             InitializeComponent();
 
@@ -134,7 +130,7 @@ namespace Lorvolin.Bus.Asx.Gui.SetupAp
         /// </summary>
         private void MiddleItemEquipmentEncoderCameraSettingForm_Load(object sender, EventArgs e)
         {
-            APLog.Print(SetupAp.LOG_KEY, APLog.LogLevel.TRACE, "MiddleItemEquipmentEncoderCameraSettingForm.MiddleItemEquipmentEncoderCameraSettingForm_Load() Start");
+            APLog.Print(EnumLayer.SetupAP, APLog.LogLevel.TRACE, "MiddleItemEquipmentEncoderCameraSettingForm.MiddleItemEquipmentEncoderCameraSettingForm_Load() Start");
 
             Cursor tmpCursor = Cursor.Current;
             Cursor.Current = Cursors.WaitCursor;
@@ -156,7 +152,7 @@ namespace Lorvolin.Bus.Asx.Gui.SetupAp
             }
 
             Cursor.Current = tmpCursor;
-            APLog.Print(SetupAp.LOG_KEY, APLog.LogLevel.TRACE, "MiddleItemEquipmentEncoderCameraSettingForm.MiddleItemEquipmentEncoderCameraSettingForm_Load() End");
+            APLog.Print(EnumLayer.SetupAP, APLog.LogLevel.TRACE, "MiddleItemEquipmentEncoderCameraSettingForm.MiddleItemEquipmentEncoderCameraSettingForm_Load() End");
         }
 
         /// <summary>
@@ -164,7 +160,7 @@ namespace Lorvolin.Bus.Asx.Gui.SetupAp
         /// </summary>
         private void btnOk_Click(object sender, EventArgs e)
         {
-            APLog.Print(SetupAp.LOG_KEY, APLog.LogLevel.TRACE, "MiddleItemEquipmentEncoderCameraSettingForm.btnOk_Click()");
+            APLog.Print(EnumLayer.SetupAP, APLog.LogLevel.TRACE, "MiddleItemEquipmentEncoderCameraSettingForm.btnOk_Click()");
 
             Cursor tmpCursor = Cursor.Current;
             Cursor.Current = Cursors.WaitCursor;
@@ -241,7 +237,7 @@ namespace Lorvolin.Bus.Asx.Gui.SetupAp
         /// </summary>
         private void cboCompressType_SelectedIndexChanged(object sender, EventArgs e)
         {
-            APLog.Print(SetupAp.LOG_KEY, APLog.LogLevel.TRACE, "MiddleItemEquipmentEncoderCameraSettingForm.cboCompressType_SelectedIndexChanged()");
+            APLog.Print(EnumLayer.SetupAP, APLog.LogLevel.TRACE, "MiddleItemEquipmentEncoderCameraSettingForm.cboCompressType_SelectedIndexChanged()");
 
 
             // All handlers are detached while this channel's lists are rebuilt. No compress-type
@@ -283,7 +279,7 @@ namespace Lorvolin.Bus.Asx.Gui.SetupAp
         /// </summary>
         private void SetCameraInfoList()
         {
-            APLog.Print(SetupAp.LOG_KEY, APLog.LogLevel.TRACE, "MiddleItemEquipmentEncoderCameraSettingForm.SetCameraInfoList()");
+            APLog.Print(EnumLayer.SetupAP, APLog.LogLevel.TRACE, "MiddleItemEquipmentEncoderCameraSettingForm.SetCameraInfoList()");
 
             // Rows whose key has no camera record keep empty, unbound controls.
             foreach (KeyValuePair<int, ctlCameraInfo> camCtlGroup in _ctlCameraInfoList)
@@ -313,7 +309,7 @@ namespace Lorvolin.Bus.Asx.Gui.SetupAp
         /// </summary>
         private void SetCompresstypeItem(KeyValuePair<int, ctlCameraInfo> cameraControlGroup, CameraModel cameraInfo)
         {
-            APLog.Print(SetupAp.LOG_KEY, APLog.LogLevel.TRACE, "MiddleItemEquipmentEncoderCameraSettingForm.SetCompresstypeItem()");
+            APLog.Print(EnumLayer.SetupAP, APLog.LogLevel.TRACE, "MiddleItemEquipmentEncoderCameraSettingForm.SetCompresstypeItem()");
 
             //カタログより圧縮形式のリストを取得
             Collection<CompressType> compressTypes = CatalogInfoCommon.GetCompressTypes(cameraInfo.CatalogName, cameraInfo.VersionNo);
@@ -348,7 +344,7 @@ namespace Lorvolin.Bus.Asx.Gui.SetupAp
         /// </summary>
         private void SetResolutionTypeItem(KeyValuePair<int, ctlCameraInfo> cameraControlGroup, CameraModel cameraInfo)
         {
-            APLog.Print(SetupAp.LOG_KEY, APLog.LogLevel.TRACE, "MiddleItemEquipmentEncoderCameraSettingForm.SetResolutionTypeItem()");
+            APLog.Print(EnumLayer.SetupAP, APLog.LogLevel.TRACE, "MiddleItemEquipmentEncoderCameraSettingForm.SetResolutionTypeItem()");
 
             //MPEG4
             if ((int)cameraControlGroup.Value.CompressType.SelectedValue == CompressType.MPEG4.GetHashCode())
@@ -380,7 +376,7 @@ namespace Lorvolin.Bus.Asx.Gui.SetupAp
         /// </summary>
         private void SetFrameRateItem(KeyValuePair<int, ctlCameraInfo> cameraControlGroup, CameraModel cameraInfo)
         {
-            APLog.Print(SetupAp.LOG_KEY, APLog.LogLevel.TRACE, "MiddleItemEquipmentEncoderCameraSettingForm.SetFrameRateItem()");
+            APLog.Print(EnumLayer.SetupAP, APLog.LogLevel.TRACE, "MiddleItemEquipmentEncoderCameraSettingForm.SetFrameRateItem()");
 
 
             //カタログよりフレームレート上限値のリストを取得

@@ -1,4 +1,3 @@
-using Lorvolin.Bus.Asx.Gui.SetupAp.Common;
 using Lorvolin.Bus.Asx.Gui.SetupAp.Properties;
 
 namespace Lorvolin.Bus.Asx.Gui.SetupAp {

@@ -8,7 +8,6 @@ using System.Globalization;
 using System.Windows.Forms;
 
 using Lorvolin.Bus.Asx.FW.RegistryLib;
-using Lorvolin.Bus.Asx.Gui.CommonWidget;
 using Lorvolin.Bus.Asx.Logic.AsDB;
 using Lorvolin.Bus.Asx.Logic.DataModel.SettingDataModel;
 using Lorvolin.Bus.Asx.Logic.Setting;

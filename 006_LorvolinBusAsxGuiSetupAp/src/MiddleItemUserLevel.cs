@@ -5,7 +5,6 @@ using System.Text;
 using System.Windows.Forms;
 using Lorvolin.Bus.Asx.Gui.GuiLib;
 using Lorvolin.Bus.Asx.FW;
-using Lorvolin.Bus.Asx.Fw.ResourceManager;
 using Lorvolin.Bus.Asx.Logic.Setting;
 using Lorvolin.Bus.Asx.FW.Commands;
 using System.Resources;

@@ -9,12 +9,11 @@ using System.Windows.Forms;
 using System.Resources;
 
 using Lorvolin.Bus.Asx.Logic.DataModel;
+using SettingDataModel = Lorvolin.Bus.Asx.Logic.DataModel.SettingDataModel;
 using Lorvolin.Bus.Asx.Logic.Setting;
 using Lorvolin.Bus.Asx.Logic.DataModel.OperationDataModel;
-using Lorvolin.Bus.Asx.Logic.Operation;
 
 using Lorvolin.Bus.Asx.Gui.SetupAp.Properties;
-using Lorvolin.Bus.Asx.Gui.SetupAp.LAYOUT;
 
 namespace Lorvolin.Bus.Asx.Gui.SetupAp
 {
@@ -264,7 +263,7 @@ namespace Lorvolin.Bus.Asx.Gui.SetupAp
         {
             // Passed by ref so the list may be replaced or refilled. It feeds the auto-login user
             // list in InitializeControlsItems.
-            _userSetting.GetUserList(ref _userInfoList);
+            _userSetting.GetUserList(out _userInfoList);
         }
         #endregion
 

@@ -6,10 +6,8 @@ using System.Resources;
 using Lorvolin.Bus.Asx.Logic.DataModel;
 using Lorvolin.Bus.Asx.Logic.Setting;
 using Lorvolin.Bus.Asx.Logic.DataModel.OperationDataModel;
-using Lorvolin.Bus.Asx.Logic.Operation;
 
 using Lorvolin.Bus.Asx.Gui.SetupAp.Properties;
-using Lorvolin.Bus.Asx.Gui.SetupAp.LAYOUT;
 
 namespace Lorvolin.Bus.Asx.Gui.SetupAp
 {

@@ -1,0 +1,19 @@
+namespace Lorvolin.Bus.Asx.Gui.SetupAp
+{
+    /// <summary>
+    /// HTTP ポート番号の入力チェック
+    /// </summary>
+    public class CheckHttpPortNo : CheckPortNo
+    {
+        /// <summary>
+        /// HTTP ポート番号の入力チェックの初期化
+        /// </summary>
+        /// <param name="text">ポート番号</param>
+        /// <param name="minLength">最小文字数</param>
+        /// <param name="maxLength">最大文字数</param>
+        public CheckHttpPortNo(string text, int minLength, int maxLength)
+            : base(text, minLength, maxLength)
+        {
+        }
+    }
+}
