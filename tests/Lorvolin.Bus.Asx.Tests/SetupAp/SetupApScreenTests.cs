@@ -1,0 +1,252 @@
+using System;
+using System.Collections.Generic;
+using System.Data.SqlClient;
+using System.Diagnostics;
+using System.IO;
+using System.Reflection;
+using System.Windows.Forms;
+using Lorvolin.Bus.Asx.FW.Account;
+using Lorvolin.Bus.Asx.FW.Common;
+using Lorvolin.Bus.Asx.FW.DBConnectionLib;
+using Lorvolin.Bus.Asx.FW.Equipments;
+using Lorvolin.Bus.Asx.Gui.SetupAp;
+using Lorvolin.Bus.Asx.Logic.AsDB;
+using Lorvolin.Bus.Asx.Logic.DataModel.OperationDataModel;
+using Lorvolin.Bus.Asx.Logic.DataModel.SettingDataModel;
+using Lorvolin.Bus.Asx.Tests.Database;
+using Xunit;
+using SetupLogOnForm = Lorvolin.Bus.Asx.Gui.SetupAp.LogOnForm;
+
+namespace Lorvolin.Bus.Asx.Tests.SetupAp
+{
+    /// <summary>
+    /// The setup tool behind its licence check: the log on form and the forms Program.Main opens
+    /// after it (the main form with each of its tabs, and the dialogs the tabs open), against the
+    /// database stand-in.
+    /// </summary>
+    [Collection("Database")]
+    public class SetupApScreenTests
+    {
+        private static readonly Type SetupDataType = typeof(SetupMainForm).Assembly.GetType("Lorvolin.Bus.Asx.Gui.SetupAp.SetupData");
+
+        public SetupApScreenTests(SqlServerFixture database)
+        {
+            database.ResetDatabase();
+            ConstantManager.Lineup = ConstantManager.LineupValue.AI;
+            SetupDataType.GetMethod("ReadSetupData").Invoke(SetupData, null);
+        }
+
+        private static object SetupData
+        {
+            get { return SetupDataType.GetProperty("Instance", BindingFlags.Static | BindingFlags.Public | BindingFlags.NonPublic).GetValue(null, null); }
+        }
+
+        private static T Field<T>(object owner, string name)
+        {
+            return (T)owner.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(owner);
+        }
+
+        private static void Invoke(object owner, string handler, object sender)
+        {
+            owner.GetType().GetMethod(handler, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(owner, new object[] { sender, EventArgs.Empty });
+        }
+
+        /// <summary>Runs the action, answering every message box it shows with OK; returns their captions.</summary>
+        private static List<string> AnswerMessageBoxes(Action action)
+        {
+            List<string> shown = new List<string>();
+            using (Timer timer = new Timer())
+            {
+                timer.Interval = 200;
+                timer.Tick += delegate
+                {
+                    foreach (Form form in Application.OpenForms)
+                    {
+                        if (form.GetType().Name.Contains("MessageBox"))
+                        {
+                            shown.Add(form.Text);
+                            form.DialogResult = DialogResult.OK;
+                            return;
+                        }
+                    }
+                };
+                timer.Start();
+                action();
+            }
+            return shown;
+        }
+
+        private static SetupLogOnForm TryLogOn(string userId, string password, out List<string> messages)
+        {
+            SetupLogOnForm logOn = new SetupLogOnForm();
+            Field<TextBox>(logOn, "txtUserName").Text = userId;
+            Field<TextBox>(logOn, "txtUserPassword").Text = password;
+            messages = AnswerMessageBoxes(() => Invoke(logOn, "btnOk_Click", null));
+            return logOn;
+        }
+
+        private static int LogCount(string contents)
+        {
+            using (SqlConnection connection = new SqlConnection(DBConnection.GetConnectionString("Default")))
+            using (SqlCommand command = new SqlCommand("SELECT COUNT(*) FROM T_TLOG_INFO WHERE LOG_INFO = @info", connection))
+            {
+                command.Parameters.AddWithValue("@info", contents);
+                connection.Open();
+                return Convert.ToInt32(command.ExecuteScalar());
+            }
+        }
+
+        /// <summary>What Program.Main does after a successful log on, before it opens the main form.</summary>
+        private static void AfterLogOn(string userId, bool adminFlag)
+        {
+            SetupDataType.GetProperty("UserID").SetValue(SetupData, userId, null);
+            SetupDataType.GetProperty("AdminFlag").SetValue(SetupData, adminFlag, null);
+            using (LogOnUserInfoProvider provider = new LogOnUserInfoProvider())
+            {
+                provider.UserId = userId;
+                PermissionController.Instance.LoadUserInfo(provider);
+            }
+            CapabilityInfoManager.Instance.Load();
+            EquipmentInitializer.Initialize(userId);
+        }
+
+        [Fact]
+        public void LogOnRefusesAnEmptyUserIdWithoutAskingTheDatabase()
+        {
+            List<string> messages;
+            using (SetupLogOnForm logOn = TryLogOn("", "admin", out messages))
+            {
+                Assert.False(Field<Button>(logOn, "btnOk").Enabled);
+                Assert.Equal(new string[] { "Log on" }, messages.ToArray());
+                Assert.Equal(DialogResult.None, logOn.DialogResult);
+                Assert.Null(logOn.UserId);
+            }
+            Assert.Equal(0, LogCount("SYS_LOG_SETUPSOFT_LOGIN_ERRER"));
+        }
+
+        [Fact]
+        public void LogOnRefusesAWrongPasswordAndLogsTheFailure()
+        {
+            List<string> messages;
+            using (SetupLogOnForm logOn = TryLogOn("admin", "wrong1", out messages))
+            {
+                Assert.Equal(new string[] { "Log on" }, messages.ToArray());
+                Assert.Equal(DialogResult.None, logOn.DialogResult);
+                Assert.Null(logOn.UserId);
+            }
+            Assert.Equal(1, LogCount("SYS_LOG_SETUPSOFT_LOGIN_ERRER"));
+        }
+
+        [Fact]
+        public void LogOnAcceptsTheFirstAdministrator()
+        {
+            List<string> messages;
+            using (SetupLogOnForm logOn = TryLogOn("admin", "admin", out messages))
+            {
+                Assert.Empty(messages);
+                Assert.Equal(DialogResult.OK, logOn.DialogResult);
+                Assert.Equal("admin", logOn.UserId);
+                Assert.True(logOn.AdminFlag);
+            }
+        }
+
+        [Fact]
+        public void MainFormOpensEveryTabOfEveryGroupInTurn()
+        {
+            // In a process of its own: the version tab shows the version of the process's entry
+            // assembly, which the test runner's domain does not have.
+            ProcessStartInfo info = new ProcessStartInfo("mono", "\"" + Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "SetupApScreens.exe") + "\" admin");
+            info.WorkingDirectory = AppDomain.CurrentDomain.BaseDirectory;
+            info.UseShellExecute = false;
+            info.RedirectStandardOutput = true;
+            info.EnvironmentVariables["MONO_IOMAP"] = "all";
+            List<string> tabs = new List<string>();
+            string output;
+            using (Process screens = Process.Start(info))
+            {
+                output = screens.StandardOutput.ReadToEnd();
+                Assert.True(screens.WaitForExit(120000));
+                Assert.True(screens.ExitCode == 0, output);
+            }
+            foreach (string line in output.Split('\n'))
+            {
+                if (line.StartsWith("tab "))
+                {
+                    Assert.DoesNotContain("(not shown)", line);
+                    tabs.Add(line.Split(' ')[1]);
+                }
+            }
+            Assert.Equal(new string[] {
+                "MiddleItemSystemMain", "MiddleItemSystemPerformance", "MiddleItemEquipmentMain",
+                "MiddleItemUserMain", "MiddleItemUserAdmin", "MiddleItemUserLevel", "MiddleItemUserEquipmentAccess", "MiddleItemUserUser",
+                "MiddleItemCameraGroup", "MiddleItemCameraSequence",
+                "MiddleItemMonitorLive", "MiddleItemMonitorMap",
+                "MiddleItemControllerCameraNumber", "MiddleItemControllerGroupNumber", "MiddleItemControllerSequenceNumber",
+                "MiddleItemEventAlarm", "MiddleItemEventError",
+                "MiddleItemCommunicationMain", "MiddleItemCommunicationLorvolinAlarm",
+                "MiddleItemMaintenanceVersion", "MiddleItemMaintenanceASLog", "MiddleItemMaintenanceEquipmentLog", "MiddleItemMaintenanceDelete", "MiddleItemMaintenanceManagement" },
+                tabs.ToArray());
+        }
+
+        private static SortedList<int, CameraModel> Cameras(string catalogName, int count)
+        {
+            SortedList<int, CameraModel> cameras = new SortedList<int, CameraModel>();
+            for (int channel = 1; channel <= count; channel++)
+            {
+                CameraModel camera = new CameraModel();
+                camera.ChannelId = channel;
+                camera.CameraName = "Camera " + channel;
+                camera.CatalogName = catalogName;
+                camera.DispCatalogName = catalogName;
+                camera.VersionNo = "1.00";
+                camera.IPAddress = "127.0.0.1";
+                camera.GetTarget = 1;
+                camera.PanTiltType = 1;
+                camera.FrameRate = 15;
+                cameras.Add(channel, camera);
+            }
+            return cameras;
+        }
+
+        [Fact]
+        public void EveryDialogOfTheTabsOpens()
+        {
+            AfterLogOn("admin", true);
+            UserSettingDataModel user = new UserSettingDataModel();
+            user.UserId = "oper1";
+            List<Func<Form>> dialogs = new List<Func<Form>>
+            {
+                () => new MiddleItemEquipmentRegistForm(),
+                () => new MiddleItemEquipmentEncoderRegistForm(),
+                () => new MiddleItemEquipmentSelfCameraRegistForm(),
+                () => new MiddleItemEquipmentCameraSettingForm(Cameras("FIXED_CAMERA", 4), 64),
+                () => new MiddleItemEquipmentHd300CameraSettingForm(Cameras("FIXED_CAMERA", 4), SetupEditType.AddType, 0, 16),
+                () => new MiddleItemEquipmentEncoderCameraSettingForm(Cameras("NT304", 4), 0, 4),
+                () => new MiddleItemEquipmentGXE500EncoderCameraSettingForm(Cameras("GXE500", 4), 0, 4),
+                () => new MiddleItemEquipmentSelfCameraSettingForm(Cameras("IND_FIXED_CAMERA", 1), 0),
+                () => new MiddleItemCameraGroupRegisterForm(),
+                () => new MiddleItemCameraSequenceRegisterForm(),
+                () => new MiddleItemMonitorMapRegisterForm(),
+                () => new MiddleItemUserRegisterForm(),
+                () => new MiddleItemUserCameraRegisterForm(user, SetupEditType.AddType),
+            };
+            List<string> opened = new List<string>();
+            List<string> messages = AnswerMessageBoxes(() =>
+            {
+                foreach (Func<Form> create in dialogs)
+                {
+                    using (Form dialog = create())
+                    {
+                        dialog.Show();
+                        Application.DoEvents();
+                        Assert.True(dialog.Visible);
+                        opened.Add(dialog.GetType().Name);
+                        dialog.Close();
+                    }
+                }
+            });
+            Assert.Empty(messages);
+            Assert.Equal(dialogs.Count, opened.Count);
+        }
+    }
+}
