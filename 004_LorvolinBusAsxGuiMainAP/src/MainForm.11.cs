@@ -8,23 +8,13 @@ using Lorvolin.Bus.Asx.FW.APLogLib;
 using Lorvolin.Bus.Asx.FW.Common;
 using Lorvolin.Bus.Asx.FW.Account;
 using Lorvolin.Bus.Asx.FW.DateLib;
-using Lorvolin.Bus.Asx.FW.UtilLib;
-using Lorvolin.Bus.Asx.FW.ProcessError;
 using Lorvolin.Bus.Asx.Logic.DataModel;
-using Lorvolin.Bus.Asx.Logic.DataModel.ExtClass;
-using Lorvolin.Bus.Asx.Logic.DataModel.DAL;
-using Lorvolin.Bus.Asx.Logic.DataModel.EventArgsClass;
 using Lorvolin.Bus.Asx.Logic.DataModel.OperationDataModel;
-using Lorvolin.Bus.Asx.Logic.Recorders;
-using Lorvolin.Bus.Asx.Logic.MainAp;
 using Lorvolin.Bus.Asx.Logic.Equipments;
 using Lorvolin.Bus.Asx.Logic.AsDB;
-using Lorvolin.Bus.Asx.Gui.Setting;
 using Lorvolin.Bus.Asx.Gui.MainAP;
 using Lorvolin.Bus.Asx.Gui.GuiLib;
 using System.Drawing.Printing;
-using Lorvolin.Bus.Asx.Gui.MainAP.CustomMenu;
-using Lorvolin.Bus.Asx.Logic.CU950;
 namespace Lorvolin.Bus.Asx.Gui.MainAP
 {
     public partial class MainForm : Form
@@ -356,7 +346,7 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP
                         imgInfo.iconType = EquipmentManager.Instance.GetInfo(alarmItem.EquipmentId, ICON_TYPE, null);
                         // An empty message means no alarm text is laid over the played image.
                         imgInfo.additionImageInfo.alarmMessage = "";
-                        imgInfo.getTarget = (int)GetTarget.OnlyEquipment;
+                        imgInfo.getTarget = (int)Lorvolin.Bus.Asx.Logic.Equipments.Nd400.GetTarget.Recorder;
                         
                         // 録画は開始時刻が正確ではないため、アラームログ発報時刻から5秒戻す
                         AsDateTime start = new AsDateTime(alarmItem.AsDateTime.Gmt.AddSeconds(-5), alarmItem.AsDateTime.TimeZone, alarmItem.AsDateTime.Summertime);

@@ -11,25 +11,13 @@ using System.Xml.Serialization;
 using Lorvolin.Bus.Asx.FW.APLogLib;
 using Lorvolin.Bus.Asx.FW.Common;
 using Lorvolin.Bus.Asx.FW.DateLib;
-using Lorvolin.Bus.Asx.Gui.Account;
-using Lorvolin.Bus.Asx.Gui.DataModel;
 using Lorvolin.Bus.Asx.Gui.GuiLib;
-using Lorvolin.Bus.Asx.Gui.Setting;
 using Lorvolin.Bus.Asx.Logic.AsDB;
 using Lorvolin.Bus.Asx.Logic.DataModel.OperationDataModel;
-using Lorvolin.Bus.Asx.Logic.DataModel.PlayModel;
 using Lorvolin.Bus.Asx.Logic.Equipments.Common;
 using ListViewSort;
 using Lorvolin.Bus.Asx.Gui.MainAP.Properties;
-using Lorvolin.Bus.Asx.Gui.LiveMonitorRemoteObject;
-using Lorvolin.Bus.Asx.Gui.MainApRemoteObject;
-using Lorvolin.Bus.Asx.Logic.Parameter;
-using Lorvolin.Bus.Asx.Logic.Equipments.ApiCgw;
-using Lorvolin.Bus.Asx.FW.Common.Message;
-using Lorvolin.Bus.Asx.Logic.Equipments.Toolkit;
-using Lorvolin.Bus.Asx.Logic.Equipments.Toolkit.Equipment;
 using System.Resources;
-using Lorvolin.Bus.Asx.Gui.MyControl;
 
 namespace Lorvolin.Bus.Asx.Gui.MainAP {
     /// <summary>
@@ -41,14 +29,20 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP {
         /// <returns>GDIhandleCount数</returns>
         private static int GetGuiResourcesGDICount() {
             // The value 0 requests the GDI object count for this process.
-            return GetGuiResources(Process.GetCurrentProcess().Handle, 0);
+            // Porting: without user32 (Mono on Linux) the count is logged as 0.
+            try { return GetGuiResources(Process.GetCurrentProcess().Handle, 0); }
+            catch (EntryPointNotFoundException) { return 0; }
+            catch (DllNotFoundException) { return 0; }
         }
 
         /// <summary> Userhandle 取得 </summary>
         /// <returns>userhandle 数</returns>
         private static int GetGuiResourcesUserCount() {
             // The value 1 requests the USER object count for this process.
-            return GetGuiResources(Process.GetCurrentProcess().Handle, 1);
+            // Porting: without user32 (Mono on Linux) the count is logged as 0.
+            try { return GetGuiResources(Process.GetCurrentProcess().Handle, 1); }
+            catch (EntryPointNotFoundException) { return 0; }
+            catch (DllNotFoundException) { return 0; }
         }
         #endregion
 
