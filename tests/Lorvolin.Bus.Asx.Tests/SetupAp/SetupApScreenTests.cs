@@ -29,9 +29,16 @@ namespace Lorvolin.Bus.Asx.Tests.SetupAp
     {
         private static readonly Type SetupDataType = typeof(SetupMainForm).Assembly.GetType("Lorvolin.Bus.Asx.Gui.SetupAp.SetupData");
 
+        /// <summary>The tests of this class only add log rows, so the database is made fresh once for all of them.</summary>
+        private static bool _databaseReset;
+
         public SetupApScreenTests(SqlServerFixture database)
         {
-            database.ResetDatabase();
+            if (!_databaseReset)
+            {
+                database.ResetDatabase();
+                _databaseReset = true;
+            }
             ConstantManager.Lineup = ConstantManager.LineupValue.AI;
             SetupDataType.GetMethod("ReadSetupData").Invoke(SetupData, null);
         }
@@ -96,7 +103,8 @@ namespace Lorvolin.Bus.Asx.Tests.SetupAp
             }
         }
 
-        /// <summary>What Program.Main does after a successful log on, before it opens the main form.</summary>
+        /// <summary>What Program.Main does after a successful log on, before it opens the main form
+        /// (the equipment plug-ins aside: the fresh database registers none).</summary>
         private static void AfterLogOn(string userId, bool adminFlag)
         {
             SetupDataType.GetProperty("UserID").SetValue(SetupData, userId, null);
@@ -107,12 +115,12 @@ namespace Lorvolin.Bus.Asx.Tests.SetupAp
                 PermissionController.Instance.LoadUserInfo(provider);
             }
             CapabilityInfoManager.Instance.Load();
-            EquipmentInitializer.Initialize(userId);
         }
 
         [Fact]
         public void LogOnRefusesAnEmptyUserIdWithoutAskingTheDatabase()
         {
+            int failures = LogCount("SYS_LOG_SETUPSOFT_LOGIN_ERRER");
             List<string> messages;
             using (SetupLogOnForm logOn = TryLogOn("", "admin", out messages))
             {
@@ -121,12 +129,13 @@ namespace Lorvolin.Bus.Asx.Tests.SetupAp
                 Assert.Equal(DialogResult.None, logOn.DialogResult);
                 Assert.Null(logOn.UserId);
             }
-            Assert.Equal(0, LogCount("SYS_LOG_SETUPSOFT_LOGIN_ERRER"));
+            Assert.Equal(failures, LogCount("SYS_LOG_SETUPSOFT_LOGIN_ERRER"));
         }
 
         [Fact]
         public void LogOnRefusesAWrongPasswordAndLogsTheFailure()
         {
+            int failures = LogCount("SYS_LOG_SETUPSOFT_LOGIN_ERRER");
             List<string> messages;
             using (SetupLogOnForm logOn = TryLogOn("admin", "wrong1", out messages))
             {
@@ -134,7 +143,7 @@ namespace Lorvolin.Bus.Asx.Tests.SetupAp
                 Assert.Equal(DialogResult.None, logOn.DialogResult);
                 Assert.Null(logOn.UserId);
             }
-            Assert.Equal(1, LogCount("SYS_LOG_SETUPSOFT_LOGIN_ERRER"));
+            Assert.Equal(failures + 1, LogCount("SYS_LOG_SETUPSOFT_LOGIN_ERRER"));
         }
 
         [Fact]
