@@ -2,14 +2,11 @@ using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
 using Lorvolin.Bus.Asx.FW.APLogLib;
-using Lorvolin.Bus.Asx.FW.EIL.ActiveXForm;
 using Lorvolin.Bus.Asx.FW.Equipments;
 using Lorvolin.Bus.Asx.FW.DateLib;
 using Lorvolin.Bus.Asx.Logic.Equipments;
 using Lorvolin.Bus.Asx.FW.Commands;
 using Lorvolin.Bus.Asx.FW.Common;
-using Lorvolin.Bus.Asx.FW.GUIParts;
-using Lorvolin.Bus.Asx.FW.StartUp;
 
 
 namespace Lorvolin.Bus.Asx.Gui.MainAP
@@ -19,24 +16,6 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP
     /// </summary>
     public partial class ImageAreaUC : UserControl
     {
-        // コマンド名
-        private const string COMMANDNAME_PLAY = "Play";
-        private const string COMMANDNAME_CAMERAFOCUS = "CameraFocus";
-        private const string COMMANDNAME_CAMERAZOOM = "CameraZoom";
-        private const string COMMANDNAME_CAMERAAUTOPAN = "CameraAutoPan";
-        private const string COMMANDNAME_TEXT = "Text";
-        private const string COMMANDNAME_RECORD = "Record";
-
-        /// <summary>
-        /// This is the index into _area of the area the user selected. The camera text methods read
-        /// it.
-        /// </summary>
-        private int _selectPositon;
-        /// <summary>
-        /// The playback mode last set by GoToPlay or GoToPlayForSearch. Jump direction and camera
-        /// text access depend on it.
-        /// </summary>
-        private PlayStateType _playState;
         /// <summary>
         /// The number of images shown, forwarded to GoToDate, GoToLast and StartPlay.
         /// </summary>

@@ -3,37 +3,19 @@ using System.Text;
 using System.Windows.Forms;
 
 
-using Lorvolin.Bus.Asx.FW.Components;
-using Lorvolin.Bus.Asx.FW.Server;
-using Lorvolin.Bus.Asx.FW.Application;
 using Lorvolin.Bus.Asx.FW.Equipments;
 using Lorvolin.Bus.Asx.FW.DateLib;
-using Lorvolin.Bus.Asx.FW.UserSetting;
-using Lorvolin.Bus.Asx.FW.Board;
 using Lorvolin.Bus.Asx.FW.Account;
-using Lorvolin.Bus.Asx.FW.Cap;
-using Lorvolin.Bus.Asx.FW.Nvs;
 
-using Lorvolin.Bus.Asx.Logic.BO.MainApBO;
 
 using Lorvolin.Bus.Asx.Logic.DataModel;
-using Lorvolin.Bus.Asx.Logic.DataModel.CommonDataModel;
 using Lorvolin.Bus.Asx.Logic.DataModel.OperationDataModel;
-using Lorvolin.Bus.Asx.Logic.DataModel.PropertyDataModel;
 using Lorvolin.Bus.Asx.Logic.DataModel.SettingDataModel;
 
 using Lorvolin.Bus.Asx.Logic.Equipments;
-using Lorvolin.Bus.Asx.Logic.Event.EventMonitor;
-using Lorvolin.Bus.Asx.Logic.Common.Table;
-using Lorvolin.Bus.Asx.Logic.Common.Constants;
-using Lorvolin.Bus.Asx.Logic.Exception;
 using Lorvolin.Bus.Asx.Logic.Equipments.Common;
-using Lorvolin.Bus.Asx.Logic.Common.Utility;
 
-using Lorvolin.Bus.Asx.Logic.Controller;
 using Lorvolin.Bus.Asx.Gui.MainAP;
-using Lorvolin.Bus.Asx.Gui.Nt304c10;
-using Lorvolin.Bus.Asx.Gui.Nd200a10;
 
 namespace Lorvolin.Bus.Asx.Gui.MainAP
 {
@@ -42,60 +24,6 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP
     /// </summary>
     public partial class MainForm : Form
     {
-        #region フィールド
-        /// <summary> NT304-X アイコン index </summary>
-        private const int NT304_X_IMAGE_INDEX = 11;
-        /// <summary> ND400アイコン index </summary>
-        private const int ND400_IMAGE_INDEX = 14;
-        /// <summary> ND400-X アイコン index </summary>
-        private const int ND400_X_IMAGE_INDEX = 15;
-        /// <summary> HD600-X アイコン index </summary>
-        private const int HD600_X_IMAGE_INDEX = 17;
-        /// <summary> NV200アイコン index </summary>
-        private const int NV200_IMAGE_INDEX = 18;
-        /// <summary> NV200-X アイコン index </summary>
-        private const int NV200_X_IMAGE_INDEX = 19;
-
-        /// <summary> アイコンタイプキー </summary>
-        private const String ICON_TYPE = "IconType";
-
-        /// <summary> RT416キー </summary>
-        private const String RT416 = "RT416";
-
-        /// <summary> カテゴリ:プレイ </summary>
-        private const string CATEGORY_TYPE_PLAY = "play";
-
-        /// <summary> ポップアップアラーム表示フラグ</summary>
-        private Boolean _displayPopupAlarmMessageFlg = false;
-        /// <summary> ポップアップトラブル表示フラグ</summary>
-        private Boolean _displayPopupTroubleMessageFlg = false;
-        /// <summary> ポップアップアラーム表示オブジェクト</summary>
-        private AlarmMessageForm _alarmPopupMessageForm = null;
-        /// <summary> ポップアップトラブル表示オブジェクト</summary>
-        private AlarmMessageForm _troublePopupMessageForm = null;
-        /// <summary> ポップアップアラーム表示ID </summary>
-        private String _alarmPopupMessageId = null;
-        /// <summary> ポップアップトラブル表示ID </summary>
-        private String _troublePopupMessageId = null;
-        /// <summary> ポップアップアラーム発生日時 </summary>
-        private AsDateTime _alarmGenerationDate = default(AsDateTime);
-        /// <summary> ポップアップトラブル発生日時 </summary>
-        private AsDateTime _troubleGenerationDate = default(AsDateTime);
-        /// <summary> ポップアップアラーム機器＆カメラ </summary>
-        private CameraModel _alarmCameraInfo = null; 
-        /// <summary> 全画面ポップアップメッセージフラグ </summary>
-        private bool _fullScreenPopupMessageFlg;
-        /// <summary> ポップアップメッセージ前後フラグ</summary>
-        private bool _popupMsgTopState;
-        /// <summary> CU950ControllerのEvent対応クラス </summary>
-        private Cu950ControllerEventManager _cu950ControllerEventManager;
-        /// <summary> MainAP共通リソースマネージャ </summary>
-        private System.Resources.ResourceManager _mainRM;
-
-        private AsDateFormatter _asDateformatter;
-
-        #endregion
-
         #region Nwヘルス時表示コントロール制御
 
         /// <summary>
