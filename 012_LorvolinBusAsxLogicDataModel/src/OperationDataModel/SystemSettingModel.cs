@@ -507,5 +507,34 @@ namespace Lorvolin.Bus.Asx.Logic.DataModel.OperationDataModel
             set { _troubleSoundOutStatus = value; }
         }
         #endregion
+
+        #region 列挙型
+
+        /// <summary>
+        /// 起動時モニタ状態（StartMonitorStatus の値）
+        /// </summary>
+        public enum StartMonitorStatusType
+        {
+            /// <summary>カメラグループ</summary>
+            Group = 0,
+            /// <summary>シーケンス</summary>
+            Sequence = 1
+        }
+
+        /// <summary>
+        /// アラーム自動切替時の同時表示画面数（AutoLiveScreenCount の値）
+        /// </summary>
+        public enum AutoLiveScreenCountType
+        {
+            /// <summary>1画面</summary>
+            SingularScreen = 1,
+            /// <summary>4画面</summary>
+            QuadScreen = 4,
+            /// <summary>9画面</summary>
+            NineScreen = 9,
+            /// <summary>16画面</summary>
+            SixteenScreen = 16
+        }
+        #endregion
     }
 }
