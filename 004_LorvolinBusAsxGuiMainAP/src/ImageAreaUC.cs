@@ -331,6 +331,10 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP
             TopRight,
             BottomLeft,
             BottomRight,
+            /// <summary>
+            /// 既定の位置（ライブ単体モニタの初期値）
+            /// </summary>
+            Normal,
         }
         /// <summary>
         /// 電子ズーム倍率の定義
