@@ -1,12 +1,9 @@
 using System;
 using System.Text;
 using System.Windows.Forms;
-using Lorvolin.Bus.Asx.FW.KeyCodeIfLib;
-using Lorvolin.Bus.Asx.FW.TaskLib;
 using Lorvolin.Bus.Asx.Logic.AsDB;
 using Lorvolin.Bus.Asx.Gui.LiveMonitor;
 using Lorvolin.Bus.Asx.FW.APLogLib;
-using Lorvolin.Bus.Asx.Gui.LiveMonitor.Common;
 
 
 namespace Lorvolin.Bus.Asx.Gui.LiveMonitor

@@ -1,6 +1,5 @@
 using System.Windows.Forms;
 using System.Drawing;
-using Lorvolin.Bus.Asx.FW.ConfigurationLib;
 using Lorvolin.Bus.Asx.FW.RegistryLib;
 using Lorvolin.Bus.Asx.FW.APLogLib;
 
