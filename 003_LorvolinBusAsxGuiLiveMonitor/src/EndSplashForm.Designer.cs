@@ -58,6 +58,7 @@ namespace Lorvolin.Bus.Asx.Gui.LiveMonitor
             this.Name = "EndSplashForm";
             this.Opacity = 0.83;
             this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.EndSplashForm_FormClosing);
+            this.Load += new System.EventHandler(this.EndSplashForm_Load);
             this.ResumeLayout(false);
             this.PerformLayout();
 
