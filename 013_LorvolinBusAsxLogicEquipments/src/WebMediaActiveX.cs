@@ -127,6 +127,15 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments
         /// <summary>映像が黒画像になった(録画の途切れ)</summary>
         public event EventHandler BlackImage;
 
+        // AxHost では Click などのマウスイベントの登録が NotSupportedException になるため、
+        // 画面へは Control のイベント(コンストラクタで OnClick などから発行)として渡す
+        event EventHandler IVideoActiveX.Click { add { ((Control)this).Click += value; } remove { ((Control)this).Click -= value; } }
+        event EventHandler IVideoActiveX.DoubleClick { add { ((Control)this).DoubleClick += value; } remove { ((Control)this).DoubleClick -= value; } }
+        event MouseEventHandler IVideoActiveX.MouseDown { add { ((Control)this).MouseDown += value; } remove { ((Control)this).MouseDown -= value; } }
+        event MouseEventHandler IVideoActiveX.MouseMove { add { ((Control)this).MouseMove += value; } remove { ((Control)this).MouseMove -= value; } }
+        event MouseEventHandler IVideoActiveX.MouseUp { add { ((Control)this).MouseUp += value; } remove { ((Control)this).MouseUp -= value; } }
+        event MouseEventHandler IVideoActiveX.MouseWheel { add { ((Control)this).MouseWheel += value; } remove { ((Control)this).MouseWheel -= value; } }
+
         /// <summary>
         /// VMDを使うかをコントロールに設定する。
         /// </summary>
