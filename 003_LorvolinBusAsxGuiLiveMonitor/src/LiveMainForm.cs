@@ -459,11 +459,17 @@ namespace Lorvolin.Bus.Asx.Gui.LiveMonitor
         /// </summary>
         private static int GetGuiResourcesGDICount()
         {
-            return GetGuiResources(Process.GetCurrentProcess().Handle, 0);
+            // Porting: without user32 (Mono on Linux) the count is logged as 0.
+            try { return GetGuiResources(Process.GetCurrentProcess().Handle, 0); }
+            catch (EntryPointNotFoundException) { return 0; }
+            catch (DllNotFoundException) { return 0; }
         }
         private static int GetGuiResourcesUserCount()
         {
-            return GetGuiResources(Process.GetCurrentProcess().Handle, 1);
+            // Porting: without user32 (Mono on Linux) the count is logged as 0.
+            try { return GetGuiResources(Process.GetCurrentProcess().Handle, 1); }
+            catch (EntryPointNotFoundException) { return 0; }
+            catch (DllNotFoundException) { return 0; }
         }
         #endregion
 
