@@ -601,7 +601,8 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP
 				Process p = new Process();
 				// The live monitor runs as a separate process from the assembly folder. Any
 				// failure is only written to the console.
-				p.StartInfo.FileName = ConstantManager.GetAssemblyPath() + "\\asm100live.exe";
+				// Porting: the file name given to Process.Start is joined with the platform's separator.
+				p.StartInfo.FileName = System.IO.Path.Combine(ConstantManager.GetAssemblyPath(), "asm100live.exe");
 				p.Start();
 
 				// ライブ監視アプリケーションに起動フラグはON
