@@ -2,7 +2,6 @@ using System;
 using System.Diagnostics;
 using System.Linq;
 using System.Reflection;
-using System.Runtime.Remoting.Channels;
 using System.Windows.Forms;
 using Lorvolin.Bus.Asx.FW.Account;
 using Lorvolin.Bus.Asx.FW.Equipments;
@@ -27,7 +26,7 @@ namespace Lorvolin.Bus.Asx.Tests.LiveMonitor
     public class LiveMonitorProgramTests : IDisposable
     {
         private readonly DeviceStandInFixture _devices;
-        private readonly IChannelReceiver _ownLiveMonitor;
+        private readonly PublishedRemoteObject _mainAPObject;
         private readonly MainAPRemoteObject _mainAP;
         private readonly LiveMonitorRemoteObject _liveMonitor;
 
@@ -36,17 +35,7 @@ namespace Lorvolin.Bus.Asx.Tests.LiveMonitor
             _devices = devices;
             database.ResetDatabase();
             LiveMonitorRows.Add(devices);
-            if (ChannelServices.GetChannel("MainAPRemoteObject") == null)
-            {
-                RemoteObjectManager.Instance.RegisterRemoteObject("MainAPRemoteObject");
-            }
-            // Other tests of this process publish a live monitor object of their own: its port is
-            // given up while the program runs.
-            _ownLiveMonitor = ChannelServices.GetChannel("LiveMonitorRemoteObject") as IChannelReceiver;
-            if (_ownLiveMonitor != null)
-            {
-                _ownLiveMonitor.StopListening(null);
-            }
+            _mainAPObject = new PublishedRemoteObject("MainAPRemoteObject");
             DeviceRows.LogOnUser();
             _mainAP = (MainAPRemoteObject)RemoteObjectManager.Instance.GetRemoteObjectClient("MainAPRemoteObject");
             _liveMonitor = (LiveMonitorRemoteObject)RemoteObjectManager.Instance.GetRemoteObjectClient("LiveMonitorRemoteObject");
@@ -56,10 +45,7 @@ namespace Lorvolin.Bus.Asx.Tests.LiveMonitor
 
         public void Dispose()
         {
-            if (_ownLiveMonitor != null)
-            {
-                _ownLiveMonitor.StartListening(null);
-            }
+            _mainAPObject.Dispose();
             PermissionController.Instance.UnloadUserInfo();
         }
 
