@@ -20,7 +20,8 @@ namespace Lorvolin.Bus.Asx.Tests.Services
     {
         private const int AlarmPort = 50521;
         private static readonly byte[] Mac = { 0x00, 0x80, 0x45, 0x12, 0x34, 0x56 };
-        private static bool _registered;
+        private readonly PublishedRemoteObject _mainAP;
+        private readonly PublishedRemoteObject _liveMonitor;
 
         private readonly List<AlarmEventArgs> _alarms = new List<AlarmEventArgs>();
 
@@ -32,18 +33,16 @@ namespace Lorvolin.Bus.Asx.Tests.Services
             AsServicesProcess.Sql("INSERT INTO T_MEQUIPMENT (EQUIPMENT_ID, EQUIPMENT_NAME, EQUIPMENT_TYPE, IP_ADDRESS, MAC_ADDRESS) VALUES (7, N'Gate', 0, N'127.0.0.1', N'00-80-45-12-34-56')");
             AsServicesProcess.Sql("INSERT INTO T_MCAMERA (CAMERA_ID, EQUIPMENT_ID, CAMERA_NAME, CHANNEL_ID) VALUES (70, 7, N'Gate 1', 1)");
 
-            if (!_registered)
-            {
-                RemoteObjectManager.Instance.RegisterRemoteObject("MainAPRemoteObject");
-                RemoteObjectManager.Instance.RegisterRemoteObject("LiveMonitorRemoteObject");
-                _registered = true;
-            }
+            _mainAP = new PublishedRemoteObject("MainAPRemoteObject");
+            _liveMonitor = new PublishedRemoteObject("LiveMonitorRemoteObject");
             ErrorEventManager.Instance.ConnectAlarmEventHandler(OnAlarm);
         }
 
         public void Dispose()
         {
             ErrorEventManager.Instance.DisconnectAlarmEventHandler(OnAlarm);
+            _mainAP.Dispose();
+            _liveMonitor.Dispose();
         }
 
         private void OnAlarm(object sender, AlarmEventArgs e)
