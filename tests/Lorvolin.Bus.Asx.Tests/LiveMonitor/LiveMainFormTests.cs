@@ -153,6 +153,18 @@ namespace Lorvolin.Bus.Asx.Tests.LiveMonitor
         }
 
         [Fact]
+        public void AlarmWithoutPopupLeavesTheGroupShown()
+        {
+            Thread service = new Thread(() => new LiveMonitorRemoteObject().NotifyAlarm(DateTime.UtcNow, 9, false, 2, LiveMonitorRows.Parking, "Alarm", false, false));
+            service.Start();
+            Assert.True(LiveMonitorRows.PumpUntil(() => !service.IsAlive, 10), "the alarm was not handled");
+
+            Assert.False(_imageArea.AlarmMode);
+            Assert.Equal("Entrance", GroupName);
+            Assert.Equal(new[] { LiveMonitorRows.Lobby, LiveMonitorRows.Parking }, Cameras);
+        }
+
+        [Fact]
         public void EndClosesTheWindowAndWithdrawsItFromTheRemoteObject()
         {
             LiveMonitorRemoteObject remote = new LiveMonitorRemoteObject();

@@ -1,5 +1,6 @@
 using System;
 using System.Diagnostics;
+using System.IO;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
@@ -26,7 +27,6 @@ namespace Lorvolin.Bus.Asx.Tests.LiveMonitor
     public class LiveMonitorProgramTests : IDisposable
     {
         private readonly DeviceStandInFixture _devices;
-        private readonly PublishedRemoteObject _mainAPObject;
         private readonly MainAPRemoteObject _mainAP;
         private readonly LiveMonitorRemoteObject _liveMonitor;
 
@@ -35,7 +35,6 @@ namespace Lorvolin.Bus.Asx.Tests.LiveMonitor
             _devices = devices;
             database.ResetDatabase();
             LiveMonitorRows.Add(devices);
-            _mainAPObject = new PublishedRemoteObject("MainAPRemoteObject");
             DeviceRows.LogOnUser();
             _mainAP = (MainAPRemoteObject)RemoteObjectManager.Instance.GetRemoteObjectClient("MainAPRemoteObject");
             _liveMonitor = (LiveMonitorRemoteObject)RemoteObjectManager.Instance.GetRemoteObjectClient("LiveMonitorRemoteObject");
@@ -45,7 +44,6 @@ namespace Lorvolin.Bus.Asx.Tests.LiveMonitor
 
         public void Dispose()
         {
-            _mainAPObject.Dispose();
             PermissionController.Instance.UnloadUserInfo();
         }
 
@@ -62,17 +60,14 @@ namespace Lorvolin.Bus.Asx.Tests.LiveMonitor
         [Fact]
         public void StartedByTheReadmeCommandItShowsTheStartGroupUntilMainAPClosesIt()
         {
-            _mainAP.DisplayLiveMonitorState = true;
             Process live = null;
             try
             {
+                using (new PublishedRemoteObject("MainAPRemoteObject"))
                 using (new AsServicesProcess(null))
                 {
-                    ProcessStartInfo info = new ProcessStartInfo("mono", "asm100live.exe");
-                    info.WorkingDirectory = TestPaths.OutDir;
-                    info.UseShellExecute = false;
-                    info.EnvironmentVariables["MONO_IOMAP"] = "all";
-                    live = Process.Start(info);
+                    _mainAP.DisplayLiveMonitorState = true;
+                    live = StartByTheReadmeCommand();
                     Assert.True(ShowsTheStartGroup(() => live.HasExited), "the live monitor did not show the start group");
 
                     // MainAP's Program.CloseLiveMonitor (its end splash calls it).
@@ -99,6 +94,7 @@ namespace Lorvolin.Bus.Asx.Tests.LiveMonitor
             Type maintenanceData = mainAP.GetType("Lorvolin.Bus.Asx.Gui.MainAP.MaintenanceData");
             object maintenance = maintenanceData.GetProperty("Instance").GetValue(null, null);
             PropertyInfo liveFormWindowVisible = maintenanceData.GetProperty("LiveFormWindowVisible");
+            using (new PublishedRemoteObject("MainAPRemoteObject"))
             using (new AsServicesProcess(null))
             {
                 // MainAP after its log on, as its Program.Main goes on.
@@ -153,6 +149,36 @@ namespace Lorvolin.Bus.Asx.Tests.LiveMonitor
                 Assert.False(RemoteObjectManager.Instance.CheckRemoteObjectClient("LiveMonitorRemoteObject"));
                 Assert.False(_mainAP.DisplayLiveMonitorState);
             }
+        }
+
+        [Fact]
+        public void WithoutALoggedOnMainAPItEndsAtOnce()
+        {
+            string log = Path.Combine(TestPaths.OutDir, "asm100live.log");
+            long logged = File.Exists(log) ? new FileInfo(log).Length : 0;
+            using (new AsServicesProcess(null))
+            using (Process live = StartByTheReadmeCommand())
+            {
+                Assert.True(live.WaitForExit(30000), "the live monitor did not end");
+                Assert.Equal(0, live.ExitCode);
+            }
+            string trace;
+            using (FileStream stream = new FileStream(log, FileMode.Open, FileAccess.Read, FileShare.ReadWrite))
+            {
+                stream.Seek(logged, SeekOrigin.Begin);
+                trace = new StreamReader(stream).ReadToEnd();
+            }
+            Assert.Contains("Main() 運用アプリ未起動", trace);
+            Assert.DoesNotContain("HandleException", trace);
+        }
+
+        private static Process StartByTheReadmeCommand()
+        {
+            ProcessStartInfo info = new ProcessStartInfo("mono", "asm100live.exe");
+            info.WorkingDirectory = TestPaths.OutDir;
+            info.UseShellExecute = false;
+            info.EnvironmentVariables["MONO_IOMAP"] = "all";
+            return Process.Start(info);
         }
 
         private static void Handler(Form form, string name)
