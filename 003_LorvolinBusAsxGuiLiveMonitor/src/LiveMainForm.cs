@@ -12,7 +12,7 @@ using Lorvolin.Bus.Asx.FW.Common;
 using Lorvolin.Bus.Asx.FW.DateLib;
 using Lorvolin.Bus.Asx.FW.Equipments;
 using Lorvolin.Bus.Asx.FW.RemoteObjects;
-using Lorvolin.Bus.Asx.FW.String;
+using MessageReceived = Lorvolin.Bus.Asx.FW.LogicResult;
 using Lorvolin.Bus.Asx.Gui.GuiLib;
 using Lorvolin.Bus.Asx.Gui.LiveMonitor.Properties;
 using Lorvolin.Bus.Asx.Gui.MainAP;
@@ -459,11 +459,17 @@ namespace Lorvolin.Bus.Asx.Gui.LiveMonitor
         /// </summary>
         private static int GetGuiResourcesGDICount()
         {
-            return GetGuiResources(Process.GetCurrentProcess().Handle, 0);
+            // Porting: without user32 (Mono on Linux) the count is logged as 0.
+            try { return GetGuiResources(Process.GetCurrentProcess().Handle, 0); }
+            catch (EntryPointNotFoundException) { return 0; }
+            catch (DllNotFoundException) { return 0; }
         }
         private static int GetGuiResourcesUserCount()
         {
-            return GetGuiResources(Process.GetCurrentProcess().Handle, 1);
+            // Porting: without user32 (Mono on Linux) the count is logged as 0.
+            try { return GetGuiResources(Process.GetCurrentProcess().Handle, 1); }
+            catch (EntryPointNotFoundException) { return 0; }
+            catch (DllNotFoundException) { return 0; }
         }
         #endregion
 
