@@ -33,6 +33,12 @@ namespace Lorvolin.Bus.Asx.Tests.MainAP
 
         /// <summary>Registers the named recorders ("nd400": cameras "Cam 1".."Cam 3" on channels 1-3; "hd600": "Gate" on channel 1) and opens the main form.</summary>
         public RecorderConsole(SqlServerFixture database, DeviceStandInFixture devices, params string[] recorders)
+            : this(database, devices, (Action)null, recorders)
+        {
+        }
+
+        /// <param name="register">registers more (cameras, groups, sequences, maps) after the recorders, before the log on</param>
+        public RecorderConsole(SqlServerFixture database, DeviceStandInFixture devices, Action register, params string[] recorders)
         {
             database.ResetDatabase();
             _service = new AsServicesProcess(null);
@@ -50,6 +56,10 @@ namespace Lorvolin.Bus.Asx.Tests.MainAP
             {
                 Register(device == "nd400" ? "Store" : "Gate house", device.ToUpperInvariant(), devices.Port(device), devices.FtpPort(device),
                     device == "nd400" ? new[] { "Cam 1", "Cam 2", "Cam 3" } : new[] { "Gate" });
+            }
+            if (register != null)
+            {
+                register();
             }
             EquipmentManager.ClearEquipmentKeyList();
             _logicMain.Initialize();
