@@ -191,6 +191,10 @@ namespace Lorvolin.Bus.Asx.Tests.MainAP
                     Call(Form, "mnuLogOff_Click", null, EventArgs.Empty);
                     Form.Close();
                 });
+                // As Program.Main, the form's error handlers are taken off (closing full screen connects them).
+                ErrorEventManager.Instance.DisconnectAlarmEventHandler(Form.AlarmEventHandler);
+                ErrorEventManager.Instance.DisconnectNetworkErrorEventHandler(Form.NetworkErrorEventHandler);
+                ErrorEventManager.Instance.DisconnectHardwareErrorEventHandler(Form.HardwareErrorEventHandler);
                 Form.Dispose();
                 // What Program.Main does after a log off, and the end of the process: the session's
                 // logic ends and the recorders' status polling stops.
