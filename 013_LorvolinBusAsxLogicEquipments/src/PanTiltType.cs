@@ -6,7 +6,7 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments
     public enum PanTiltType
     {
         /// <summary>固定カメラ</summary>
-        Fixed = 0,
+        Fixed = 2,
         /// <summary>固定カメラ（別名）</summary>
         FIXED = Fixed,
         /// <summary>固定カメラ（別名）</summary>
