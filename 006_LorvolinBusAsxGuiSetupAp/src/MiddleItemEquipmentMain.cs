@@ -984,6 +984,8 @@ namespace Lorvolin.Bus.Asx.Gui.SetupAp
                     lvwRecorderList.Items.Remove(li);
                 }
 
+                // どのカメラも使わなくなった Capability 情報を削除する
+                this.DeleteCapabilityInfo();
                 // 機器情報を更新する
                 EquipmentInitializer.Initialize(SetupData.Instance.UserID);
                 // The alarm receiver is restarted after the equipment reload. A failure only shows
@@ -1413,6 +1415,8 @@ namespace Lorvolin.Bus.Asx.Gui.SetupAp
                     lvwRecorderList.Items.Remove(li);
                 }
 
+                // どのカメラも使わなくなった Capability 情報を削除する
+                this.DeleteCapabilityInfo();
                 // 機器情報を更新する
                 EquipmentInitializer.Initialize(SetupData.Instance.UserID);
                 // The alarm receiver is restarted after the deletion. A failure only shows a
@@ -1667,6 +1671,8 @@ namespace Lorvolin.Bus.Asx.Gui.SetupAp
                     lvwRecorderList.Items.Remove(li);
                 }
 
+                // どのカメラも使わなくなった Capability 情報を削除する
+                this.DeleteCapabilityInfo();
                 // 機器情報を更新する
                 EquipmentInitializer.Initialize(SetupData.Instance.UserID);
                 // The alarm receiver is restarted after the deletion. A failure only shows a

@@ -46,6 +46,8 @@ namespace Lorvolin.Bus.Asx.Gui.SetupAp
             this.pnlModel = new System.Windows.Forms.Panel();
             this.lblModelName = new System.Windows.Forms.Label();
             this.btnGetInfo = new System.Windows.Forms.Button();
+            this.lblFtpPortNo = new System.Windows.Forms.Label();
+            this.txtFtpPortNo = new System.Windows.Forms.TextBox();
             this.tblCamera = new System.Windows.Forms.TableLayoutPanel();
             this.lblCamera = new System.Windows.Forms.Label();
             this.pnlCamera = new System.Windows.Forms.Panel();
@@ -198,6 +200,8 @@ namespace Lorvolin.Bus.Asx.Gui.SetupAp
             this.pnlModel.BackColor = System.Drawing.Color.FromArgb(196, 212, 235);
             this.pnlModel.Controls.Add(this.lblModelName);
             this.pnlModel.Controls.Add(this.btnGetInfo);
+            this.pnlModel.Controls.Add(this.lblFtpPortNo);
+            this.pnlModel.Controls.Add(this.txtFtpPortNo);
             this.pnlModel.Name = "pnlModel";
             // 
             // lblModelName
@@ -215,6 +219,18 @@ namespace Lorvolin.Bus.Asx.Gui.SetupAp
             this.btnGetInfo.UseVisualStyleBackColor = false;
             this.btnGetInfo.Click += new System.EventHandler(this.btnGetInfo_Click);
             this.btnGetInfo.Name = "btnGetInfo";
+            // 
+            // lblFtpPortNo
+            // 
+            resources.ApplyResources(this.lblFtpPortNo, "lblFtpPortNo");
+            this.lblFtpPortNo.ForeColor = System.Drawing.Color.Black;
+            this.lblFtpPortNo.Name = "lblFtpPortNo";
+            // 
+            // txtFtpPortNo
+            // 
+            resources.ApplyResources(this.txtFtpPortNo, "txtFtpPortNo");
+            this.txtFtpPortNo.MaxLength = 5;
+            this.txtFtpPortNo.Name = "txtFtpPortNo";
             // 
             // tblCamera
             // 
@@ -318,6 +334,8 @@ namespace Lorvolin.Bus.Asx.Gui.SetupAp
         private System.Windows.Forms.Panel pnlModel;
         private System.Windows.Forms.Label lblModelName;
         private System.Windows.Forms.Button btnGetInfo;
+        private System.Windows.Forms.Label lblFtpPortNo;
+        private System.Windows.Forms.TextBox txtFtpPortNo;
         private System.Windows.Forms.TableLayoutPanel tblCamera;
         private System.Windows.Forms.Label lblCamera;
         private System.Windows.Forms.Panel pnlCamera;

@@ -33,6 +33,8 @@ namespace Lorvolin.Bus.Asx.Gui.SetupAp
         private const int MAX_PORT_LENGTH = 5;
         /// <summary>ポート番号の初期値</summary>
         private const int DEFAULT_HTTP_PORT_NO = 80;
+        /// <summary>FTP ポート番号の初期値（レコーダー）</summary>
+        private const int DEFAULT_FTP_PORT_NO = 21;
         /// <summary>カメラ設定：新規（カタログの初期値から始める）</summary>
         protected const int CAMERA_SETTING_NEW = 0;
         /// <summary>カメラ設定：設定済み（保持している値から始める）</summary>
@@ -70,6 +72,7 @@ namespace Lorvolin.Bus.Asx.Gui.SetupAp
             _EditType = SetupEditType.AddType;
             _equipmentInfo = new EquipmentModel();
             _equipmentInfo.HttpPortNo = DEFAULT_HTTP_PORT_NO;
+            _equipmentInfo.FtpPortNo = DEFAULT_FTP_PORT_NO;
         }
 
         /// <summary>
@@ -162,6 +165,9 @@ namespace Lorvolin.Bus.Asx.Gui.SetupAp
             this.txtIpAddress.Text = _equipmentInfo.IPAddress;
             this.txtPortNo.Text = _equipmentInfo.HttpPortNo.ToString(CultureInfo.InvariantCulture);
             this.chkUseProxy.Checked = _equipmentInfo.UseHttpFlag;
+            // FTP ポート（録画のダウンロード）はレコーダーのみ
+            this.txtFtpPortNo.Text = _equipmentInfo.FtpPortNo.ToString(CultureInfo.InvariantCulture);
+            this.lblFtpPortNo.Visible = this.txtFtpPortNo.Visible = (this.HardwareType == EquipmentHardwareType.Recorder);
 
             DispCatalogInfo();
         }
@@ -244,10 +250,11 @@ namespace Lorvolin.Bus.Asx.Gui.SetupAp
                 return;
             }
 
-            // 入力チェック（名称・アドレス・ポート）
+            // 入力チェック（名称・アドレス・ポート・FTP ポート）
             bool nameOk = CheckEquipmentName();
             bool addressOk = CheckAddressInfo();
-            if (!nameOk || !addressOk)
+            bool ftpPortOk = (this.HardwareType != EquipmentHardwareType.Recorder) || SetCheckColor(this.txtFtpPortNo, new CheckEquipmentFtpPortNo(this.txtFtpPortNo.Text, 1, MAX_PORT_LENGTH).CheckInputData());
+            if (!nameOk || !addressOk || !ftpPortOk)
             {
                 ShowMessage("COM_MSG_TEXT_OUTOFUSE", "COM_MSG_CAPTION_INPUTERR", MessageBoxIcon.Exclamation);
                 return;
@@ -267,6 +274,10 @@ namespace Lorvolin.Bus.Asx.Gui.SetupAp
             _equipmentInfo.IPAddress = this.txtIpAddress.Text;
             _equipmentInfo.HttpPortNo = int.Parse(this.txtPortNo.Text, CultureInfo.InvariantCulture);
             _equipmentInfo.UseHttpFlag = this.chkUseProxy.Checked;
+            if (this.HardwareType == EquipmentHardwareType.Recorder)
+            {
+                _equipmentInfo.FtpPortNo = int.Parse(this.txtFtpPortNo.Text, CultureInfo.InvariantCulture);
+            }
 
             RetValue result = (_EditType == SetupEditType.AddType) ? this.AddEquipment() : this.UpdateEquipment();
 
@@ -284,6 +295,9 @@ namespace Lorvolin.Bus.Asx.Gui.SetupAp
                 return;
             }
 
+            // 機器・カメラから取得した Capability 情報を保存する
+            CapabilityInfoManager.Instance.Update();
+
             this.DialogResult = DialogResult.OK;
             this.Close();
         }
@@ -293,6 +307,8 @@ namespace Lorvolin.Bus.Asx.Gui.SetupAp
         /// </summary>
         private void btnCancel_Click(object sender, EventArgs e)
         {
+            // 取得した Capability 情報は保存しない
+            CapabilityInfoManager.Instance.DeleteTemp();
             this.DialogResult = DialogResult.Cancel;
             this.Close();
         }
