@@ -197,12 +197,25 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments
         {
             // どちらにも該当しない
             NotChanged,
+            // 別名（MainAPの読む名前）
+            None = NotChanged,
 
             // 接続
             Connected,
+            // 別名（MainAPの読む名前）
+            Restoration = Connected,
+            Normal = Connected,
+            Connect_Behind = Connected,
 
             // 切断
-            Disconnected
+            Disconnected,
+            // 別名（MainAPの読む名前）
+            Lost = Disconnected,
+            Cutoff = Disconnected,
+            NoConnection = Disconnected,
+
+            // No Device（被写体検知）: MainAPが区別する状態。ここでは判定されない
+            NODEVICE = 3
         }
     }
 }
