@@ -14,6 +14,7 @@ using Xunit;
 using CapabilityCamera = Lorvolin.Bus.Asx.Logic.Equipments.CapabilityCamera;
 using FixedCamera = Lorvolin.Bus.Asx.Logic.Equipments.FixedCamera;
 using Np1000 = Lorvolin.Bus.Asx.Logic.Equipments.Np1000;
+using Nt304 = Lorvolin.Bus.Asx.Logic.Equipments.Nt304;
 using SelviBex = Lorvolin.Bus.Asx.Logic.Equipments.SelviBex;
 
 namespace Lorvolin.Bus.Asx.Tests.Equipments
@@ -77,6 +78,42 @@ namespace Lorvolin.Bus.Asx.Tests.Equipments
                 Assert.Equal(SelviBex.LogOnResult.Ok, selviBex.LogOnInfo.Result);
                 Assert.False(string.IsNullOrEmpty(selviBex.LogOnInfo.Uid));
                 Assert.Contains(_devices.Log("selvibex"), line => line.StartsWith("uidutil UTIL=GET"));
+            }
+            finally
+            {
+                EquipmentManager.ClearEquipmentKeyList();
+            }
+        }
+
+        [Fact]
+        public void EncoderLogsOnEachChannelWithTheAccessLevelsCredentials()
+        {
+            _database.ResetDatabase();
+            EquipmentManager.ClearEquipmentKeyList();
+            try
+            {
+                const int encoderId = 7;
+                DeviceRows.AddEquipment(encoderId, "NT304", "NT304", 1, _devices.Port("nt304"), 21);
+                DeviceRows.AddCamera(1071, encoderId, 1, "NT304", "NT304", _devices.Port("nt304"), 1);
+                DeviceRows.AddCamera(1072, encoderId, 2, "NT304", "NT304", _devices.Port("nt304"), 1);
+                DeviceRows.AddKey(encoderId, "NT304", 1071, 1, 1072, 2);
+                DeviceRows.LogOnUser();
+                EquipmentManager.Instance.Load();
+                Nt304.Nt304Component encoder = (Nt304.Nt304Component)EquipmentManager.Instance.Equipments[encoderId];
+                // A stand-alone device takes the log-on id of the user's equipment access level.
+                encoder.AfterLogOn(30);
+                _devices.Log("nt304", true);
+
+                Assert.Equal(2, encoder.EncoderChDictionary.Count);
+                foreach (Nt304.EncoderChInfo channel in encoder.EncoderChDictionary.Values)
+                {
+                    encoder.LogOn(channel);
+                    Assert.Equal(Nt304.LogOnResult.Ok, channel.LogOnInfo.Result);
+                    Assert.False(string.IsNullOrEmpty(channel.LogOnInfo.Uid));
+                }
+                string[] log = _devices.Log("nt304");
+                Assert.Contains(log, line => line.StartsWith("getuid") && line.Contains("ch=1"));
+                Assert.Contains(log, line => line.StartsWith("getuid") && line.Contains("ch=2"));
             }
             finally
             {
