@@ -197,25 +197,26 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments
         {
             // どちらにも該当しない
             NotChanged,
-            // 別名（MainAPの読む名前）
-            None = NotChanged,
 
             // 接続
             Connected,
-            // 別名（MainAPの読む名前）
-            Restoration = Connected,
-            Normal = Connected,
-            Connect_Behind = Connected,
 
             // 切断
             Disconnected,
-            // 別名（MainAPの読む名前）
-            Lost = Disconnected,
-            Cutoff = Disconnected,
-            NoConnection = Disconnected,
 
-            // No Device（被写体検知）: MainAPが区別する状態。ここでは判定されない
-            NODEVICE = 3
+            // 画面(MainAP)が使う呼び名：どちらにも該当しない（NODEVICE は被写体検知のNo Device）
+            None = NotChanged,
+            NODEVICE = NotChanged,
+
+            // 画面(MainAP)が使う呼び名：切断
+            NoConnection = Disconnected,
+            Cutoff = Disconnected,
+            Lost = Disconnected,
+
+            // 画面(MainAP)が使う呼び名：接続
+            Normal = Connected,
+            Connect_Behind = Connected,
+            Restoration = Connected
         }
     }
 }

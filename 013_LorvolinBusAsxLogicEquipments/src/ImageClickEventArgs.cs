@@ -6,6 +6,11 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments
 //=============================================================================
 {
     /// <summary>
+    /// 映像のクリック(ImageClickEvent)を受けるハンドラ
+    /// </summary>
+    public delegate void ImageClickEventHandler(object sender, ImageClickEventArgs e);
+
+    /// <summary>
     /// ImageClickEventのEventArgsデータ
     /// </summary>
     //-------------------------------------------------------------------------

@@ -134,6 +134,17 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Nd400
     }
 
     /// <summary>
+    /// 映像の取得先（DBのGET_TARGETの値）
+    /// </summary>
+    public enum GetTarget
+    {
+        /// <summary>レコーダー</summary>
+        Recorder = 1,
+        /// <summary>カメラ直接</summary>
+        Camera = 2
+    }
+
+    /// <summary>
     /// カメラ制御の送信先（DBのGET_TARGETの値）
     /// </summary>
     public enum GetTargetDef
