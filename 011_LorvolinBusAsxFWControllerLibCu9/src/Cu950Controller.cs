@@ -100,6 +100,11 @@ namespace Lorvolin.Bus.Asx.FW.ControllerLib.Cu950
         private volatile bool _reading;
 
         /// <summary>
+        /// 受信済みで未通知のフレームを捨てる指示(Clear)
+        /// </summary>
+        private volatile bool _clearing;
+
+        /// <summary>
         /// ジョイスティックイベントの最小間隔[ms]
         /// </summary>
         private int _joystickInterval;
@@ -206,15 +211,12 @@ namespace Lorvolin.Bus.Asx.FW.ControllerLib.Cu950
         }
 
         /// <summary>
-        /// 呼び出し元へのイベント通知を止めます。通信は続けます。
+        /// それまでに受信したフレームを通知せずに捨てます(以前の操作のイベントを全削除)。
+        /// 通信とイベントの登録はそのまま続けます。
         /// </summary>
         public void Clear()
         {
-            KeyDownEX = null;
-            KeyPressEX = null;
-            KeyUpEX = null;
-            JoystickMove = null;
-            Error = null;
+            _clearing = true;
         }
 
         #endregion
@@ -238,6 +240,13 @@ namespace Lorvolin.Bus.Asx.FW.ControllerLib.Cu950
                     if (status == TcpListenerStatus.EstablishedStart || status == TcpListenerStatus.Established)
                     {
                         string message;
+                        if (_clearing)
+                        {
+                            _clearing = false;
+                            while (_transport.Read().Length > 0)
+                            {
+                            }
+                        }
                         while (_reading && (message = _transport.Read()).Length > 0)
                         {
                             Dispatch(message);
