@@ -1,4 +1,5 @@
 using System;
+using System.ComponentModel;
 
 namespace Lorvolin.Bus.Asx.Logic.Equipments.Common
 {
@@ -101,7 +102,7 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Common
             EventHandler<AlarmEventArgs> handler = _alarm;
             if (handler != null)
             {
-                handler(this, new AlarmEventArgs(gmt, timeZone, summertime, equipmentId, cameraId, message, popup, map));
+                Raise(handler, new AlarmEventArgs(gmt, timeZone, summertime, equipmentId, cameraId, message, popup, map));
             }
         }
 
@@ -114,7 +115,7 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Common
             EventHandler<HardwareErrorEventArgs> handler = _hardwareError;
             if (handler != null)
             {
-                handler(this, new HardwareErrorEventArgs(gmt, timeZone, summertime, equipmentId, cameraId, message, category, messageId));
+                Raise(handler, new HardwareErrorEventArgs(gmt, timeZone, summertime, equipmentId, cameraId, message, category, messageId));
             }
         }
 
@@ -126,7 +127,27 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Common
             EventHandler<NetworkErrorEventArgs> handler = _networkError;
             if (handler != null)
             {
-                handler(this, e);
+                Raise(handler, e);
+            }
+        }
+
+        /// <summary>
+        /// 各ハンドラを呼び出します。画面のハンドラは画面のスレッドへ送ります
+        /// (通知はリモート呼び出しやヘルスチェックのスレッドから届くため)。
+        /// </summary>
+        private void Raise<T>(EventHandler<T> handlers, T e) where T : EventArgs
+        {
+            foreach (EventHandler<T> handler in handlers.GetInvocationList())
+            {
+                ISynchronizeInvoke form = handler.Target as ISynchronizeInvoke;
+                if (form != null && form.InvokeRequired)
+                {
+                    form.BeginInvoke(handler, new object[] { this, e });
+                }
+                else
+                {
+                    handler(this, e);
+                }
             }
         }
 
