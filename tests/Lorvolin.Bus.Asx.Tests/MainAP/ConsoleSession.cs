@@ -2,6 +2,8 @@ using System;
 using System.Reflection;
 using System.Runtime.ExceptionServices;
 using System.Runtime.InteropServices;
+using System.Runtime.Remoting.Channels;
+using Lorvolin.Bus.Asx.FW.RemoteObjects;
 using System.Threading;
 using System.Windows.Forms;
 using Lorvolin.Bus.Asx.FW.Account;
@@ -29,17 +31,27 @@ namespace Lorvolin.Bus.Asx.Tests.MainAP
 
         public MainForm Form { get; private set; }
 
-        /// <summary>Starts the service and the console's logic (the database is already reset and the equipment registered by the caller).</summary>
+        /// <summary>
+        /// Registers what the setup tool would (the database is already reset), starts the service,
+        /// then the console's logic and its main form.
+        /// </summary>
         public ConsoleSession(Action registerEquipment)
         {
+            registerEquipment();
             _service = new AsServicesProcess(null);
             try
             {
+                // The console publishes its remote object for the service (once per process).
+                if (ChannelServices.GetChannel("MainAPRemoteObject") == null)
+                {
+                    RemoteObjectManager.Instance.RegisterRemoteObject("MainAPRemoteObject");
+                }
                 SettingData.Instance.ReadSettingData();
                 Type maintenanceData = typeof(MainForm).Assembly.GetType("Lorvolin.Bus.Asx.Gui.MainAP.MaintenanceData");
                 object maintenance = maintenanceData.GetProperty("Instance", BindingFlags.Static | BindingFlags.Public | BindingFlags.NonPublic).GetValue(null);
                 maintenanceData.GetMethod("ReadMaintenanceData", BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic).Invoke(maintenance, null);
-                registerEquipment();
+                // The window state is kept in the (machine-wide) registry: no map window from an earlier session.
+                maintenanceData.GetProperty("MapFormWindowVisible", BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic).SetValue(maintenance, false);
                 _logicMain = new AsLogicMain(AsLogicMain.AppType.MainAP);
                 EquipmentManager.ClearEquipmentKeyList();
                 _logicMain.Initialize();
@@ -70,7 +82,7 @@ namespace Lorvolin.Bus.Asx.Tests.MainAP
         }
 
         /// <summary>A stand-alone camera as the setup tool registers it, pointing at a camera of the device stand-in.</summary>
-        public static EquipmentModel RegisterCamera(string name, string catalogName, string dispCatalogName, int port)
+        public static EquipmentModel RegisterCamera(string name, string catalogName, string dispCatalogName, int port, string macAddress = null)
         {
             EquipmentModel equipment = new EquipmentModel();
             equipment.EquipmentName = name;
@@ -81,6 +93,7 @@ namespace Lorvolin.Bus.Asx.Tests.MainAP
             equipment.IPAddress = "127.0.0.1";
             equipment.HttpPortNo = port;
             equipment.FtpPortNo = 21;
+            equipment.MacAddress = macAddress;
             CameraModel camera = new CameraModel();
             camera.CameraName = name;
             camera.ChannelId = 1;
