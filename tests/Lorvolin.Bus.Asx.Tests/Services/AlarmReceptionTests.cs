@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Net.Sockets;
+using System.Runtime.Remoting.Channels;
 using Lorvolin.Bus.Asx.FW.RemoteObjects;
 using Lorvolin.Bus.Asx.Logic.Equipments;
 using Lorvolin.Bus.Asx.Logic.Equipments.Common;
@@ -18,9 +19,8 @@ namespace Lorvolin.Bus.Asx.Tests.Services
     [Collection("Database")]
     public class AlarmReceptionTests : IDisposable
     {
-        private const int AlarmPort = 50521;
+        internal const int AlarmPort = 50521;
         private static readonly byte[] Mac = { 0x00, 0x80, 0x45, 0x12, 0x34, 0x56 };
-        private static bool _registered;
 
         private readonly List<AlarmEventArgs> _alarms = new List<AlarmEventArgs>();
 
@@ -32,11 +32,13 @@ namespace Lorvolin.Bus.Asx.Tests.Services
             AsServicesProcess.Sql("INSERT INTO T_MEQUIPMENT (EQUIPMENT_ID, EQUIPMENT_NAME, EQUIPMENT_TYPE, IP_ADDRESS, MAC_ADDRESS) VALUES (7, N'Gate', 0, N'127.0.0.1', N'00-80-45-12-34-56')");
             AsServicesProcess.Sql("INSERT INTO T_MCAMERA (CAMERA_ID, EQUIPMENT_ID, CAMERA_NAME, CHANNEL_ID) VALUES (70, 7, N'Gate 1', 1)");
 
-            if (!_registered)
+            // Once per process (the MainAP tests may have published the console's already).
+            foreach (string name in new[] { "MainAPRemoteObject", "LiveMonitorRemoteObject" })
             {
-                RemoteObjectManager.Instance.RegisterRemoteObject("MainAPRemoteObject");
-                RemoteObjectManager.Instance.RegisterRemoteObject("LiveMonitorRemoteObject");
-                _registered = true;
+                if (ChannelServices.GetChannel(name) == null)
+                {
+                    RemoteObjectManager.Instance.RegisterRemoteObject(name);
+                }
             }
             ErrorEventManager.Instance.ConnectAlarmEventHandler(OnAlarm);
         }
@@ -55,7 +57,7 @@ namespace Lorvolin.Bus.Asx.Tests.Services
         /// A message with base (20 bytes), extended (id 1, size, category, message id, text) and
         /// sender (id 2, MAC, camera number, BCD local time, time zone) parts, all big-endian.
         /// </summary>
-        private static byte[] AlarmMessage(byte category, byte messageId, byte alarmType, string text)
+        internal static byte[] AlarmMessage(byte category, byte messageId, byte alarmType, string text)
         {
             MemoryStream m = new MemoryStream();
             m.Write(new byte[] { 127, 0, 0, 1, 0, 1, 0x24, 0x05, 0x06, 0x10, 0x20, 0x30, alarmType, 1, 0, 0x80, 0, 0, 0, 0 }, 0, 20);
@@ -68,7 +70,7 @@ namespace Lorvolin.Bus.Asx.Tests.Services
             return m.ToArray();
         }
 
-        private static void Send(byte[] message)
+        internal static void Send(byte[] message)
         {
             TcpClient client = null;
             Assert.True(AsServicesProcess.WaitFor(() =>
