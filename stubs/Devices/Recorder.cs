@@ -280,7 +280,7 @@ namespace DeviceStandIn
             Line(text, "PLAY_MODE", _playMode);
             Line(text, "PLAY_SPEED", _playStep);
             Line(text, "SD_DATA", _sdData);
-            Line(text, "SD_BTN", 0);
+            Line(text, "SD_BTN", _recordings.Any(r => r.Trigger == "SD") ? 1 : 0);
             Line(text, "EM_REC", 0);
             Line(text, "ALM_SUS", 0);
             Line(text, "PLAY_SDMODE", 0);
