@@ -140,6 +140,34 @@ namespace Lorvolin.Bus.Asx.Tests.MainAP
         [DllImport("libX11")]
         private static extern int XCloseDisplay(IntPtr display);
 
+        /// <summary>A recorder as the setup tool registers it from its catalog: its cameras "name n" on channels 1..n (H.264, stream 1).</summary>
+        public static EquipmentModel RegisterRecorder(string name, string catalogName, int port, int ftpPort, int channels)
+        {
+            EquipmentModel recorder = new EquipmentModel();
+            recorder.EquipmentName = name;
+            recorder.CatalogName = recorder.DispCatalogName = catalogName;
+            recorder.VersionNo = "1.00";
+            recorder.IPAddress = "127.0.0.1";
+            recorder.HttpPortNo = port;
+            recorder.FtpPortNo = ftpPort;
+            for (int channel = 1; channel <= channels; channel++)
+            {
+                CameraModel camera = new CameraModel();
+                camera.CameraName = name + " " + channel;
+                camera.ChannelId = camera.EncChannelId = channel;
+                camera.CatalogName = camera.DispCatalogName = catalogName;
+                camera.VersionNo = "1.00";
+                camera.GetTarget = 1;
+                camera.CompressType = 3;
+                camera.StreamType = 2;
+                camera.ResolutionType = 3;
+                camera.FrameRate = 15;
+                recorder.CameraList.Add(channel, camera);
+            }
+            Assert.Equal(RetValue.OK, new EquipmentSetting().AddEquipmentInfo(recorder));
+            return recorder;
+        }
+
         /// <summary>Runs the message loop for the given milliseconds.</summary>
         public static void Pump(int milliseconds)
         {
