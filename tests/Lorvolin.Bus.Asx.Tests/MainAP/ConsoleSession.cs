@@ -2,8 +2,6 @@ using System;
 using System.Reflection;
 using System.Runtime.ExceptionServices;
 using System.Runtime.InteropServices;
-using System.Runtime.Remoting.Channels;
-using Lorvolin.Bus.Asx.FW.RemoteObjects;
 using System.Threading;
 using System.Windows.Forms;
 using Lorvolin.Bus.Asx.FW.Account;
@@ -28,6 +26,7 @@ namespace Lorvolin.Bus.Asx.Tests.MainAP
     {
         private readonly AsServicesProcess _service;
         private readonly AsLogicMain _logicMain;
+        private readonly PublishedRemoteObject _mainAP;
 
         public MainForm Form { get; private set; }
 
@@ -41,11 +40,8 @@ namespace Lorvolin.Bus.Asx.Tests.MainAP
             _service = new AsServicesProcess(null);
             try
             {
-                // The console publishes its remote object for the service (once per process).
-                if (ChannelServices.GetChannel("MainAPRemoteObject") == null)
-                {
-                    RemoteObjectManager.Instance.RegisterRemoteObject("MainAPRemoteObject");
-                }
+                // The console publishes its remote object for the service.
+                _mainAP = new PublishedRemoteObject("MainAPRemoteObject");
                 SettingData.Instance.ReadSettingData();
                 Type maintenanceData = typeof(MainForm).Assembly.GetType("Lorvolin.Bus.Asx.Gui.MainAP.MaintenanceData");
                 object maintenance = maintenanceData.GetProperty("Instance", BindingFlags.Static | BindingFlags.Public | BindingFlags.NonPublic).GetValue(null);
@@ -288,6 +284,10 @@ namespace Lorvolin.Bus.Asx.Tests.MainAP
             }
             PermissionController.Instance.UnloadUserInfo();
             EquipmentManager.ClearEquipmentKeyList();
+            if (_mainAP != null)
+            {
+                _mainAP.Dispose();
+            }
             _service.Dispose();
         }
     }
