@@ -1,5 +1,6 @@
 using System;
 using System.Linq;
+using System.Media;
 using System.Net.Sockets;
 using System.Text;
 using System.Windows.Forms;
@@ -91,7 +92,11 @@ namespace Lorvolin.Bus.Asx.Tests.MainAP
                 Assert.Equal(1, alarms.Items.Count);
                 Assert.Equal(new[] { "アラーム (チャンネル1)", "Gate", "Gate" }, Row(alarms, 0).Skip(1).Take(3));
 
-                // The buzzer sounded with the pop-up; the alarm panel's button stops it.
+                // The buzzer sounded with the pop-up (the sound file beside the program, silent here); the alarm panel's button stops it.
+                using (SoundPlayer buzzer = new SoundPlayer(SettingData.Instance.AlarmBuzzerFilePath))
+                {
+                    buzzer.Load();
+                }
                 session.Click("picAlarmLogBuzzerStop_MouseClick");
                 Assert.Equal(1, LogCount("OPE_LOG_BUZZER_STOP_CLICK"));
 

@@ -269,26 +269,32 @@ namespace Lorvolin.Bus.Asx.Tests.MainAP
 
         public void Dispose()
         {
-            if (Form != null)
+            try
             {
-                // File > Exit, confirmed, as the operator ends the console; then what Program.Main does after it.
-                AnswerMessageBoxes(DialogResult.OK, () => { Form.Close(); Pump(300); });
-                ErrorEventManager.Instance.DisconnectAlarmEventHandler(new EventHandler<AlarmEventArgs>(Form.AlarmEventHandler));
-                ErrorEventManager.Instance.DisconnectNetworkErrorEventHandler(new EventHandler<NetworkErrorEventArgs>(Form.NetworkErrorEventHandler));
-                ErrorEventManager.Instance.DisconnectHardwareErrorEventHandler(new EventHandler<HardwareErrorEventArgs>(Form.HardwareErrorEventHandler));
-                Form.Dispose();
-                using (EndSplashForm endSplashForm = new EndSplashForm(_logicMain))
+                if (Form != null)
                 {
-                    endSplashForm.ShowDialog();
+                    // File > Exit, confirmed, as the operator ends the console; then what Program.Main does after it.
+                    ErrorEventManager.Instance.DisconnectAlarmEventHandler(new EventHandler<AlarmEventArgs>(Form.AlarmEventHandler));
+                    ErrorEventManager.Instance.DisconnectNetworkErrorEventHandler(new EventHandler<NetworkErrorEventArgs>(Form.NetworkErrorEventHandler));
+                    ErrorEventManager.Instance.DisconnectHardwareErrorEventHandler(new EventHandler<HardwareErrorEventArgs>(Form.HardwareErrorEventHandler));
+                    AnswerMessageBoxes(DialogResult.OK, () => { Form.Close(); Pump(300); });
+                    Form.Dispose();
+                    using (EndSplashForm endSplashForm = new EndSplashForm(_logicMain))
+                    {
+                        endSplashForm.ShowDialog();
+                    }
                 }
             }
-            PermissionController.Instance.UnloadUserInfo();
-            EquipmentManager.ClearEquipmentKeyList();
-            if (_mainAP != null)
+            finally
             {
-                _mainAP.Dispose();
+                PermissionController.Instance.UnloadUserInfo();
+                EquipmentManager.ClearEquipmentKeyList();
+                if (_mainAP != null)
+                {
+                    _mainAP.Dispose();
+                }
+                _service.Dispose();
             }
-            _service.Dispose();
         }
     }
 }
