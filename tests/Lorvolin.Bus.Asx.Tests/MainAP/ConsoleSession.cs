@@ -110,12 +110,12 @@ namespace Lorvolin.Bus.Asx.Tests.MainAP
 
         /// <summary>
         /// Makes the form the active window, as a window manager does on a desktop (Xvfb runs none):
-        /// Mono's Form.ActiveForm reads the root window's _NET_ACTIVE_WINDOW.
+        /// Mono's Form.ActiveForm reads the root window's _NET_ACTIVE_WINDOW. Null: another program's window is active.
         /// </summary>
         public static void MakeActive(Form form)
         {
             IntPtr display = XOpenDisplay(IntPtr.Zero);
-            IntPtr window = form.Handle;
+            IntPtr window = form == null ? IntPtr.Zero : form.Handle;
             XChangeProperty(display, XDefaultRootWindow(display), XInternAtom(display, "_NET_ACTIVE_WINDOW", false), (IntPtr)33, 32, 0, ref window, 1);
             XCloseDisplay(display);
             Pump(200);

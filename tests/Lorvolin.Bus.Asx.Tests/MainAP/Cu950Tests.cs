@@ -96,5 +96,23 @@ namespace Lorvolin.Bus.Asx.Tests.MainAP
                 Assert.Equal(new[] { "iris IRIS=2" }, _devices.Log("selvibex"));
             }
         }
+
+        [Fact]
+        public void WhileAnotherProgramIsActiveOnlyTheSticksReturnStopsTheCamera()
+        {
+            _database.ResetDatabase();
+            using (ConsoleSession session = new ConsoleSession(() =>
+                ConsoleSession.RegisterCamera("Parking", "IND_CAPABILITY_CAMERA", "CAM-CP1", _devices.Port("capability"))))
+            using (TcpClient controller = new TcpClient("127.0.0.1", ConstantManager.Instance.GetAsInt("Cu950_Port")))
+            {
+                session.ClickCamera("Parking");
+                ConsoleSession.MakeActive(null);
+                _devices.Log("capability", true);
+                Send(controller, "J,20,-10,0,0");
+                Send(controller, "P,42,0,0,0");
+                Send(controller, "J,0,0,0,0");
+                Assert.Equal(new[] { "direct scale=256 pan=0 tilt=0 zoom=0" }, _devices.Log("capability"));
+            }
+        }
     }
 }
