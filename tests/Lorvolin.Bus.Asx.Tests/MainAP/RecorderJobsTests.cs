@@ -1,6 +1,8 @@
+using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Windows.Forms;
+using Lorvolin.Bus.Asx.Gui.MainAP;
 using Lorvolin.Bus.Asx.Tests.Database;
 using Lorvolin.Bus.Asx.Tests.Devices;
 using Xunit;
@@ -8,8 +10,8 @@ using Xunit;
 namespace Lorvolin.Bus.Asx.Tests.MainAP
 {
     /// <summary>
-    /// The recorder jobs of the status bar and the operation panel, on an ND400 recorder of the
-    /// device stand-in registered through the setup logic: SD backup.
+    /// The recorder jobs of the status bar and the operation panel on an ND400 of the device
+    /// stand-in registered through the setup logic: SD backup, camera text.
     /// </summary>
     [Collection("Devices")]
     public class RecorderJobsTests
@@ -51,6 +53,29 @@ namespace Lorvolin.Bus.Asx.Tests.MainAP
                 Assert.Single(asked);
                 Assert.Equal(new[] { "sd_backup.cgi CMD=QUERY", "sd_backup.cgi CMD=BEGIN" },
                     _devices.Log("nd400").Where(line => line.StartsWith("sd_backup")).Select(line => line.Substring(0, line.IndexOf(" UID"))));
+            }
+        }
+
+        [Fact]
+        public void CameraTextCannotBeWrittenWhileTheRecordingPlays()
+        {
+            using (ConsoleSession session = Start())
+            {
+                // Quick playback of camera 1 at 2024/05/01 09:10, a recording of the stand-in recorder.
+                session.ClickCamera("Entrance 1");
+                session.Field<MonthCalendar>("monthCalendar").SetDate(new DateTime(2024, 5, 1));
+                session.Field<ComboBox>("cboEasinessPlayBackHour").SelectedIndex = 9;
+                session.Field<ComboBox>("cboEasinessPlayBackMinute").SelectedIndex = 10;
+                session.Click("picGoToDate_MouseClick");
+                ConsoleSession.Pump(1000);
+                _devices.Log("nd400", true);
+
+                // The recorder plays (it is not paused): the text is refused with its message.
+                List<string> shown = ConsoleSession.AnswerMessageBoxes(DialogResult.OK, () => session.Click("picInputText_MouseClick"));
+                Assert.Single(shown);
+                Assert.StartsWith("Camera text", shown[0]);
+                Assert.Contains(_devices.Log("nd400"), line => line.StartsWith("play_info.cgi"));
+                Assert.Empty(Application.OpenForms.OfType<CommentInputDialog>());
             }
         }
     }
