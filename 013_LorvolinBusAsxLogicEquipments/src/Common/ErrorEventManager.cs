@@ -1,5 +1,5 @@
 using System;
-using System.ComponentModel;
+using System.Windows.Forms;
 
 namespace Lorvolin.Bus.Asx.Logic.Equipments.Common
 {
@@ -139,8 +139,9 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Common
         {
             foreach (EventHandler<T> handler in handlers.GetInvocationList())
             {
-                ISynchronizeInvoke form = handler.Target as ISynchronizeInvoke;
-                if (form != null && form.InvokeRequired)
+                // 画面のウィンドウがまだ無い間は、このスレッドで呼び出す
+                Control form = handler.Target as Control;
+                if (form != null && form.IsHandleCreated && form.InvokeRequired)
                 {
                     form.BeginInvoke(handler, new object[] { this, e });
                 }
