@@ -46,8 +46,9 @@ namespace Lorvolin.Bus.Asx.Tests.MainAP
                 Type maintenanceData = typeof(MainForm).Assembly.GetType("Lorvolin.Bus.Asx.Gui.MainAP.MaintenanceData");
                 object maintenance = maintenanceData.GetProperty("Instance", BindingFlags.Static | BindingFlags.Public | BindingFlags.NonPublic).GetValue(null);
                 maintenanceData.GetMethod("ReadMaintenanceData", BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic).Invoke(maintenance, null);
-                // The window state is kept in the (machine-wide) registry: no map window from an earlier session.
-                maintenanceData.GetProperty("MapFormWindowVisible", BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic).SetValue(maintenance, false);
+                // The window state is kept in the (machine-wide) registry: no map or live monitor window from an earlier session.
+                maintenanceData.GetProperty("MapFormWindowVisible").SetValue(maintenance, false);
+                maintenanceData.GetProperty("LiveFormWindowVisible").SetValue(maintenance, false);
                 _logicMain = new AsLogicMain(AsLogicMain.AppType.MainAP);
                 EquipmentManager.ClearEquipmentKeyList();
                 _logicMain.Initialize();
