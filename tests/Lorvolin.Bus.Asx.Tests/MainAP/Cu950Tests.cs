@@ -4,6 +4,7 @@ using System.Net.Sockets;
 using System.Text;
 using System.Windows.Forms;
 using Lorvolin.Bus.Asx.FW.Common;
+using Lorvolin.Bus.Asx.Gui.MainAP;
 using Lorvolin.Bus.Asx.Logic.AsDB;
 using Lorvolin.Bus.Asx.Logic.DataModel.OperationDataModel;
 using Lorvolin.Bus.Asx.Logic.DataModel.SettingDataModel;
@@ -39,6 +40,12 @@ namespace Lorvolin.Bus.Asx.Tests.MainAP
             ConsoleSession.Pump(500);
         }
 
+        /// <summary>The camera the selected image area shows.</summary>
+        private static string Shown(ConsoleSession session)
+        {
+            return session.Field<ImageAreaUC>("uiaImageArea").SelectAreaInfo.cameraName;
+        }
+
         /// <summary>The setup tool's controller numbers: camera name, number.</summary>
         private static void NumberCameras(Dictionary<string, int> numbers)
         {
@@ -68,7 +75,7 @@ namespace Lorvolin.Bus.Asx.Tests.MainAP
             {
                 // Camera number 1 goes live, then the joystick and the keys steer it.
                 Send(controller, "P,10,1,0,0");
-                Assert.Equal("Parking", session.Form.Controls.Find("lblRecorderAndCamName", true)[0].Text.Trim().Split(' ')[1]);
+                Assert.Equal("Parking", Shown(session));
                 _devices.Log("capability", true);
                 Send(controller, "J,20,-10,0,0");
                 Send(controller, "J,0,0,0,0");
@@ -94,6 +101,12 @@ namespace Lorvolin.Bus.Asx.Tests.MainAP
                 Send(controller, "D,43,0,0,0");                             // brightness up
                 Send(controller, "U,43,0,0,0");
                 Assert.Equal(new[] { "iris IRIS=2" }, _devices.Log("selvibex"));
+
+                // The jog dial steps through the camera numbers: on from the last to the first, and back.
+                Send(controller, "P,30,0,0,0");
+                Assert.Equal("Parking", Shown(session));
+                Send(controller, "P,31,0,0,0");
+                Assert.Equal("Lobby", Shown(session));
             }
         }
 
