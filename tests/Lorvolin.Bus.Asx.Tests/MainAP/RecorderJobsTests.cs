@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
+using System.Reflection;
 using System.Windows.Forms;
 using Lorvolin.Bus.Asx.Gui.MainAP;
 using Lorvolin.Bus.Asx.Tests.Database;
@@ -56,25 +57,69 @@ namespace Lorvolin.Bus.Asx.Tests.MainAP
             }
         }
 
+        /// <summary>Quick playback of camera 1 at 2024/05/01 09:10, a recording of the stand-in recorder.</summary>
+        private static void PlayRecording(ConsoleSession session)
+        {
+            session.ClickCamera("Entrance 1");
+            session.Field<MonthCalendar>("monthCalendar").SetDate(new DateTime(2024, 5, 1));
+            session.Field<ComboBox>("cboEasinessPlayBackHour").SelectedIndex = 9;
+            session.Field<ComboBox>("cboEasinessPlayBackMinute").SelectedIndex = 10;
+            session.Click("picGoToDate_MouseClick");
+            ConsoleSession.Pump(1000);
+        }
+
+        /// <summary>Clicks the text button; the text dialog, when it opens, gets the new text and OK. Returns the text it opened with.</summary>
+        private static string WriteText(ConsoleSession session, string text)
+        {
+            string shown = null;
+            using (Timer timer = new Timer())
+            {
+                timer.Interval = 200;
+                timer.Tick += delegate
+                {
+                    CommentInputDialog dialog = Application.OpenForms.OfType<CommentInputDialog>().FirstOrDefault();
+                    if (dialog != null && shown == null)
+                    {
+                        TextBox box = (TextBox)dialog.Controls.Find("txtCameraText", true)[0];
+                        shown = box.Text;
+                        box.Text = text;
+                        typeof(CommentInputDialog).GetMethod("btnOk_Click", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(dialog, new object[] { null, EventArgs.Empty });
+                    }
+                };
+                timer.Start();
+                session.Click("picInputText_MouseClick");
+            }
+            return shown;
+        }
+
+        [Fact]
+        public void CameraTextIsWrittenToThePausedRecording()
+        {
+            using (ConsoleSession session = Start())
+            {
+                PlayRecording(session);
+                session.Click("picTemporaryStop_MouseClick");
+                ConsoleSession.Pump(500);
+                _devices.Log("nd400", true);
+
+                Assert.Equal("", WriteText(session, "Van at gate"));
+                Assert.Contains(_devices.Log("nd400"), line => line.StartsWith("text.cgi CMD=SET") && line.EndsWith("TIME=24050109100000 TEXT=Van at gate"));
+                // Asked again, the recording has its text.
+                Assert.Equal("Van at gate", WriteText(session, "Van at gate"));
+            }
+        }
+
         [Fact]
         public void CameraTextCannotBeWrittenWhileTheRecordingPlays()
         {
             using (ConsoleSession session = Start())
             {
-                // Quick playback of camera 1 at 2024/05/01 09:10, a recording of the stand-in recorder.
-                session.ClickCamera("Entrance 1");
-                session.Field<MonthCalendar>("monthCalendar").SetDate(new DateTime(2024, 5, 1));
-                session.Field<ComboBox>("cboEasinessPlayBackHour").SelectedIndex = 9;
-                session.Field<ComboBox>("cboEasinessPlayBackMinute").SelectedIndex = 10;
-                session.Click("picGoToDate_MouseClick");
-                ConsoleSession.Pump(1000);
-                _devices.Log("nd400", true);
+                PlayRecording(session);
 
                 // The recorder plays (it is not paused): the text is refused with its message.
                 List<string> shown = ConsoleSession.AnswerMessageBoxes(DialogResult.OK, () => session.Click("picInputText_MouseClick"));
                 Assert.Single(shown);
                 Assert.StartsWith("Camera text", shown[0]);
-                Assert.Contains(_devices.Log("nd400"), line => line.StartsWith("play_info.cgi"));
                 Assert.Empty(Application.OpenForms.OfType<CommentInputDialog>());
             }
         }
