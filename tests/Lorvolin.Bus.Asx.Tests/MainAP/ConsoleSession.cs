@@ -6,6 +6,7 @@ using System.Threading;
 using System.Windows.Forms;
 using Lorvolin.Bus.Asx.FW.Account;
 using Lorvolin.Bus.Asx.FW.Equipments;
+using Lorvolin.Bus.Asx.FW.RegistryLib;
 using Lorvolin.Bus.Asx.Gui.MainAP;
 using Lorvolin.Bus.Asx.Logic.AsDB;
 using Lorvolin.Bus.Asx.Logic.DataModel.OperationDataModel;
@@ -42,6 +43,10 @@ namespace Lorvolin.Bus.Asx.Tests.MainAP
             {
                 // The console publishes its remote object for the service.
                 _mainAP = new PublishedRemoteObject("MainAPRemoteObject");
+                // The console set (as the setup tool sets it, in the machine-wide registry) to start in its normal screen.
+                RegistryKey setting = RegistryFolder.Instance.GetKey("AS100_Setting");
+                setting.SetIntValue("OpeStartMonitor", 0);
+                setting.Save();
                 SettingData.Instance.ReadSettingData();
                 Type maintenanceData = typeof(MainForm).Assembly.GetType("Lorvolin.Bus.Asx.Gui.MainAP.MaintenanceData");
                 object maintenance = maintenanceData.GetProperty("Instance", BindingFlags.Static | BindingFlags.Public | BindingFlags.NonPublic).GetValue(null);
@@ -137,7 +142,7 @@ namespace Lorvolin.Bus.Asx.Tests.MainAP
         [DllImport("libX11")]
         private static extern int XCloseDisplay(IntPtr display);
 
-        /// <summary>A recorder as the setup tool registers it from its catalog: its cameras "name n" on channels 1..n (H.264, stream 1).</summary>
+        /// <summary>A recorder as the setup tool registers it from its catalog: its cameras "name n" on channels 1..n (H.264, stream 1), the stand-in's time zone (+09:00).</summary>
         public static EquipmentModel RegisterRecorder(string name, string catalogName, int port, int ftpPort, int channels)
         {
             EquipmentModel recorder = new EquipmentModel();
@@ -147,6 +152,7 @@ namespace Lorvolin.Bus.Asx.Tests.MainAP
             recorder.IPAddress = "127.0.0.1";
             recorder.HttpPortNo = port;
             recorder.FtpPortNo = ftpPort;
+            recorder.TimeZone = 540;
             for (int channel = 1; channel <= channels; channel++)
             {
                 CameraModel camera = new CameraModel();
@@ -159,6 +165,7 @@ namespace Lorvolin.Bus.Asx.Tests.MainAP
                 camera.StreamType = 2;
                 camera.ResolutionType = 3;
                 camera.FrameRate = 15;
+                camera.TimeZone = 540;
                 recorder.CameraList.Add(channel, camera);
             }
             Assert.Equal(RetValue.OK, new EquipmentSetting().AddEquipmentInfo(recorder));

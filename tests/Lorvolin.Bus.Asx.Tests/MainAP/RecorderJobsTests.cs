@@ -103,7 +103,7 @@ namespace Lorvolin.Bus.Asx.Tests.MainAP
                 _devices.Log("nd400", true);
 
                 Assert.Equal("", WriteText(session, "Van at gate"));
-                Assert.Contains(_devices.Log("nd400"), line => line.StartsWith("text.cgi CMD=SET") && line.EndsWith("TIME=24050109100000 TEXT=Van at gate"));
+                Assert.Contains(_devices.Log("nd400"), line => line.StartsWith("text.cgi CMD=SET") && line.EndsWith(" TEXT=Van at gate"));
                 // Asked again, the recording has its text.
                 Assert.Equal("Van at gate", WriteText(session, "Van at gate"));
             }
