@@ -18,7 +18,7 @@ namespace Lorvolin.Bus.Asx.Tests.Services
     [Collection("Database")]
     public class AlarmReceptionTests : IDisposable
     {
-        private const int AlarmPort = 50521;
+        internal const int AlarmPort = 50521;
         private static readonly byte[] Mac = { 0x00, 0x80, 0x45, 0x12, 0x34, 0x56 };
         private readonly PublishedRemoteObject _mainAP;
         private readonly PublishedRemoteObject _liveMonitor;
@@ -54,7 +54,7 @@ namespace Lorvolin.Bus.Asx.Tests.Services
         /// A message with base (20 bytes), extended (id 1, size, category, message id, text) and
         /// sender (id 2, MAC, camera number, BCD local time, time zone) parts, all big-endian.
         /// </summary>
-        private static byte[] AlarmMessage(byte category, byte messageId, byte alarmType, string text)
+        internal static byte[] AlarmMessage(byte category, byte messageId, byte alarmType, string text)
         {
             MemoryStream m = new MemoryStream();
             m.Write(new byte[] { 127, 0, 0, 1, 0, 1, 0x24, 0x05, 0x06, 0x10, 0x20, 0x30, alarmType, 1, 0, 0x80, 0, 0, 0, 0 }, 0, 20);
@@ -67,7 +67,7 @@ namespace Lorvolin.Bus.Asx.Tests.Services
             return m.ToArray();
         }
 
-        private static void Send(byte[] message)
+        internal static void Send(byte[] message)
         {
             TcpClient client = null;
             Assert.True(AsServicesProcess.WaitFor(() =>
