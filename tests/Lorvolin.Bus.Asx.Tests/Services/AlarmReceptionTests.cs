@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Net.Sockets;
+using System.Runtime.Remoting.Channels;
 using Lorvolin.Bus.Asx.FW.RemoteObjects;
 using Lorvolin.Bus.Asx.Logic.Equipments;
 using Lorvolin.Bus.Asx.Logic.Equipments.Common;
@@ -16,11 +17,36 @@ namespace Lorvolin.Bus.Asx.Tests.Services
     /// process registers.
     /// </summary>
     [Collection("Database")]
-    public class AlarmReceptionTests : IDisposable
+    public class AlarmReceptionTests : IDisposable, IClassFixture<AlarmReceptionTests.RemoteObjects>
     {
         private const int AlarmPort = 50521;
         private static readonly byte[] Mac = { 0x00, 0x80, 0x45, 0x12, 0x34, 0x56 };
-        private static bool _registered;
+
+        /// <summary>
+        /// MainAP's and the live monitor's remote objects, served by this process for these tests
+        /// only: their channels close after them, as they do when those programs end (else a later
+        /// test's log off would take this process for a running live monitor and have it Exit).
+        /// </summary>
+        public sealed class RemoteObjects : IDisposable
+        {
+            private static readonly string[] Names = { "MainAPRemoteObject", "LiveMonitorRemoteObject" };
+
+            public RemoteObjects()
+            {
+                foreach (string name in Names)
+                {
+                    RemoteObjectManager.Instance.RegisterRemoteObject(name);
+                }
+            }
+
+            public void Dispose()
+            {
+                foreach (string name in Names)
+                {
+                    ChannelServices.UnregisterChannel(ChannelServices.GetChannel(name));
+                }
+            }
+        }
 
         private readonly List<AlarmEventArgs> _alarms = new List<AlarmEventArgs>();
 
@@ -32,12 +58,6 @@ namespace Lorvolin.Bus.Asx.Tests.Services
             AsServicesProcess.Sql("INSERT INTO T_MEQUIPMENT (EQUIPMENT_ID, EQUIPMENT_NAME, EQUIPMENT_TYPE, IP_ADDRESS, MAC_ADDRESS) VALUES (7, N'Gate', 0, N'127.0.0.1', N'00-80-45-12-34-56')");
             AsServicesProcess.Sql("INSERT INTO T_MCAMERA (CAMERA_ID, EQUIPMENT_ID, CAMERA_NAME, CHANNEL_ID) VALUES (70, 7, N'Gate 1', 1)");
 
-            if (!_registered)
-            {
-                RemoteObjectManager.Instance.RegisterRemoteObject("MainAPRemoteObject");
-                RemoteObjectManager.Instance.RegisterRemoteObject("LiveMonitorRemoteObject");
-                _registered = true;
-            }
             ErrorEventManager.Instance.ConnectAlarmEventHandler(OnAlarm);
         }
 
