@@ -8,6 +8,7 @@ using System.Threading;
 using System.Windows.Forms;
 using Lorvolin.Bus.Asx.FW.Common;
 using Lorvolin.Bus.Asx.FW.DBConnectionLib;
+using Lorvolin.Bus.Asx.FW.RegistryLib;
 using Lorvolin.Bus.Asx.Gui.GuiLib;
 using Lorvolin.Bus.Asx.Logic.AsDB;
 using Lorvolin.Bus.Asx.Logic.DataModel.OperationDataModel;
@@ -267,6 +268,9 @@ namespace Lorvolin.Bus.Asx.Tests.Setting
         {
             string backup = Path.Combine(_database.DataFolder, "saved.bak");
             AddGroup("BeforeSave", 1);
+            // The save stores the language setting the registry holds (the user's registry: another
+            // run or the setup tool may have set it), and the load gives it back.
+            string language = RegistryFolder.Instance.GetKey("AS100_Setting").GetStringValue("LanguageSetting");
 
             // save: the maintenance screen's "save" job (its work file goes to %TEMP%)
             string temp = Environment.GetEnvironmentVariable("TEMP");
@@ -310,7 +314,7 @@ namespace Lorvolin.Bus.Asx.Tests.Setting
                 Assert.Equal(0, load.Result);
                 DBConnection.ExecTransCommand(load.GetRegistrySettingExecTrans);
                 Assert.Equal(0, load.Result);
-                Assert.Equal("en-US", load.LanguageValue);
+                Assert.Equal(language, load.LanguageValue);
                 DBConnection.ExecTransCommand(load.DropRegistryTableExecTrans);
             }
 
