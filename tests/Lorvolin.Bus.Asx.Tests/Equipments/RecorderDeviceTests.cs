@@ -5,6 +5,7 @@ using System.IO;
 using System.Linq;
 using System.Threading;
 using System.Windows.Forms;
+using Lorvolin.Bus.Asx.FW.Account;
 using Lorvolin.Bus.Asx.FW.Common;
 using Lorvolin.Bus.Asx.FW.DateLib;
 using Lorvolin.Bus.Asx.FW.Equipments;
@@ -275,6 +276,7 @@ namespace Lorvolin.Bus.Asx.Tests.Equipments
         {
             recorder.Dispose();
             EquipmentManager.ClearEquipmentKeyList();
+            PermissionController.Instance.UnloadUserInfo();
         }
     }
 }

@@ -25,12 +25,14 @@ namespace Lorvolin.Bus.Asx.Tests.SetupAp
     /// database stand-in.
     /// </summary>
     [Collection("Database")]
-    public class SetupApScreenTests
+    public class SetupApScreenTests : IDisposable
     {
         private static readonly Type SetupDataType = typeof(SetupMainForm).Assembly.GetType("Lorvolin.Bus.Asx.Gui.SetupAp.SetupData");
 
         /// <summary>The tests of this class only add log rows, so the database is made fresh once for all of them.</summary>
         private static bool _databaseReset;
+
+        private readonly ConstantManager.LineupValue _lineup = ConstantManager.Lineup;
 
         public SetupApScreenTests(SqlServerFixture database)
         {
@@ -41,6 +43,13 @@ namespace Lorvolin.Bus.Asx.Tests.SetupAp
             }
             ConstantManager.Lineup = ConstantManager.LineupValue.AI;
             SetupDataType.GetMethod("ReadSetupData").Invoke(SetupData, null);
+        }
+
+        /// <summary>The lineup and the logged-on user go back to what the other tests of the process have.</summary>
+        public void Dispose()
+        {
+            PermissionController.Instance.UnloadUserInfo();
+            ConstantManager.Lineup = _lineup;
         }
 
         private static object SetupData
