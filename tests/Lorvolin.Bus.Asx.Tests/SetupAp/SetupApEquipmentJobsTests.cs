@@ -41,7 +41,7 @@ namespace Lorvolin.Bus.Asx.Tests.SetupAp
 
         public void Dispose()
         {
-            UnloadEquipments();
+            LogOffAdministrator();
             File.WriteAllBytes(_capabilityFile, _capabilityData);
             CapabilityInfoManager.Instance.Load();
         }

@@ -32,9 +32,13 @@ namespace Lorvolin.Bus.Asx.Tests.SetupAp
             return Strings.GetString(key);
         }
 
+        /// <summary>The lineup the process had before LogOnAdministrator.</summary>
+        private static ConstantManager.LineupValue _lineup;
+
         /// <summary>What Program.Main does after the administrator's log on, before it opens the main form.</summary>
         public static void LogOnAdministrator()
         {
+            _lineup = ConstantManager.Lineup;
             ConstantManager.Lineup = ConstantManager.LineupValue.AI;
             Type setupDataType = typeof(SetupMainForm).Assembly.GetType("Lorvolin.Bus.Asx.Gui.SetupAp.SetupData");
             object setupData = setupDataType.GetProperty("Instance", BindingFlags.Static | BindingFlags.Public | BindingFlags.NonPublic).GetValue(null, null);
@@ -48,6 +52,14 @@ namespace Lorvolin.Bus.Asx.Tests.SetupAp
             }
             CapabilityInfoManager.Instance.Load();
             EquipmentInitializer.Initialize("admin");
+        }
+
+        /// <summary>Ends what LogOnAdministrator started (the equipment plug-ins, the logged-on user) and gives the process back its lineup.</summary>
+        public static void LogOffAdministrator()
+        {
+            UnloadEquipments();
+            PermissionController.Instance.UnloadUserInfo();
+            ConstantManager.Lineup = _lineup;
         }
 
         /// <summary>Ends the equipment plug-ins the screens started (EquipmentInitializer).</summary>

@@ -17,7 +17,7 @@ namespace Lorvolin.Bus.Asx.Tests.SetupAp
     /// the screen is opened anew; and the entries the screens refuse.
     /// </summary>
     [Collection("Database")]
-    public class SetupApSettingJobsTests
+    public class SetupApSettingJobsTests : IDisposable
     {
         private const int AlarmPort = 50522;
 
@@ -27,6 +27,11 @@ namespace Lorvolin.Bus.Asx.Tests.SetupAp
         {
             database.ResetDatabase();
             LogOnAdministrator();
+        }
+
+        public void Dispose()
+        {
+            LogOffAdministrator();
         }
 
         private static object Setting(string column)
