@@ -1,12 +1,9 @@
 using System;
 using System.Collections.Generic;
-using System.Data.SqlClient;
 using System.Linq;
 using System.Threading;
 using Lorvolin.Bus.Asx.FW.DateLib;
-using Lorvolin.Bus.Asx.FW.DBConnectionLib;
 using Lorvolin.Bus.Asx.FW.Equipments;
-using Lorvolin.Bus.Asx.Logic.AsDB;
 using Lorvolin.Bus.Asx.Logic.Equipments;
 using Lorvolin.Bus.Asx.Logic.Equipments.Common;
 using Lorvolin.Bus.Asx.Tests.Database;
@@ -18,14 +15,13 @@ namespace Lorvolin.Bus.Asx.Tests.Equipments
 {
     /// <summary>
     /// The Rt416 driver against the controller SDK stand-in (ActiveXStandIn, recorders of
-    /// Rt416Recorder.xml): log-on with the access level's password and event search.
+    /// Rt416Recorder.xml): log-on with the access level's password (and its refusal with
+    /// another) and event search.
     /// </summary>
     [Collection("Database")]
     public class Rt416DeviceTests
     {
         private const int RecorderId = 6;
-        private const int Port = 18031;
-        private const string Password = "rt416pass";
 
         private readonly SqlServerFixture _database;
 
@@ -37,7 +33,7 @@ namespace Lorvolin.Bus.Asx.Tests.Equipments
         [Fact]
         public void RecorderLogsOnAndFindsTheScheduleRecordingOfChannelOne()
         {
-            Rt416.Rt416Component recorder = Load();
+            Rt416.Rt416Component recorder = Load(DeviceRows.Rt416("password"));
             try
             {
                 Assert.Equal(LogOnResult.Ok, recorder.RecorderLogOn(LogOnCondition.UserOperation));
@@ -82,11 +78,21 @@ namespace Lorvolin.Bus.Asx.Tests.Equipments
             }
             finally
             {
-                recorder.RecorderLogOff(NetworkErrorStatus.Normal);
-                EquipmentManager.ClearEquipmentKeyList();
-                // The logged-on user's access level goes back to the seeded one for the tests after.
-                _database.ResetDatabase();
-                DeviceRows.LogOnUser();
+                Unload(recorder);
+            }
+        }
+
+        [Fact]
+        public void RecorderRefusesTheLogOnWithAnotherPassword()
+        {
+            Rt416.Rt416Component recorder = Load("wrong");
+            try
+            {
+                Assert.Equal(LogOnResult.PasswordRejected, recorder.RecorderLogOn(LogOnCondition.UserOperation));
+            }
+            finally
+            {
+                Unload(recorder);
             }
         }
 
@@ -94,30 +100,32 @@ namespace Lorvolin.Bus.Asx.Tests.Equipments
         /// The recorder with four cameras; the access level holds the recorder's password (the
         /// program logs on to every stand-alone device with the access level's).
         /// </summary>
-        private Rt416.Rt416Component Load()
+        private Rt416.Rt416Component Load(string password)
         {
             _database.ResetDatabase();
             EquipmentManager.ClearEquipmentKeyList();
-            DeviceRows.AddEquipment(RecorderId, "RT416", "RT416", 0, Port, 21);
+            int port = int.Parse(DeviceRows.Rt416("port"));
+            DeviceRows.AddEquipment(RecorderId, "RT416", "RT416", 0, port, 21);
             for (short channel = 1; channel <= 4; channel++)
             {
-                DeviceRows.AddCamera(1060 + channel, RecorderId, channel, "RT416", "RT416", Port, 1);
+                DeviceRows.AddCamera(1060 + channel, RecorderId, channel, "RT416", "RT416", port, 1);
             }
             DeviceRows.AddKey(RecorderId, "RT416", 1061, 1, 1062, 2, 1063, 3, 1064, 4);
-            string password;
-            DBCommon.StringToTDes(Password, out password);
-            using (SqlConnection connection = new SqlConnection(DBConnection.GetConnectionString("Default")))
-            using (SqlCommand command = new SqlCommand("UPDATE T_MEQUIP_ACC_LEVEL SET EQUIPMENT_LOG_PASS = @p WHERE ACCESS_LEVEL = 1", connection))
-            {
-                command.Parameters.AddWithValue("@p", password);
-                connection.Open();
-                command.ExecuteNonQuery();
-            }
+            DeviceRows.SetEquipmentPassword(password);
             DeviceRows.LogOnUser();
             EquipmentManager.Instance.Load();
             Rt416.Rt416Component recorder = (Rt416.Rt416Component)EquipmentManager.Instance.Equipments[RecorderId];
             recorder.AfterLogOn(30);
             return recorder;
+        }
+
+        private void Unload(Rt416.Rt416Component recorder)
+        {
+            recorder.RecorderLogOff(NetworkErrorStatus.Normal);
+            EquipmentManager.ClearEquipmentKeyList();
+            // The logged-on user's access level goes back to the seeded one for the tests after.
+            _database.ResetDatabase();
+            DeviceRows.LogOnUser();
         }
     }
 }

@@ -378,7 +378,8 @@ namespace Lorvolin.Bus.Asx.Tests.MainAP
         [Fact]
         public void CamerasOfAnRt416RecorderGoLive()
         {
-            // The Rt416 of the SDK stand-in (127.0.0.1:18031, 4 channels), logged on with the equipment password of the user's access level.
+            // The Rt416 of the SDK stand-in (4 channels), logged on with the equipment password of the user's access level.
+            int port = int.Parse(DeviceRows.Rt416("port"));
             using (RecorderConsole console = new RecorderConsole(_database, _devices, () =>
             {
                 EquipmentModel recorder = new EquipmentModel();
@@ -386,15 +387,13 @@ namespace Lorvolin.Bus.Asx.Tests.MainAP
                 recorder.CatalogName = recorder.DispCatalogName = "RT416";
                 recorder.VersionNo = "0.00";
                 recorder.IPAddress = "127.0.0.1";
-                recorder.HttpPortNo = 18031;
+                recorder.HttpPortNo = port;
                 for (int channel = 1; channel <= 4; channel++)
                 {
                     recorder.CameraList.Add(channel, new CameraModel { CameraName = "Yard " + channel, ChannelId = channel, CatalogName = "RT416", DispCatalogName = "RT416", VersionNo = "0.00", GetTarget = 1, CompressType = 1, StreamType = 2, ResolutionType = 3, FrameRate = 15 });
                 }
                 Assert.Equal(RetValue.OK, new EquipmentSetting().AddEquipmentInfo(recorder));
-                string password;
-                DBCommon.StringToTDes("rt416pass", out password);
-                AsServicesProcess.Sql("UPDATE T_MEQUIP_ACC_LEVEL SET EQUIPMENT_LOG_PASS = @password WHERE ACCESS_LEVEL = 1", "@password", password);
+                DeviceRows.SetEquipmentPassword(DeviceRows.Rt416("password"));
             }))
             {
                 ImageAreaUC area = Field<ImageAreaUC>(console.Form, "uiaImageArea");
@@ -410,7 +409,7 @@ namespace Lorvolin.Bus.Asx.Tests.MainAP
                     return video.Tag + ":" + player.IPAddress + ":" + player.Port + "/" + player.Channel + " " + player.State;
                 }).OrderBy(s => s).ToArray();
                 // Channels 1 and 2 (the control counts from 0).
-                Assert.Equal(new[] { "0:127.0.0.1:18031/0 Live", "1:127.0.0.1:18031/1 Live" }, shown);
+                Assert.Equal(new[] { "0:127.0.0.1:" + port + "/0 Live", "1:127.0.0.1:" + port + "/1 Live" }, shown);
             }
         }
     }

@@ -147,8 +147,7 @@ namespace Lorvolin.Bus.Asx.Tests.MainAP
             recorder.EquipmentName = "Entrance";
             recorder.CatalogName = recorder.DispCatalogName = "ND400";
             recorder.VersionNo = "0.00";
-            recorder.IPAddress = "127.0.0.1";
-            recorder.HttpPortNo = 18001;
+            recorder.IPAddress = "127.0.0.1";        // no device answers (no port set): the test needs the tree only
             for (int channel = 1; channel <= 2; channel++)
             {
                 CameraModel camera = new CameraModel();

@@ -1,7 +1,6 @@
 using ActiveXStandIn;
-using Lorvolin.Bus.Asx.Logic.AsDB;
 using Lorvolin.Bus.Asx.Tests.Database;
-using Lorvolin.Bus.Asx.Tests.Services;
+using Lorvolin.Bus.Asx.Tests.Devices;
 using Xunit;
 
 namespace Lorvolin.Bus.Asx.Tests.MainAP
@@ -24,17 +23,16 @@ namespace Lorvolin.Bus.Asx.Tests.MainAP
         public void ManualRecordingStopsAndStartsTheRecorderShown()
         {
             _database.ResetDatabase();
+            int port = int.Parse(DeviceRows.Rt416("port"));
             using (ConsoleSession session = new ConsoleSession(() =>
             {
                 // An RT416 (the controller SDK's stand-in recorder); the equipment access level holds its log-on password.
-                ConsoleSession.RegisterRecorder("Store", "RT416", 18031, 21, 4);
-                string password;
-                DBCommon.StringToTDes("rt416pass", out password);
-                AsServicesProcess.Sql("UPDATE T_MEQUIP_ACC_LEVEL SET EQUIPMENT_LOG_PASS = @pass", "@pass", password);
+                ConsoleSession.RegisterRecorder("Store", "RT416", port, 21, 4);
+                DeviceRows.SetEquipmentPassword(DeviceRows.Rt416("password"));
             }))
             {
                 session.ClickCamera("Store 1");
-                Rt416Recorder recorder = Rt416Recorder.Find("127.0.0.1", 18031);
+                Rt416Recorder recorder = Rt416Recorder.Find("127.0.0.1", port);
                 Assert.True(recorder.Recording);
 
                 session.Click("picRecordingStop_MouseClick");

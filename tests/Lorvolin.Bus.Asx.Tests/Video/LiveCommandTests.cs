@@ -1,8 +1,5 @@
-using System.Collections.ObjectModel;
-using System.Data.SqlClient;
 using ActiveXStandIn;
 using Lorvolin.Bus.Asx.FW.Account;
-using Lorvolin.Bus.Asx.FW.DBConnectionLib;
 using Lorvolin.Bus.Asx.FW.Equipments;
 using Lorvolin.Bus.Asx.Logic.Equipments;
 using Lorvolin.Bus.Asx.Tests.Database;
@@ -16,62 +13,42 @@ namespace Lorvolin.Bus.Asx.Tests.Video
     /// equipment rows: the device logs on to its stand-in (stubs/Devices), and the control that a
     /// form holds is told where to pull the stream from and is live.
     /// </summary>
-    [Collection("Database")]
-    public class LiveCommandTests : IClassFixture<DeviceStandInFixture>
+    [Collection("Devices")]
+    public class LiveCommandTests
     {
         private readonly SqlServerFixture _database;
+        private readonly DeviceStandInFixture _devices;
 
-        public LiveCommandTests(SqlServerFixture database)
+        public LiveCommandTests(SqlServerFixture database, DeviceStandInFixture devices)
         {
             _database = database;
+            _devices = devices;
         }
 
-        /// <summary>Hands over the account rows of one user with the devices' user and password.</summary>
-        private class UserRows : IAccountDataProvider
+        /// <summary>The device and its camera on channel 1 (H.264, stream 1, shown from the device) as the setup tool stores them; the administrator logged on; EquipmentManager loaded.</summary>
+        private EquipmentManager Load(int equipmentId, int cameraId, string catalogName, int type, string device)
         {
-            private readonly AccountDataSet _data = new AccountDataSet();
-
-            public UserRows(string equipmentUser, string equipmentPassword)
-            {
-                _data.T_MUSER.Rows.Add(1, "operator1", "", 1, 2, 3);
-                _data.T_MEQUIP_ACC_LEVEL.Rows.Add(1, equipmentUser, equipmentPassword);
-                _data.T_MOPERATE_LEVEL.Rows.Add(2);
-                _data.T_MCAMERA_PART.Rows.Add(3, null, false, false);
-            }
-
-            public bool LoadData() { return true; }
-            public bool SaveData() { return false; }
-            public AccountDataSet AccountData { get { return _data; } }
+            _database.ResetDatabase();
+            EquipmentManager.ClearEquipmentKeyList();
+            DeviceRows.AddEquipment(equipmentId, catalogName, catalogName, type, _devices.Port(device), 21);
+            DeviceRows.AddCamera(cameraId, equipmentId, 1, catalogName, catalogName, _devices.Port(device), 1, 3);
+            DeviceRows.AddKey(equipmentId, catalogName, cameraId, 1);
+            DeviceRows.LogOnUser();
+            EquipmentManager manager = EquipmentManager.Instance;
+            manager.Load();
+            manager.Equipments[equipmentId].AfterLogOn(0);
+            return manager;
         }
 
         [Fact]
         public void LiveOnACameraStartsTheControlWithTheCamerasAddressAndStream()
         {
-            // The fixed camera of the device stand-in: 127.0.0.1:18012, user admin/admin,
-            // registered with H.264 (COMPRESS_TYPE 3) on stream 1 (STREAM_TYPE 2).
+            // The fixed camera of the device stand-in, user admin/admin (its settings, as the access level's).
             const int equipmentId = 9;
             const int cameraId = 1009;
-            _database.ResetDatabase();
-            EquipmentManager.ClearEquipmentKeyList();
-            PermissionController permission = PermissionController.Instance;
-            permission.LoadUserInfo(new UserRows("admin", "admin"));
             try
             {
-                using (SqlConnection connection = new SqlConnection(DBConnection.GetConnectionString("Default")))
-                {
-                    connection.Open();
-                    Execute(connection, "INSERT INTO T_MEQUIPMENT (EQUIPMENT_ID, EQUIPMENT_NAME, EQUIPMENT_TYPE, IP_ADDRESS, HTTP_PORT_NO, FTP_PORT_NO, CATALOG_NAME, DISP_CATALOG_NAME, VERSION_NO) " +
-                        "VALUES (@id, 'Fixed', 2, '127.0.0.1', 18012, 21, 'IND_FIXED_CAMERA', 'IND_FIXED_CAMERA', '1.00')", equipmentId, cameraId);
-                    Execute(connection, "INSERT INTO T_MCAMERA (CAMERA_ID, EQUIPMENT_ID, CAMERA_NAME, CHANNEL_ID, ENC_CHANNEL_ID, CATALOG_NAME, DISP_CATALOG_NAME, VERSION_NO, IP_ADDRESS, HTTP_PORT_NO, FTP_PORT_NO, CAMERA_LOG_ID, CAMERA_LOG_PASS, GET_TARGET, COMPRESS_TYPE, STREAM_TYPE, RESOLUTION_TYPE, FRAME_RATE) " +
-                        "VALUES (@camera, @id, 'Fixed', 1, 1, 'IND_FIXED_CAMERA', 'IND_FIXED_CAMERA', '1.00', '127.0.0.1', 18012, 1, 'admin', '', 1, 3, 2, 3, 15)", equipmentId, cameraId);
-                }
-                Collection<CameraKey> cameras = new Collection<CameraKey>();
-                cameras.Add(new CameraKey(cameraId, 1, false, 0));
-                EquipmentManager.AddEquipmentKey(new EquipmentKey(equipmentId, "IND_FIXED_CAMERA", "1.00", null, cameras));
-                EquipmentManager manager = EquipmentManager.Instance;
-                manager.Load();
-                manager.Equipments[equipmentId].AfterLogOn(0);
-
+                EquipmentManager manager = Load(equipmentId, cameraId, "IND_FIXED_CAMERA", 2, "fixed");
                 WebMediaActiveX control = (WebMediaActiveX)manager.NewVideoActiveX(equipmentId, cameraId, "NW");
                 VideoControlFormTests.ShowInForm(control, delegate
                 {
@@ -80,7 +57,7 @@ namespace Lorvolin.Bus.Asx.Tests.Video
 
                     WebMediaControl webMedia = VideoControlFormTests.WebMediaOf(control);
                     Assert.Equal(VideoState.Live, webMedia.State);
-                    Assert.Equal(18012, control.HttpPort);
+                    Assert.Equal(_devices.Port("fixed"), control.HttpPort);
                     Assert.Equal(2, control.ImageFormat);
                     Assert.StartsWith("http://127.0.0.1/cgi-bin/h264?connect=start", control.H264StartUrl);
                     Assert.EndsWith("&stream=1", control.H264StartUrl);
@@ -89,7 +66,7 @@ namespace Lorvolin.Bus.Asx.Tests.Video
             }
             finally
             {
-                permission.UnloadUserInfo();
+                PermissionController.Instance.UnloadUserInfo();
                 EquipmentManager.ClearEquipmentKeyList();
             }
         }
@@ -97,32 +74,13 @@ namespace Lorvolin.Bus.Asx.Tests.Video
         [Fact]
         public void LiveOnAnNd400RecorderStartsTheControlWithTheRecordersAddressAndChannel()
         {
-            // The ND400 recorder of the device stand-in: 127.0.0.1:18001 (FTP 18021), user
-            // admin/admin; its camera on channel 1 shown from the recorder (GET_TARGET 1) in H.264
-            // (COMPRESS_TYPE 3).
+            // The ND400 recorder of the device stand-in, user admin/admin; its camera on channel 1
+            // shown from the recorder.
             const int equipmentId = 1;
             const int cameraId = 1001;
-            _database.ResetDatabase();
-            EquipmentManager.ClearEquipmentKeyList();
-            PermissionController permission = PermissionController.Instance;
-            permission.LoadUserInfo(new UserRows("admin", "admin"));
             try
             {
-                using (SqlConnection connection = new SqlConnection(DBConnection.GetConnectionString("Default")))
-                {
-                    connection.Open();
-                    Execute(connection, "INSERT INTO T_MEQUIPMENT (EQUIPMENT_ID, EQUIPMENT_NAME, EQUIPMENT_TYPE, IP_ADDRESS, HTTP_PORT_NO, FTP_PORT_NO, CATALOG_NAME, DISP_CATALOG_NAME, VERSION_NO) " +
-                        "VALUES (@id, 'ND400', 0, '127.0.0.1', 18001, 18021, 'ND400', 'ND400', '1.00')", equipmentId, cameraId);
-                    Execute(connection, "INSERT INTO T_MCAMERA (CAMERA_ID, EQUIPMENT_ID, CAMERA_NAME, CHANNEL_ID, ENC_CHANNEL_ID, CATALOG_NAME, DISP_CATALOG_NAME, VERSION_NO, IP_ADDRESS, HTTP_PORT_NO, FTP_PORT_NO, CAMERA_LOG_ID, CAMERA_LOG_PASS, GET_TARGET, COMPRESS_TYPE, STREAM_TYPE, RESOLUTION_TYPE, FRAME_RATE) " +
-                        "VALUES (@camera, @id, 'Entrance', 1, 1, 'ND400', 'ND400', '1.00', '127.0.0.1', 18011, 1, 'admin', '', 1, 3, 2, 3, 15)", equipmentId, cameraId);
-                }
-                Collection<CameraKey> cameras = new Collection<CameraKey>();
-                cameras.Add(new CameraKey(cameraId, 1, false, 0));
-                EquipmentManager.AddEquipmentKey(new EquipmentKey(equipmentId, "ND400", "1.00", null, cameras));
-                EquipmentManager manager = EquipmentManager.Instance;
-                manager.Load();
-                manager.Equipments[equipmentId].AfterLogOn(0);
-
+                EquipmentManager manager = Load(equipmentId, cameraId, "ND400", 0, "nd400");
                 WebMediaActiveX control = (WebMediaActiveX)manager.NewVideoActiveX(equipmentId, cameraId, "NW");
                 VideoControlFormTests.ShowInForm(control, delegate
                 {
@@ -130,7 +88,7 @@ namespace Lorvolin.Bus.Asx.Tests.Video
                     live.StartLive(new IVideoActiveX[] { control }, 1);
 
                     Assert.Equal(VideoState.Live, VideoControlFormTests.WebMediaOf(control).State);
-                    Assert.Equal(18001, control.HttpPort);
+                    Assert.Equal(_devices.Port("nd400"), control.HttpPort);
                     Assert.StartsWith("http://127.0.0.1/cgi-bin/push.cgi?UID=", control.H264StartUrl);
                     Assert.EndsWith("&CAM=1&CMD=START&COMP=H264", control.H264StartUrl);
                 });
@@ -144,18 +102,8 @@ namespace Lorvolin.Bus.Asx.Tests.Video
                 {
                     recorder.RecorderLogOff(NetworkErrorStatus.Normal);
                 }
-                permission.UnloadUserInfo();
+                PermissionController.Instance.UnloadUserInfo();
                 EquipmentManager.ClearEquipmentKeyList();
-            }
-        }
-
-        private static void Execute(SqlConnection connection, string sql, int equipmentId, int cameraId)
-        {
-            using (SqlCommand command = new SqlCommand(sql, connection))
-            {
-                command.Parameters.AddWithValue("@id", equipmentId);
-                command.Parameters.AddWithValue("@camera", cameraId);
-                command.ExecuteNonQuery();
             }
         }
     }
