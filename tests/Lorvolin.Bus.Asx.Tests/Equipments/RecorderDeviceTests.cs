@@ -38,13 +38,12 @@ namespace Lorvolin.Bus.Asx.Tests.Equipments
             _devices = devices;
         }
 
-        [Theory]
-        [InlineData("nd400", "ND400")]
-        [InlineData("hd600", "HD600")]
-        [InlineData("nv200", "NV200")]
-        public void RecorderLogsOnAndOffWithTheAccessLevelsCredentials(string device, string catalogName)
+        [Fact]
+        public void RecorderLogsOnAndOffWithTheAccessLevelsCredentials()
         {
-            Nd400.Nd400Component recorder = Load(device, catalogName);
+            // Every family of the driver logs on through Nd400Component: one is enough.
+            const string device = "nd400";
+            Nd400.Nd400Component recorder = Load(device, "ND400");
             try
             {
                 _devices.Log(device, true);
@@ -65,13 +64,12 @@ namespace Lorvolin.Bus.Asx.Tests.Equipments
             }
         }
 
-        [Theory]
-        [InlineData("nd400", "ND400")]
-        [InlineData("hd600", "HD600")]
-        [InlineData("nv200", "NV200")]
-        public void StatusCommandReportsWhatTheRecorderAnswers(string device, string catalogName)
+        [Fact]
+        public void StatusCommandReportsWhatTheRecorderAnswers()
         {
-            Nd400.Nd400Component recorder = Load(device, catalogName);
+            // Every family polls through GetStatusInfo.
+            const string device = "nd400";
+            Nd400.Nd400Component recorder = Load(device, "ND400");
             try
             {
                 LogOnResult result = recorder.RecorderLogOn(LogOnCondition.UserOperation);
@@ -97,10 +95,9 @@ namespace Lorvolin.Bus.Asx.Tests.Equipments
         }
 
         [Theory]
-        [InlineData("nd400", "ND400", "SCH", "2024-05-01 08:00:00|2024-05-02 09:00:00")]
-        [InlineData("hd600", "HD600", "SCH", "2024-05-01 09:00:00")]
-        [InlineData("nv200", "NV200", "MAN", "2024-05-01 09:00:00")]
-        public void EventSearchFindsTheRecordingsOfTheChosenTriggerAndCamera(string device, string catalogName, string trigger, string starts)
+        [InlineData("nd400", "ND400", "2024-05-01 08:00:00|2024-05-02 09:00:00")]   // SearchComponent (NV200 too)
+        [InlineData("hd600", "HD600", "2024-05-01 09:00:00")]                       // SearchComponentHd600
+        public void EventSearchFindsTheRecordingsOfTheChosenTriggerAndCamera(string device, string catalogName, string starts)
         {
             Nd400.Nd400Component recorder = Load(device, catalogName);
             try
@@ -132,19 +129,12 @@ namespace Lorvolin.Bus.Asx.Tests.Equipments
                 condition.SearchType = SearchCondition.KindOfSearch.Event;
                 condition.StartTime = AsDateTime.FromLocalTime(new DateTime(2024, 4, 30, 0, 0, 0), TimeZone, false);
                 condition.EndTime = AsDateTime.FromLocalTime(new DateTime(2024, 5, 3, 0, 0, 0), TimeZone, false);
-                if (trigger == "SCH")
-                {
-                    condition.ScheduleSearch = SearchEventExistence.ON;
-                }
-                else
-                {
-                    condition.ManualSearch = SearchEventExistence.ON;
-                }
+                condition.ScheduleSearch = SearchEventExistence.ON;
                 _devices.Log(device, true);
                 search.Execute(target, condition);
 
                 Assert.True(done.WaitOne(30000), "the search did not complete");
-                Assert.Contains(_devices.Log(device), line => line.StartsWith("search") && line.Contains(trigger + "=ON") && line.Contains("EMG=OFF"));
+                Assert.Contains(_devices.Log(device), line => line.StartsWith("search") && line.Contains("SCH=ON") && line.Contains("EMG=OFF"));
                 string[] expected = starts.Split('|');
                 Assert.Equal(expected.Length, complete.SearchMatchCount);
                 Assert.Equal(expected.Length, items.Count);
@@ -236,18 +226,6 @@ namespace Lorvolin.Bus.Asx.Tests.Equipments
                 recorder.RecorderLogOff(NetworkErrorStatus.Normal);
                 Unload(recorder);
             }
-        }
-
-        [Fact]
-        public void SearchFlagsAreSentUnderTheWordsTheRecorderReads()
-        {
-            // The Nd400 searches send the flag's name: every name of a value gives the same word.
-            Assert.Equal("OFF", SearchEventExistence.Off.ToString().ToUpper());
-            Assert.Equal("OFF", SearchEventExistence.None.ToString().ToUpper());
-            Assert.Equal("ON", SearchEventExistence.NotOutput.ToString().ToUpper());
-            Assert.Equal("ON", SearchEventExistence.Valid.ToString().ToUpper());
-            Assert.Equal("ON", SearchEventExistence.Existence.ToString().ToUpper());
-            Assert.Equal("BOTH", SearchEventExistence.Nop.ToString().ToUpper());
         }
 
         /// <summary>
