@@ -10,8 +10,8 @@ using Xunit;
 namespace Lorvolin.Bus.Asx.Tests.FW
 {
     /// <summary>
-    /// A CU-950 stand-in client connects to the controller's listener (port Cu950_Port of
-    /// constants.xml) and sends STX..ETX frames.
+    /// The test connects to the controller's listener (port Cu950_Port of constants.xml) as a
+    /// CU-950 would and sends STX..ETX frames (the key frames through the console: MainAP.Cu950Tests).
     /// </summary>
     public class Cu950ControllerTests
     {
@@ -43,24 +43,6 @@ namespace Lorvolin.Bus.Asx.Tests.FW
             for (int i = 0; i < 250 && !condition(); i++)
             {
                 Thread.Sleep(20);
-            }
-        }
-
-        [Fact]
-        public void AKeyFrameComesOutAsTheKeyEvent()
-        {
-            using (Cu950Controller controller = StartController())
-            using (TcpClient client = Connect())
-            {
-                Send(client, "\x02P,10,12,0,0\x03");
-                WaitFor(() => { lock (_keys) { return _keys.Count > 0; } });
-
-                Assert.Single(_keys);
-                Assert.Equal(Cu950Function.CAMERA_SELECT, _keys[0].Code);
-                Assert.Equal(12, _keys[0].Number);
-                // Raised on the controller's read thread, so the console posts it to its form.
-                Assert.Equal(ThreadStatus.NEW_THREAD, _keys[0].Thread);
-                Assert.Empty(_errors);
             }
         }
 

@@ -16,8 +16,8 @@ using Xunit;
 namespace Lorvolin.Bus.Asx.Tests.MainAP
 {
     /// <summary>
-    /// The CU-950 controller: a stand-in controller connects to the console's controller listener
-    /// (Cu950_Port) and sends key and joystick frames; Cu950ControllerEventManager turns them into
+    /// The CU-950 controller: the test connects to the console's controller listener (Cu950_Port)
+    /// as the controller would and sends key and joystick frames; Cu950ControllerEventManager turns them into
     /// the main form's camera handlers, whose commands the stand-in cameras record.
     /// </summary>
     [Collection("Devices")]
