@@ -8,9 +8,8 @@ using Xunit;
 namespace Lorvolin.Bus.Asx.Tests.Devices
 {
     /// <summary>
-    /// Camera control as MainAP does it: the command classes EquipmentManager hands out for a
-    /// registered camera send zoom and preset entry, which the stand-in camera records (pan/tilt:
-    /// Equipments.CameraDeviceTests).
+    /// A preset entry that the camera refuses (a number it does not have) comes back as refused,
+    /// one it has as done (camera control itself: MainAP.CameraControlTests).
     /// </summary>
     [Collection("Devices")]
     public class CameraControlTests
@@ -27,7 +26,7 @@ namespace Lorvolin.Bus.Asx.Tests.Devices
         }
 
         [Fact]
-        public void ZoomAndPresetReachTheCamera()
+        public void PresetEntryOfANumberTheCameraLacksIsRefused()
         {
             _database.ResetDatabase();
             EquipmentManager.ClearEquipmentKeyList();
@@ -42,17 +41,11 @@ namespace Lorvolin.Bus.Asx.Tests.Devices
                 manager.Equipments[CameraEquipment].AfterLogOn(30);
                 _devices.Log("selvibex", true);
 
-                ICameraZoom zoom = (ICameraZoom)manager.QueryCommand(CameraEquipment, "CameraZoom", null).Command;
-                zoom.Tele(1, null);
-                zoom.End(1, null);
                 ICameraPresetEntry preset = (ICameraPresetEntry)manager.QueryCommand(CameraEquipment, "CameraEntry", null).Command;
                 PresetEntryInfoCommon entry = (PresetEntryInfoCommon)preset.PresetEntry(1, 5, null);
 
                 Assert.Equal(PresetEntryResult.OK, entry.Result);
-                string[] log = _devices.Log("selvibex");
-                Assert.Contains("zoom ZOOM=3", log);
-                Assert.Contains("preset ENTRY=5", log);
-                // A preset number the camera does not have is refused.
+                Assert.Contains("preset ENTRY=5", _devices.Log("selvibex"));
                 Assert.Equal(PresetEntryResult.ComInvError, ((PresetEntryInfoCommon)preset.PresetEntry(1, 999, null)).Result);
             }
             finally

@@ -124,6 +124,7 @@ namespace Lorvolin.Bus.Asx.Tests.Equipments
         [Fact]
         public void PanTiltCommandMovesTheCamera()
         {
+            // The Np1000 family's own command class (the capability camera's: MainAP.CameraControlTests).
             Load();
             try
             {
@@ -136,14 +137,6 @@ namespace Lorvolin.Bus.Asx.Tests.Equipments
 
                 string[] log = _devices.Log("np1000");
                 Assert.Contains(log, line => line.Contains("pan=-4") && line.Contains("tilt=0"));
-
-                // The capability camera moves only when its capability data (capabilityinfo.xml,
-                // CAM-CP1 1.00) lists camera control.
-                _devices.Log("capability", true);
-                ICameraPanTilt capability = (ICameraPanTilt)EquipmentManager.Instance.QueryCommand(CapabilityId, "CameraPanTilt", null).Command;
-                capability.Up(1, null);
-                capability.End(1, null);
-                Assert.Contains(_devices.Log("capability"), line => line.Contains("pan=0") && line.Contains("tilt=-4"));
             }
             finally
             {
@@ -192,12 +185,10 @@ namespace Lorvolin.Bus.Asx.Tests.Equipments
         {
             _database.ResetDatabase();
             EquipmentManager.ClearEquipmentKeyList();
+            DeviceRows.AddEquipment(RecorderId, "RT416", "RT416", 0, 80, 21);
             using (SqlConnection connection = new SqlConnection(DBConnection.GetConnectionString("Default")))
             {
                 connection.Open();
-                Execute(connection,
-                    "INSERT INTO T_MEQUIPMENT (EQUIPMENT_ID, EQUIPMENT_NAME, EQUIPMENT_TYPE, IP_ADDRESS, HTTP_PORT_NO, FTP_PORT_NO, CATALOG_NAME, DISP_CATALOG_NAME, VERSION_NO) " +
-                    "VALUES (" + RecorderId + ", 'Recorder', 0, '127.0.0.1', 80, 21, 'RT416', 'RT416', '" + Version + "')");
                 InsertCamera(connection, FixedId, 1, "FIXED_CAMERA", "CAM-FX1", "fixed");
                 InsertCamera(connection, Np1000Id, 2, "NS202A", "CAM-PT1", "np1000");
                 InsertCamera(connection, CapabilityId, 3, "CAPABILITY_CAMERA", "CAM-CP1", "capability");
@@ -240,14 +231,6 @@ namespace Lorvolin.Bus.Asx.Tests.Equipments
                 command.Parameters.AddWithValue("@port", _devices.Port(device));
                 command.Parameters.AddWithValue("@user", _devices.Setting(device, "user"));
                 command.Parameters.AddWithValue("@password", password);
-                command.ExecuteNonQuery();
-            }
-        }
-
-        private static void Execute(SqlConnection connection, string sql)
-        {
-            using (SqlCommand command = new SqlCommand(sql, connection))
-            {
                 command.ExecuteNonQuery();
             }
         }

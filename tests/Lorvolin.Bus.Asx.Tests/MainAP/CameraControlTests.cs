@@ -101,14 +101,16 @@ namespace Lorvolin.Bus.Asx.Tests.MainAP
                     "centering x=480 y=120 width=640", "dragzoom sx=0 sy=0 ex=640 ey=480 width=640",
                 }, _devices.Log("capability"));
 
-                // The brightness buttons steer the iris of a camera that has one.
+                // The brightness buttons steer the iris of a camera that has one; another family's zoom.
                 session.ClickCamera("Lobby");
                 _devices.Log("selvibex", true);
                 session.Click("picUpLuminosity_MouseDown");
                 session.Click("picLuminosity_MouseUp");
                 session.Click("picDownLuminosity_MouseDown");
                 session.Click("picLuminosity_MouseUp");
-                Assert.Equal(new[] { "iris IRIS=2", "iris IRIS=-2" }, _devices.Log("selvibex"));
+                session.Click("picPlusZoom_MouseDown");
+                session.Click("picZoom_MouseUp");
+                Assert.Equal(new[] { "iris IRIS=2", "iris IRIS=-2", "zoom ZOOM=3" }, _devices.Log("selvibex"));
             }
         }
 
