@@ -10,12 +10,18 @@ namespace Lorvolin.Bus.Asx.Tests.Database
     [Collection("Database")]
     public class ControllerNumberInfoTests
     {
-        private static int Insert(string sql)
+        /// <summary>Runs the INSERT with its values as @p0, @p1, ...; returns the identity it made.</summary>
+        private static int Insert(string sql, params object[] values)
         {
             int seq = 0;
             DBConnection.ExecTransCommand(conn =>
             {
-                conn.ExecCommand(sql);
+                SqlCommand insert = new SqlCommand(sql);
+                for (int i = 0; i < values.Length; i++)
+                {
+                    insert.Parameters.AddWithValue("@p" + i, values[i]);
+                }
+                conn.ExecCommand(insert);
                 using (SqlDataReader reader = conn.ExecQuery(new SqlCommand("SELECT CAST(@@IDENTITY AS int) AS SEQ")))
                 {
                     if (reader.Read() && !reader.IsDBNull(0))
@@ -35,15 +41,15 @@ namespace Lorvolin.Bus.Asx.Tests.Database
             Insert("INSERT INTO T_MCAMERA (CAMERA_ID, EQUIPMENT_ID, CAMERA_NAME, CHANNEL_ID) VALUES (9102, 9100, N'hall', 2)");
             int quad = Insert("INSERT INTO T_MCAMERA_GRP (GROUP_NAME, SCREEN_COUNT) VALUES (N'quad', 4)");
             int single = Insert("INSERT INTO T_MCAMERA_GRP (GROUP_NAME, SCREEN_COUNT) VALUES (N'single', 1)");
-            Insert("INSERT INTO T_MCAMERA_GRP_INFO (GROUP_SEQ, AREA_NO, CAMERA_ID) VALUES (" + quad + ", 3, 9102)");
-            Insert("INSERT INTO T_MCAMERA_GRP_INFO (GROUP_SEQ, AREA_NO, CAMERA_ID) VALUES (" + quad + ", 1, 9101)");
-            Insert("INSERT INTO T_MCAMERA_GRP_INFO (GROUP_SEQ, AREA_NO, CAMERA_ID) VALUES (" + single + ", 1, 9102)");
+            Insert("INSERT INTO T_MCAMERA_GRP_INFO (GROUP_SEQ, AREA_NO, CAMERA_ID) VALUES (@p0, 3, 9102)", quad);
+            Insert("INSERT INTO T_MCAMERA_GRP_INFO (GROUP_SEQ, AREA_NO, CAMERA_ID) VALUES (@p0, 1, 9101)", quad);
+            Insert("INSERT INTO T_MCAMERA_GRP_INFO (GROUP_SEQ, AREA_NO, CAMERA_ID) VALUES (@p0, 1, 9102)", single);
             int tour = Insert("INSERT INTO T_MSEQUENCE_GRP (SEQUENCE_NAME) VALUES (N'tour')");
-            Insert("INSERT INTO T_MSEQUENCE_GRP_INFO (SEQUENCE_SEQ, SEQUENCE_INFO_SEQ, GROUP_SEQ) VALUES (" + tour + ", 2, " + single + ")");
-            Insert("INSERT INTO T_MSEQUENCE_GRP_INFO (SEQUENCE_SEQ, SEQUENCE_INFO_SEQ, GROUP_SEQ) VALUES (" + tour + ", 1, " + quad + ")");
+            Insert("INSERT INTO T_MSEQUENCE_GRP_INFO (SEQUENCE_SEQ, SEQUENCE_INFO_SEQ, GROUP_SEQ) VALUES (@p0, 2, @p1)", tour, single);
+            Insert("INSERT INTO T_MSEQUENCE_GRP_INFO (SEQUENCE_SEQ, SEQUENCE_INFO_SEQ, GROUP_SEQ) VALUES (@p0, 1, @p1)", tour, quad);
             Insert("INSERT INTO T_MCONTROLLER_CAMERA_INFO (CONTROLLER_CAMERA_ID, CAMERA_ID, EQUIPMENT_ID) VALUES (N'91', 9102, 9100)");
-            Insert("INSERT INTO T_MCONTROLLER_GROUP_INFO (CONTROLLER_GROUP_ID, GROUP_SEQ) VALUES (N'92', " + quad + ")");
-            Insert("INSERT INTO T_MCONTROLLER_SEQUENCE_INFO (CONTROLLER_SEQUENCE_ID, SEQUENCE_SEQ) VALUES (N'93', " + tour + ")");
+            Insert("INSERT INTO T_MCONTROLLER_GROUP_INFO (CONTROLLER_GROUP_ID, GROUP_SEQ) VALUES (N'92', @p0)", quad);
+            Insert("INSERT INTO T_MCONTROLLER_SEQUENCE_INFO (CONTROLLER_SEQUENCE_ID, SEQUENCE_SEQ) VALUES (N'93', @p0)", tour);
 
             using (ControllerNumberInfo info = new ControllerNumberInfo())
             {

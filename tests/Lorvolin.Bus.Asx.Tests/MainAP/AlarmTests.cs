@@ -21,7 +21,7 @@ namespace Lorvolin.Bus.Asx.Tests.MainAP
     [Collection("Devices")]
     public class AlarmTests
     {
-        private const string GateMac = "00-80-45-12-34-56";
+        private const string GateMac = "02-00-00-12-34-56";     // as AlarmReceptionTests.AlarmMessage sends it
 
         private readonly DeviceStandInFixture _devices;
         private readonly SqlServerFixture _database;

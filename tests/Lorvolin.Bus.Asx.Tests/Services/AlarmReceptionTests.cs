@@ -19,7 +19,7 @@ namespace Lorvolin.Bus.Asx.Tests.Services
     public class AlarmReceptionTests : IDisposable
     {
         internal const int AlarmPort = 50521;
-        private static readonly byte[] Mac = { 0x00, 0x80, 0x45, 0x12, 0x34, 0x56 };
+        private static readonly byte[] Mac = { 0x02, 0x00, 0x00, 0x12, 0x34, 0x56 };      // locally administered
         private readonly PublishedRemoteObject _mainAP;
         private readonly PublishedRemoteObject _liveMonitor;
 
@@ -29,8 +29,9 @@ namespace Lorvolin.Bus.Asx.Tests.Services
         {
             database.ResetDatabase();
             AsServicesProcess.Sql("UPDATE T_MSYSTEM_SETTING SET ORIGINAL_ALARM_RECEPT_FLG = 'true', ORIGINAL_PORT_NO = @port", "@port", AlarmPort);
-            AsServicesProcess.Sql("INSERT INTO T_MEQUIPMENT (EQUIPMENT_ID, EQUIPMENT_NAME, EQUIPMENT_TYPE, IP_ADDRESS, MAC_ADDRESS) VALUES (1, N'Other', 0, N'192.168.0.9', N'00-80-45-AA-BB-CC')");
-            AsServicesProcess.Sql("INSERT INTO T_MEQUIPMENT (EQUIPMENT_ID, EQUIPMENT_NAME, EQUIPMENT_TYPE, IP_ADDRESS, MAC_ADDRESS) VALUES (7, N'Gate', 0, N'127.0.0.1', N'00-80-45-12-34-56')");
+            const string insert = "INSERT INTO T_MEQUIPMENT (EQUIPMENT_ID, EQUIPMENT_NAME, EQUIPMENT_TYPE, IP_ADDRESS, MAC_ADDRESS) VALUES (@id, @name, 0, @ip, @mac)";
+            AsServicesProcess.Sql(insert, "@id", 1, "@name", "Other", "@ip", "192.168.0.9", "@mac", "02-00-00-AA-BB-CC");
+            AsServicesProcess.Sql(insert, "@id", 7, "@name", "Gate", "@ip", "127.0.0.1", "@mac", "02-00-00-12-34-56");
             AsServicesProcess.Sql("INSERT INTO T_MCAMERA (CAMERA_ID, EQUIPMENT_ID, CAMERA_NAME, CHANNEL_ID) VALUES (70, 7, N'Gate 1', 1)");
 
             _mainAP = new PublishedRemoteObject("MainAPRemoteObject");
