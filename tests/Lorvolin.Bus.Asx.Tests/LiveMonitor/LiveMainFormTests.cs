@@ -36,7 +36,7 @@ namespace Lorvolin.Bus.Asx.Tests.LiveMonitor
             ErrorEventManager.Instance.ConnectAlarmEventHandler(_form.AlarmEventHandler);
             _imageArea = (ImageAreaUC)_form.Controls.Find("uiaImageArea", true)[0];
             _form.Show();
-            LiveMonitorRows.Pump(300);
+            MainAP.ConsoleSession.Pump(300);
         }
 
         public void Dispose()
@@ -106,7 +106,7 @@ namespace Lorvolin.Bus.Asx.Tests.LiveMonitor
             string stopText = startStop.Text;
             startStop.PerformClick();
             Assert.NotEqual(stopText, startStop.Text);
-            LiveMonitorRows.Pump(2500);
+            MainAP.ConsoleSession.Pump(2500);
             Assert.Equal("Yard", GroupName);
 
             startStop.PerformClick();
@@ -171,7 +171,7 @@ namespace Lorvolin.Bus.Asx.Tests.LiveMonitor
             Assert.True(remote.IsMainFormVisible());
 
             Menu("mnuEndToolStripMenuItem").PerformClick();
-            LiveMonitorRows.Pump(200);
+            MainAP.ConsoleSession.Pump(200);
 
             Assert.False(_form.Visible);
             Assert.False(remote.IsMainFormVisible());

@@ -61,18 +61,6 @@ namespace Lorvolin.Bus.Asx.Tests.LiveMonitor
             return form;
         }
 
-        /// <summary>Handles the form's messages (timers, invokes) for the given time.</summary>
-        public static void Pump(int milliseconds)
-        {
-            DateTime end = DateTime.Now.AddMilliseconds(milliseconds);
-            do
-            {
-                Application.DoEvents();
-                Thread.Sleep(20);
-            }
-            while (DateTime.Now < end);
-        }
-
         /// <summary>Pumps until the condition holds or the seconds pass.</summary>
         public static bool PumpUntil(Func<bool> condition, int seconds)
         {
@@ -83,7 +71,7 @@ namespace Lorvolin.Bus.Asx.Tests.LiveMonitor
                 {
                     return false;
                 }
-                Pump(50);
+                MainAP.ConsoleSession.Pump(50);
             }
             return true;
         }
