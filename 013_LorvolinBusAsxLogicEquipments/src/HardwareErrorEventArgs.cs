@@ -204,9 +204,11 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments
             // 切断
             Disconnected,
 
-            // 画面(MainAP)が使う呼び名：どちらにも該当しない（NODEVICE は被写体検知のNo Device）
+            // No Device発生（被写体検知）：カメラアイコンの表示・消去を行わない
+            NODEVICE,
+
+            // 画面(MainAP)が使う呼び名：どちらにも該当しない
             None = NotChanged,
-            NODEVICE = NotChanged,
 
             // 画面(MainAP)が使う呼び名：切断
             NoConnection = Disconnected,
