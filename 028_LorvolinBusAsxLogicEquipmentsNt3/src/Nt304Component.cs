@@ -402,7 +402,7 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Nt304
                     if ((encoderChInfo.LogOnInfo.Result == LogOnResult.Ok) &&
                         (encoderChInfo.LogOnInfo.Delivery == Delivery.Multicast))
                     {
-                        // Only a successful unicast logon with a non-None multicast auto setting
+                        // Only a successful multicast logon with a non-None multicast auto setting
                         // is cached, so later channels on the same stream reuse it.
                         if (MulticastAutoCheck(encoderChInfo))
                         {
