@@ -18,6 +18,17 @@ namespace Lorvolin.Bus.Asx.Gui.GuiLib
         }
 
         /// <summary>
+        /// 操作ログの操作結果
+        /// </summary>
+        public static class OpeLogResult
+        {
+            /// <summary>
+            /// 成功（設備IDの引数に渡され、機器なしの0として書き込まれる）
+            /// </summary>
+            public const int SUCCEED = 0;
+        }
+
+        /// <summary>
         /// 操作ログを書き込みます。
         /// </summary>
         /// <param name="logContents">ログ内容</param>
