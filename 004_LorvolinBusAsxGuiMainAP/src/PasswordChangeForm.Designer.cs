@@ -138,7 +138,7 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP
                 case 0:
                     // 操作ログ出力
                     OperationLogWriter.Write("OPE_LOG_PASS_CLICK_OK",
-                                             0,
+                                             OperationLogWriter.OpeLogResult.SUCCEED,
                                              0, "OPE_LOG_FORMNAME_MAIN");
                     this.Close();
                     break;
