@@ -625,4 +625,31 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.CapabilityCamera
             }
         }
     }
+
+    /// <summary>
+    /// LogOnCGIレスポンス解析クラス（自前のLogOnInfoを持つ機種向け）
+    /// 解析は上のクラスで行い、結果を同名のプロパティへ写す（列挙値は名前で写す）。
+    /// </summary>
+    /// <typeparam name="TLogOnInfo">機種のLogOnInfo</typeparam>
+    public class LogOnCgiRetAnalyzer<TLogOnInfo> : ICgiRetAnalyzer where TLogOnInfo : new()
+    {
+        /// <summary>
+        /// レスポンスを解析する
+        /// </summary>
+        public object Analyze(string cgi, System.Net.HttpStatusCode statusCode)
+        {
+            object logOnInfo = new LogOnCgiRetAnalyzer().Analyze(cgi, statusCode);
+            TLogOnInfo result = new TLogOnInfo();
+            foreach (System.Reflection.PropertyInfo to in typeof(TLogOnInfo).GetProperties())
+            {
+                System.Reflection.PropertyInfo from = typeof(LogOnInfo).GetProperty(to.Name);
+                if (from != null)
+                {
+                    object value = from.GetValue(logOnInfo, null);
+                    to.SetValue(result, to.PropertyType.IsEnum ? Enum.Parse(to.PropertyType, value.ToString()) : value, null);
+                }
+            }
+            return result;
+        }
+    }
 }
