@@ -124,9 +124,6 @@ namespace ActiveXStandIn
         /// <summary>Whether the recorder's notices (Signal) are raised.</summary>
         public bool Report { get; set; }
 
-        /// <summary>The window handle given by PlayerStartup (0 after PlayerCleanup).</summary>
-        public int PlayerHandle { get; private set; }
-
         /// <summary>The recorder this object is logged on to, or null.</summary>
         public Rt416Recorder Recorder
         {
@@ -294,12 +291,10 @@ namespace ActiveXStandIn
 
         public void PlayerStartup(int handle)
         {
-            PlayerHandle = handle;
         }
 
         public void PlayerCleanup()
         {
-            PlayerHandle = 0;
         }
 
         public void Close()

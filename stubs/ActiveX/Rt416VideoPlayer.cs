@@ -1,8 +1,7 @@
 // Stand-in for the Rt416Video ActiveX control (the COM object behind AxRt416Video.
 // AxCRt416VideoControl, reached through Rt416Video.IRt416VideoControl): a player that keeps the
 // recorder address, port, channel and password it is told, its state (stopped, live, playing,
-// paused), the play position and speed, the volume and the last camera command, and draws a blank
-// picture.
+// paused), the play position and the volume, and draws a blank picture.
 using System;
 using System.Globalization;
 
@@ -30,13 +29,7 @@ namespace ActiveXStandIn
 
         public VideoState State { get; private set; }
 
-        /// <summary>Play speed (1 normal, FastPlay's step otherwise).</summary>
-        public int Speed { get; private set; }
-
         public int Volume { get; private set; }
-
-        /// <summary>The last camera command, e.g. "CameraZoom 1".</summary>
-        public string CameraCommand { get; private set; }
 
         /// <summary>The play position while playing or paused; empty otherwise.</summary>
         public string FrameDate
@@ -65,12 +58,12 @@ namespace ActiveXStandIn
 
         public void StartLive() { State = VideoState.Live; }
         public int StopLive() { State = VideoState.Stopped; return 0; }
-        public int StartPlay(DateTime playTime) { _position = playTime; Speed = 1; State = VideoState.Playing; return 0; }
+        public int StartPlay(DateTime playTime) { _position = playTime; State = VideoState.Playing; return 0; }
         public int StopPlay() { State = VideoState.Stopped; return 0; }
         public int Pause() { return Played(VideoState.Paused); }
         public int Resume() { return Played(VideoState.Playing); }
         public int FramePlay() { return Played(VideoState.Paused); }
-        public int FastPlay(int step) { Speed = step; return Played(VideoState.Playing); }
+        public int FastPlay(int step) { return Played(VideoState.Playing); }
 
         /// <summary>Steps one frame (a second) forward (1) or back (0) and pauses there.</summary>
         public int Skip(int skipType)
@@ -80,15 +73,15 @@ namespace ActiveXStandIn
         }
 
         public void SetVolume(int lVolume) { Volume = lVolume; }
-        public void CameraPanTilt(short sAction) { CameraCommand = "CameraPanTilt " + sAction; }
-        public void CameraFocus(short sAction) { CameraCommand = "CameraFocus " + sAction; }
-        public void CameraZoom(short sAction) { CameraCommand = "CameraZoom " + sAction; }
-        public void CameraIris(short sAction) { CameraCommand = "CameraIris " + sAction; }
-        public void CameraAutoPan(short sAction) { CameraCommand = "CameraAutoPan " + sAction; }
-        public void CameraPreset(short sAction, short sPoint) { CameraCommand = "CameraPreset " + sAction + " " + sPoint; }
-        public void CameraAUX(short sAction, short sAUXNo) { CameraCommand = "CameraAUX " + sAction + " " + sAUXNo; }
-        public void CameraPad(short sX, short sY) { CameraCommand = "CameraPad " + sX + " " + sY; }
-        public void CameraDirectControl(string strDirectCommand) { CameraCommand = "CameraDirectControl " + strDirectCommand; }
+        public void CameraPanTilt(short sAction) { }
+        public void CameraFocus(short sAction) { }
+        public void CameraZoom(short sAction) { }
+        public void CameraIris(short sAction) { }
+        public void CameraAutoPan(short sAction) { }
+        public void CameraPreset(short sAction, short sPoint) { }
+        public void CameraAUX(short sAction, short sAUXNo) { }
+        public void CameraPad(short sX, short sY) { }
+        public void CameraDirectControl(string strDirectCommand) { }
 
         /// <summary>Play commands work only on a play in progress (-1 otherwise).</summary>
         private int Played(VideoState state)

@@ -1,7 +1,7 @@
 // Stand-in for the WEBMEDIA video ActiveX control (the COM object behind AxWEBMEDIALib.AxWebMedia,
 // reached through WEBMEDIALib._DWebMedia): a renderer that keeps every property it is told
 // (addresses, ports, stream URLs, formats), its state (stopped, live, playing, paused), the play
-// position, the user, VMD areas, titles and settings it is given, and draws a blank picture. The
+// position, the user, VMD areas and settings it is given, and draws a blank picture. The
 // pictures it takes while playing come from the pull URL of its format: their date and zone.
 using System;
 using System.Collections.Generic;
@@ -16,14 +16,10 @@ namespace ActiveXStandIn
     public sealed class WebMediaControl : WEBMEDIALib._DWebMedia
     {
         private readonly Dictionary<int, int[]> _vmdAreas = new Dictionary<int, int[]>();
-        private readonly Dictionary<int, string> _titles = new Dictionary<int, string>();
         private readonly Dictionary<string, int[]> _settings = new Dictionary<string, int[]>();
 
         /// <summary>Live, play or stopped, as the last start or stop call left it.</summary>
         public VideoState State { get; private set; }
-
-        /// <summary>Whether the picture is shown (ShowImage) or cleared (ClearImage).</summary>
-        public bool ImageShown { get; private set; }
 
         /// <summary>The user and password of SetUserAuth (empty when it is switched off).</summary>
         public string UserName { get; private set; }
@@ -34,13 +30,6 @@ namespace ActiveXStandIn
         {
             int[] values;
             return _settings.TryGetValue(method, out values) ? values : null;
-        }
-
-        /// <summary>The text of a title set by SetTitle, or null.</summary>
-        public string Title(int id)
-        {
-            string text;
-            return _titles.TryGetValue(id, out text) ? text : null;
         }
 
         #region Properties: kept as they are set
@@ -130,7 +119,7 @@ namespace ActiveXStandIn
         #endregion
 
         #region Methods the wrapper calls
-        public int StartLive() { State = VideoState.Live; ImageShown = true; return 0; }
+        public int StartLive() { State = VideoState.Live; return 0; }
         public int StopLive() { State = VideoState.Stopped; return 0; }
         public int StopLiveCompel() { State = VideoState.Stopped; return 0; }
 
@@ -146,7 +135,6 @@ namespace ActiveXStandIn
                 FrameTimeZone = 0;
             }
             State = VideoState.Playing;
-            ImageShown = true;
             return 0;
         }
         public int StopPlay() { State = VideoState.Stopped; return 0; }
@@ -186,8 +174,8 @@ namespace ActiveXStandIn
 
         /// <summary>Drops the pictures not shown yet (the picture shown keeps its date).</summary>
         public int ClearBuffer() { NextFrameDate = string.Empty; return 0; }
-        public int ClearImage() { ImageShown = false; return 0; }
-        public int ShowImage() { ImageShown = true; return 0; }
+        public int ClearImage() { return 0; }
+        public int ShowImage() { return 0; }
         public int StopSend() { return 0; }
 
         public int SetUserAuth(string UserName, string PassWord, bool mode)
@@ -206,8 +194,8 @@ namespace ActiveXStandIn
         public int SetAvmdFrameConfig(int lFrameType, int lID) { _settings["SetAvmdFrameConfig" + lFrameType] = new int[] { lID }; return 0; }
         public int SetAvmdFrameColor(int lFrameType, int lColor) { _settings["SetAvmdFrameColor" + lFrameType] = new int[] { lColor }; return 0; }
         public int SetAvmdFrameEdgeSize(int lFrameType, int lWidth) { _settings["SetAvmdFrameEdgeSize" + lFrameType] = new int[] { lWidth }; return 0; }
-        public int SetTitle(int id, string text, int x, int y, int align, string font, int size, int foreColor, int borderColor, int style) { _titles[id] = text; return 0; }
-        public int DeleteTitle(int id) { return _titles.Remove(id) ? 0 : -1; }
+        public int SetTitle(int id, string text, int x, int y, int align, string font, int size, int foreColor, int borderColor, int style) { return 0; }
+        public int DeleteTitle(int id) { return 0; }
 
         /// <summary>The picture shown: blank, of the decode size, with the play position as its date.</summary>
         public stdole.StdPicture GetImageData(out string FrameDate, out int TimeMode)
