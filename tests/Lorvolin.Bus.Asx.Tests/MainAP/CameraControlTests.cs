@@ -79,7 +79,7 @@ namespace Lorvolin.Bus.Asx.Tests.MainAP
                 session.Click("picStartAuto_MouseClick");
                 session.Click("picEndAuto_MouseClick");
                 Select(session, "cboPreset", 3);
-                List<string> asked = ConsoleSession.AnswerMessageBoxes(DialogResult.OK, () => session.Click("picRegistrationPreset_MouseClick"));
+                List<string> asked = ModalSteps.Run(DialogResult.OK, () => session.Click("picRegistrationPreset_MouseClick"));
                 session.Click("picSetPreset_MouseClick");
                 session.Click("picOpenAux_MouseClick");
                 session.Click("picCloseAux_MouseClick");

@@ -1,4 +1,6 @@
 using System;
+using System.Collections.Generic;
+using System.Linq;
 using System.Reflection;
 using System.Runtime.ExceptionServices;
 using System.Runtime.InteropServices;
@@ -13,6 +15,8 @@ using Lorvolin.Bus.Asx.Logic.DataModel.OperationDataModel;
 using Lorvolin.Bus.Asx.Logic.Equipments;
 using Lorvolin.Bus.Asx.Logic.Equipments.Common;
 using Lorvolin.Bus.Asx.Logic.Setting;
+using Lorvolin.Bus.Asx.Tests.Database;
+using Lorvolin.Bus.Asx.Tests.Devices;
 using Lorvolin.Bus.Asx.Tests.Services;
 using Xunit;
 
@@ -83,6 +87,33 @@ namespace Lorvolin.Bus.Asx.Tests.MainAP
             }
         }
 
+        /// <summary>
+        /// A session on a fresh database with the named recorders of the device stand-in ("nd400":
+        /// "Store", cameras "Cam 1".."Cam 3" on channels 1-3; "hd600": "Gate house", camera "Gate"),
+        /// then what register adds (cameras, groups, sequences, maps).
+        /// </summary>
+        public static ConsoleSession WithRecorders(SqlServerFixture database, DeviceStandInFixture devices, params string[] recorders)
+        {
+            return WithRecorders(database, devices, null, recorders);
+        }
+
+        public static ConsoleSession WithRecorders(SqlServerFixture database, DeviceStandInFixture devices, Action register, params string[] recorders)
+        {
+            database.ResetDatabase();
+            return new ConsoleSession(() =>
+            {
+                foreach (string device in recorders)
+                {
+                    RegisterRecorder(device == "nd400" ? "Store" : "Gate house", device.ToUpperInvariant(), devices.Port(device), devices.FtpPort(device),
+                        device == "nd400" ? new[] { "Cam 1", "Cam 2", "Cam 3" } : new[] { "Gate" });
+                }
+                if (register != null)
+                {
+                    register();
+                }
+            });
+        }
+
         /// <summary>A stand-alone camera as the setup tool registers it, pointing at a camera of the device stand-in.</summary>
         public static EquipmentModel RegisterCamera(string name, string catalogName, string dispCatalogName, int port, string macAddress = null)
         {
@@ -145,6 +176,12 @@ namespace Lorvolin.Bus.Asx.Tests.MainAP
         /// <summary>A recorder as the setup tool registers it from its catalog: its cameras "name n" on channels 1..n (H.264, stream 1), the stand-in's time zone (+09:00).</summary>
         public static EquipmentModel RegisterRecorder(string name, string catalogName, int port, int ftpPort, int channels)
         {
+            return RegisterRecorder(name, catalogName, port, ftpPort, Enumerable.Range(1, channels).Select(channel => name + " " + channel).ToArray());
+        }
+
+        /// <summary>The same with the cameras' names (on channels 1, 2, ...).</summary>
+        public static EquipmentModel RegisterRecorder(string name, string catalogName, int port, int ftpPort, params string[] cameras)
+        {
             EquipmentModel recorder = new EquipmentModel();
             recorder.EquipmentName = name;
             recorder.CatalogName = recorder.DispCatalogName = catalogName;
@@ -153,10 +190,10 @@ namespace Lorvolin.Bus.Asx.Tests.MainAP
             recorder.HttpPortNo = port;
             recorder.FtpPortNo = ftpPort;
             recorder.TimeZone = 540;
-            for (int channel = 1; channel <= channels; channel++)
+            for (int channel = 1; channel <= cameras.Length; channel++)
             {
                 CameraModel camera = new CameraModel();
-                camera.CameraName = name + " " + channel;
+                camera.CameraName = cameras[channel - 1];
                 camera.ChannelId = camera.EncChannelId = channel;
                 camera.CatalogName = camera.DispCatalogName = catalogName;
                 camera.VersionNo = "1.00";
@@ -194,6 +231,30 @@ namespace Lorvolin.Bus.Asx.Tests.MainAP
             Pump(500);
         }
 
+        /// <summary>The camera node (by its place) of a recorder of the equipment tree clicked: its live image in the selected area.</summary>
+        public void ShowLive(string recorder, int camera)
+        {
+            TreeView tree = Field<TreeView>("tvwEquipments");
+            TreeNode node = tree.Nodes.Cast<TreeNode>().Single(n => n.Text == recorder).Nodes[camera];
+            tree.SelectedNode = node;
+            Invoke("tvwEquipmentsTree_NodeMouseClick", tree, new TreeNodeMouseClickEventArgs(node, MouseButtons.Left, 1, 0, 0));
+        }
+
+        /// <summary>Opens a panel of the control column by a click on its header (the header's picture), unless it is open (the last session's may be).</summary>
+        public void OpenPanel(string header)
+        {
+            Control picture = Field<Control>(header);
+            if (Field<int>("_panelOpenRowNo") != Convert.ToInt32(picture.Tag))
+            {
+                Invoke("ControlPanel_MouseClick", picture, LeftClick);
+            }
+        }
+
+        public ImageAreaUC.PlayStateType PlayState
+        {
+            get { return Field<ImageAreaUC>("uiaImageArea").PlayState; }
+        }
+
         /// <summary>The video control of an image area (null when the area shows nothing).</summary>
         public IVideoActiveX Video(int areaNo)
         {
@@ -217,9 +278,15 @@ namespace Lorvolin.Bus.Asx.Tests.MainAP
         /// <summary>Calls one of the form's handlers with the given arguments.</summary>
         public void Invoke(string name, params object[] args)
         {
+            Call(Form, name, args);
+        }
+
+        /// <summary>Runs a handler (private or public) of any form with the given arguments (a handler's: sender and event arguments).</summary>
+        public static void Call(object form, string handler, params object[] args)
+        {
             try
             {
-                typeof(MainForm).GetMethod(name, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance).Invoke(Form, args);
+                form.GetType().GetMethod(handler, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance).Invoke(form, args);
             }
             catch (TargetInvocationException e)
             {
@@ -227,44 +294,28 @@ namespace Lorvolin.Bus.Asx.Tests.MainAP
             }
         }
 
-        /// <summary>Answers every message box shown while the action runs; returns their texts.</summary>
-        public static System.Collections.Generic.List<string> AnswerMessageBoxes(DialogResult answer, Action action)
+        /// <summary>A left click as the picture buttons receive it.</summary>
+        public static MouseEventArgs LeftClick
         {
-            System.Collections.Generic.List<string> shown = new System.Collections.Generic.List<string>();
-            using (System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer())
-            {
-                timer.Interval = 200;
-                timer.Tick += delegate
-                {
-                    foreach (Form form in Application.OpenForms)
-                    {
-                        if (form.GetType().Name.Contains("MessageBox") && form.DialogResult == DialogResult.None)
-                        {
-                            shown.Add(MessageText(form));
-                            form.DialogResult = answer;
-                            return;
-                        }
-                    }
-                };
-                timer.Start();
-                action();
-            }
-            return shown;
+            get { return new MouseEventArgs(MouseButtons.Left, 1, 0, 0, 0); }
         }
 
-        private static string MessageText(Control control)
+        /// <summary>A click on a tree node's check box: the node is selected (as MouseDown does) and checked, and AfterCheck runs as for the mouse.</summary>
+        public static void CheckNode(object form, TreeView tree, TreeNode node, string afterCheck)
         {
-            string text = control.Text;
-            foreach (Control child in control.Controls)
-            {
-                text += " " + MessageText(child);
-            }
-            return text;
+            tree.SelectedNode = node;
+            node.Checked = !node.Checked;
+            Call(form, afterCheck, tree, new TreeViewEventArgs(node, TreeViewAction.ByMouse));
+        }
+
+        public static T Field<T>(object form, string name)
+        {
+            return (T)form.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form);
         }
 
         public T Field<T>(string name)
         {
-            return (T)typeof(MainForm).GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(Form);
+            return Field<T>(Form, name);
         }
 
         /// <summary>Calls one of the form's handlers with the arguments a left click on its control gives.</summary>
@@ -282,15 +333,13 @@ namespace Lorvolin.Bus.Asx.Tests.MainAP
                 if (Form != null)
                 {
                     // File > Exit, confirmed, as the operator ends the console; then what Program.Main does after it.
+                    ModalSteps.Run(() => { Form.Close(); Pump(300); });
+                    // As Program.Main, the form's error handlers are taken off (closing full screen connects them).
                     ErrorEventManager.Instance.DisconnectAlarmEventHandler(new EventHandler<AlarmEventArgs>(Form.AlarmEventHandler));
                     ErrorEventManager.Instance.DisconnectNetworkErrorEventHandler(new EventHandler<NetworkErrorEventArgs>(Form.NetworkErrorEventHandler));
                     ErrorEventManager.Instance.DisconnectHardwareErrorEventHandler(new EventHandler<HardwareErrorEventArgs>(Form.HardwareErrorEventHandler));
-                    AnswerMessageBoxes(DialogResult.OK, () => { Form.Close(); Pump(300); });
                     Form.Dispose();
-                    using (EndSplashForm endSplashForm = new EndSplashForm(_logicMain))
-                    {
-                        endSplashForm.ShowDialog();
-                    }
+                    End(_logicMain);
                 }
             }
             finally
@@ -303,6 +352,111 @@ namespace Lorvolin.Bus.Asx.Tests.MainAP
                 }
                 _service.Dispose();
             }
+        }
+
+        /// <summary>
+        /// What Program.Main does once the main form has closed, and the end of the process: the
+        /// session's logic ends, the user is logged off and the recorders' status polling stops.
+        /// </summary>
+        public static void End(AsLogicMain logicMain)
+        {
+            using (EndSplashForm endSplashForm = new EndSplashForm(logicMain))
+            {
+                endSplashForm.ShowDialog();
+            }
+            PermissionController.Instance.UnloadUserInfo();
+            foreach (IEquipment equipment in EquipmentManager.Instance.Equipments.Values)
+            {
+                ExistingRecorder existing = equipment as ExistingRecorder;
+                if (existing != null)
+                {
+                    existing.RecorderLogOff(NetworkErrorStatus.Normal);
+                }
+            }
+        }
+    }
+
+    /// <summary>
+    /// Runs an action that opens modal forms (dialogs, message boxes) and works them as a user
+    /// would: each step runs once on the first shown form of its type name, posted to it so that
+    /// the form's own loop goes on; every message box is answered (OK unless told) and its text kept.
+    /// </summary>
+    internal static class ModalSteps
+    {
+        public static List<string> Run(Action action, params object[] steps)
+        {
+            return Run(action, DialogResult.OK, steps);
+        }
+
+        /// <summary>Answers every message box shown while the action runs; returns their texts.</summary>
+        public static List<string> Run(DialogResult answer, Action action)
+        {
+            return Run(action, answer);
+        }
+
+        /// <param name="steps">pairs of form type name and Action&lt;Form&gt;</param>
+        public static List<string> Run(Action action, DialogResult answer, params object[] steps)
+        {
+            List<string> messages = new List<string>();
+            Exception failure = null;
+            int next = 0;
+            DateTime giveUp = DateTime.Now.AddSeconds(120);
+            using (System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer())
+            {
+                timer.Interval = 100;
+                timer.Tick += delegate
+                {
+                    Form[] open = Application.OpenForms.Cast<Form>().Where(f => f.Visible).ToArray();
+                    Form box = open.FirstOrDefault(f => f.GetType().Name.Contains("MessageBox"));
+                    if (box != null)
+                    {
+                        FieldInfo text = box.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance);
+                        messages.Add(text != null ? (string)text.GetValue(box) : box.Text);
+                        box.DialogResult = answer;
+                        return;
+                    }
+                    if (DateTime.Now > giveUp)
+                    {
+                        // A dialog nobody works: close it so that the test ends and fails.
+                        failure = failure ?? new TimeoutException("a modal form stayed open: " + string.Join(", ", open.Where(f => f.Modal).Select(f => f.GetType().Name)));
+                        foreach (Form form in open.Where(f => f.Modal))
+                        {
+                            form.DialogResult = DialogResult.Cancel;
+                        }
+                        return;
+                    }
+                    Form target = next < steps.Length ? open.FirstOrDefault(f => f.GetType().Name == (string)steps[next]) : null;
+                    if (target != null)
+                    {
+                        Action<Form> step = (Action<Form>)steps[next + 1];
+                        next += 2;
+                        target.BeginInvoke((MethodInvoker)delegate
+                        {
+                            try
+                            {
+                                step(target);
+                            }
+                            catch (Exception ex)
+                            {
+                                failure = failure ?? ex;
+                                if (target.Modal)
+                                {
+                                    target.DialogResult = DialogResult.Cancel;
+                                }
+                            }
+                        });
+                    }
+                };
+                timer.Start();
+                action();
+                timer.Stop();
+            }
+            if (failure != null)
+            {
+                throw new InvalidOperationException("a step on a modal form failed", failure);
+            }
+            Assert.True(next >= steps.Length, "the form for step " + (next / 2 + 1) + " did not open: " + (next < steps.Length ? steps[next] : ""));
+            return messages;
         }
     }
 }

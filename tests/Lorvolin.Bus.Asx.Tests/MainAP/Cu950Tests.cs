@@ -85,7 +85,7 @@ namespace Lorvolin.Bus.Asx.Tests.MainAP
                 Send(controller, "D,45,0,0,0");                             // focus near, held ...
                 Send(controller, "U,45,0,0,0");                             // ... and let go
                 Send(controller, "P,48,0,0,0");                             // aux 1
-                List<string> asked = ConsoleSession.AnswerMessageBoxes(DialogResult.OK, () => Send(controller, "P,52,7,0,0"));
+                List<string> asked = ModalSteps.Run(DialogResult.OK, () => Send(controller, "P,52,7,0,0"));
                 Send(controller, "P,51,7,0,0");                             // preset 7 registered, then called
                 Assert.Single(asked);
                 Assert.Equal(new[]

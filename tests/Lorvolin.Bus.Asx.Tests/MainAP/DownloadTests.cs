@@ -37,14 +37,14 @@ namespace Lorvolin.Bus.Asx.Tests.MainAP
 
         private static T Field<T>(object form, string name)
         {
-            return RecorderConsole.Field<T>(form, name);
+            return ConsoleSession.Field<T>(form, name);
         }
 
         /// <summary>
         /// Opens the download panel, checks the recorder's first camera and sets the period (device
         /// time); the folder dialog will open at the test's folder (the last folder the form remembers).
         /// </summary>
-        private void Choose(RecorderConsole console, string recorder, DateTime from, DateTime to)
+        private void Choose(ConsoleSession console, string recorder, DateTime from, DateTime to)
         {
             MainForm form = console.Form;
             console.OpenPanel("picDownLoad");
@@ -52,7 +52,7 @@ namespace Lorvolin.Bus.Asx.Tests.MainAP
             TreeNode camera = tree.Nodes.Cast<TreeNode>().Single(node => node.Text == recorder).Nodes[0];
             if (!camera.Checked)
             {
-                RecorderConsole.CheckNode(form, tree, camera, "tvwDownload_AfterCheck");
+                ConsoleSession.CheckNode(form, tree, camera, "tvwDownload_AfterCheck");
             }
             foreach (KeyValuePair<string, DateTime> end in new Dictionary<string, DateTime> { { "From", from }, { "To", to } })
             {
@@ -61,11 +61,11 @@ namespace Lorvolin.Bus.Asx.Tests.MainAP
                 Field<ComboBox>(form, "cboDownload" + end.Key + "Minute").SelectedIndex = end.Value.Minute;
                 Field<ComboBox>(form, "cboDownload" + end.Key + "Sec").SelectedIndex = end.Value.Second;
             }
-            RecorderConsole.Call(form, "cboDownloadDateTime_SelectionChangeCommitted", null, EventArgs.Empty);
+            ConsoleSession.Call(form, "cboDownloadDateTime_SelectionChangeCommitted", null, EventArgs.Empty);
             typeof(MainForm).GetField("_downloadSelectedPath", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(form, _folder);
         }
 
-        private bool DownloadStartEnabled(RecorderConsole console)
+        private bool DownloadStartEnabled(ConsoleSession console)
         {
             return Field<Control>(console.Form, "picDownloadStart").Enabled;
         }
@@ -79,7 +79,7 @@ namespace Lorvolin.Bus.Asx.Tests.MainAP
         [Fact]
         public void DownloadLandsTheRecordingOfThePeriodInTheChosenFolderWithItsProgress()
         {
-            using (RecorderConsole console = new RecorderConsole(_database, _devices, "nd400"))
+            using (ConsoleSession console = ConsoleSession.WithRecorders(_database, _devices, "nd400"))
             {
                 Choose(console, "Store", new DateTime(2024, 5, 1, 9, 10, 0), new DateTime(2024, 5, 1, 9, 12, 0));
                 Assert.True(DownloadStartEnabled(console));
@@ -94,7 +94,7 @@ namespace Lorvolin.Bus.Asx.Tests.MainAP
                 Assert.False(Field<TreeView>(console.Form, "tvwDownload").Enabled);
                 for (int i = 0; i < 300 && !((DownloadForm)download).FlagdownloadEnd; i++)
                 {
-                    RecorderConsole.Pump(100);
+                    ConsoleSession.Pump(100);
                 }
                 // The end: OK instead of Cancel, the files done of all, each file's result.
                 Assert.True(((DownloadForm)download).FlagdownloadEnd);
@@ -105,7 +105,7 @@ namespace Lorvolin.Bus.Asx.Tests.MainAP
                 FileInfo file = new FileInfo(Path.Combine(_folder, "01_240501091000_0200.n3r"));
                 Assert.True(file.Exists && file.Length > 0, "the downloaded file");
 
-                RecorderConsole.Call(download, "btnDownloadOK_Click", null, EventArgs.Empty);
+                ConsoleSession.Call(download, "btnDownloadOK_Click", null, EventArgs.Empty);
                 Assert.True(Field<TreeView>(console.Form, "tvwDownload").Enabled);
             }
         }
@@ -113,7 +113,7 @@ namespace Lorvolin.Bus.Asx.Tests.MainAP
         [Fact]
         public void DownloadPeriodsAndSourcesTheFormChecksAreRefusedWithTheirMessages()
         {
-            using (RecorderConsole console = new RecorderConsole(_database, _devices, "nd400", "hd600"))
+            using (ConsoleSession console = ConsoleSession.WithRecorders(_database, _devices, "nd400", "hd600"))
             {
                 _devices.Log("nd400", true);
                 _devices.Log("hd600", true);
@@ -140,7 +140,7 @@ namespace Lorvolin.Bus.Asx.Tests.MainAP
         [Fact]
         public void FilesOfTheSameNameAreNotOverwrittenUnlessConfirmed()
         {
-            using (RecorderConsole console = new RecorderConsole(_database, _devices, "nd400"))
+            using (ConsoleSession console = ConsoleSession.WithRecorders(_database, _devices, "nd400"))
             {
                 string existing = Path.Combine(_folder, "01_240501091000_0200.n3r");
                 File.WriteAllText(existing, "kept");

@@ -46,7 +46,7 @@ namespace Lorvolin.Bus.Asx.Tests.MainAP
 
         private static T Field<T>(object form, string name)
         {
-            return RecorderConsole.Field<T>(form, name);
+            return ConsoleSession.Field<T>(form, name);
         }
 
         /// <summary>The fixed camera of the stand-in registered as a stand-alone camera, as the setup tool registers one.</summary>
@@ -83,9 +83,9 @@ namespace Lorvolin.Bus.Asx.Tests.MainAP
             return camera;
         }
 
-        private RecorderConsole Open(Action register = null)
+        private ConsoleSession Open(Action register = null)
         {
-            return new RecorderConsole(_database, _devices, () =>
+            return ConsoleSession.WithRecorders(_database, _devices, () =>
             {
                 RegisterLobby();
                 if (register != null)
@@ -96,14 +96,14 @@ namespace Lorvolin.Bus.Asx.Tests.MainAP
         }
 
         /// <summary>A camera node of the tree clicked ("Lobby" is a stand-alone camera at the tree's root).</summary>
-        private static void ShowLive(RecorderConsole console, string camera)
+        private static void ShowLive(ConsoleSession console, string camera)
         {
             if (camera == "Lobby")
             {
                 TreeView tree = Field<TreeView>(console.Form, "tvwEquipments");
                 TreeNode node = tree.Nodes.Cast<TreeNode>().Single(n => n.Text == "Lobby");
                 tree.SelectedNode = node;
-                RecorderConsole.Call(console.Form, "tvwEquipmentsTree_NodeMouseClick", tree, new TreeNodeMouseClickEventArgs(node, MouseButtons.Left, 1, 0, 0));
+                ConsoleSession.Call(console.Form, "tvwEquipmentsTree_NodeMouseClick", tree, new TreeNodeMouseClickEventArgs(node, MouseButtons.Left, 1, 0, 0));
             }
             else
             {
@@ -115,12 +115,12 @@ namespace Lorvolin.Bus.Asx.Tests.MainAP
         private static void ClickArea(ImageAreaUC area, int areaNo)
         {
             Control panel = area.Controls.Cast<Control>().Single(c => areaNo.Equals(c.Tag));
-            RecorderConsole.Call(area, "Area_Click", panel, EventArgs.Empty);
+            ConsoleSession.Call(area, "Area_Click", panel, EventArgs.Empty);
         }
 
-        private static void SwitchAreas(RecorderConsole console, string layout)
+        private static void SwitchAreas(ConsoleSession console, string layout)
         {
-            RecorderConsole.Call(console.Form, "mnuStrokesSwitch_Click", Field<ToolStripMenuItem>(console.Form, "mnuStrokesSwitch" + layout), EventArgs.Empty);
+            ConsoleSession.Call(console.Form, "mnuStrokesSwitch_Click", Field<ToolStripMenuItem>(console.Form, "mnuStrokesSwitch" + layout), EventArgs.Empty);
         }
 
         /// <summary>What each area's video control shows: "area:port/what", what being the recorder channel or the stand-alone camera's stream; only live ones.</summary>
@@ -153,7 +153,7 @@ namespace Lorvolin.Bus.Asx.Tests.MainAP
         [Fact]
         public void CamerasGoLiveFromTheTreeInOneFourNineAndSixteenAreas()
         {
-            using (RecorderConsole console = Open())
+            using (ConsoleSession console = Open())
             {
                 ImageAreaUC area = Field<ImageAreaUC>(console.Form, "uiaImageArea");
                 ShowLive(console, "Cam 1");
@@ -189,7 +189,7 @@ namespace Lorvolin.Bus.Asx.Tests.MainAP
         [Fact]
         public void FullScreenShowsTheAreasLiveAndGivesThemBackWhenClosed()
         {
-            using (RecorderConsole console = Open())
+            using (ConsoleSession console = Open())
             {
                 ImageAreaUC area = Field<ImageAreaUC>(console.Form, "uiaImageArea");
                 ShowLive(console, "Cam 1");
@@ -197,9 +197,9 @@ namespace Lorvolin.Bus.Asx.Tests.MainAP
                 ClickArea(area, 1);
                 ShowLive(console, "Lobby");
 
-                RecorderConsole.Call(console.Form, "mnuFullScreen_Click", null, EventArgs.Empty);
+                ConsoleSession.Call(console.Form, "mnuFullScreen_Click", null, EventArgs.Empty);
                 FullScreenForm full = Application.OpenForms.OfType<FullScreenForm>().Single();
-                RecorderConsole.Pump(300);
+                ConsoleSession.Pump(300);
                 ImageAreaUC fullArea = Field<ImageAreaUC>(full, "uiaImageArea");
                 Assert.Equal(new[] { Cam(0, 1), Lobby(1) }, Live(fullArea));
                 Assert.Empty(Live(area));
@@ -207,8 +207,8 @@ namespace Lorvolin.Bus.Asx.Tests.MainAP
                 // Nothing of the form covers its image area.
                 Assert.Same(fullArea, full.GetChildAtPoint(new Point(full.ClientSize.Width / 2, full.ClientSize.Height / 2)));
 
-                RecorderConsole.Call(full, "mnuCloseToolStripMenuItem_Click", null, EventArgs.Empty);
-                RecorderConsole.Pump(300);
+                ConsoleSession.Call(full, "mnuCloseToolStripMenuItem_Click", null, EventArgs.Empty);
+                ConsoleSession.Pump(300);
                 Assert.Empty(Application.OpenForms.OfType<FullScreenForm>());
                 Assert.True(console.Form.Enabled);
                 Assert.Equal(new[] { Cam(0, 1), Lobby(1) }, Live(area));
@@ -218,7 +218,7 @@ namespace Lorvolin.Bus.Asx.Tests.MainAP
         [Fact]
         public void GroupsAndATimedSequenceFromTheGroupList()
         {
-            using (RecorderConsole console = Open(() =>
+            using (ConsoleSession console = Open(() =>
             {
                 GroupSettingModel entrance = SettingJobsTests.AddGroup("Entrance", 1, Camera("Cam 1"));
                 GroupSettingModel yard = SettingJobsTests.AddGroup("Yard", 4, Camera("Cam 2"), Camera("Lobby"), Camera("Cam 3"));
@@ -237,7 +237,7 @@ namespace Lorvolin.Bus.Asx.Tests.MainAP
                 ImageAreaUC area = Field<ImageAreaUC>(console.Form, "uiaImageArea");
                 ListView groups = Field<ListView>(console.Form, "lvwGroup");
                 groups.Items.Cast<ListViewItem>().Single(item => item.Text == "Yard").Selected = true;
-                RecorderConsole.Call(console.Form, "lvwGroup_MouseClick", groups, RecorderConsole.LeftClick);
+                ConsoleSession.Call(console.Form, "lvwGroup_MouseClick", groups, ConsoleSession.LeftClick);
                 Assert.Equal(ImageAreaUC.AreaModeType.FourAMode, area.AreaMode);
                 Assert.Equal(new[] { Cam(0, 2), Lobby(1), Cam(2, 3) }, Live(area));
 
@@ -252,12 +252,12 @@ namespace Lorvolin.Bus.Asx.Tests.MainAP
                 {
                     Assert.True(AsServicesProcess.WaitFor(() =>
                     {
-                        RecorderConsole.Pump(200);
+                        ConsoleSession.Pump(200);
                         return Live(fullArea).SequenceEqual(group);
                     }, 10), string.Join(", ", Live(fullArea)));
                 }
 
-                RecorderConsole.Call(full, "mnuCloseToolStripMenuItem_Click", null, EventArgs.Empty);
+                ConsoleSession.Call(full, "mnuCloseToolStripMenuItem_Click", null, EventArgs.Empty);
                 Assert.Empty(Application.OpenForms.OfType<FullScreenForm>());
             }
         }
@@ -265,7 +265,7 @@ namespace Lorvolin.Bus.Asx.Tests.MainAP
         [Fact]
         public void CameraIconOnTheMapOpensItsLiveView()
         {
-            using (RecorderConsole console = Open(() =>
+            using (ConsoleSession console = Open(() =>
             {
                 using (MapSetting setting = new MapSetting())
                 {
@@ -287,7 +287,7 @@ namespace Lorvolin.Bus.Asx.Tests.MainAP
                 }
             }))
             {
-                RecorderConsole.Call(console.Form, "mnuMapForm_Click", null, EventArgs.Empty);
+                ConsoleSession.Call(console.Form, "mnuMapForm_Click", null, EventArgs.Empty);
                 MapForm map = Application.OpenForms.OfType<MapForm>().Single();
                 try
                 {
@@ -298,9 +298,9 @@ namespace Lorvolin.Bus.Asx.Tests.MainAP
                     Assert.Equal(new[] { "Cam 2", "Lobby" }, cameras.Select(icon => icon.CameraName).OrderBy(n => n));
                     Assert.Single(picture.Controls.OfType<MapIconPicture>());
 
-                    RecorderConsole.Call(map, "picCameraIcon_MouseClick", cameras.Single(icon => icon.CameraName == "Lobby"), RecorderConsole.LeftClick);
+                    ConsoleSession.Call(map, "picCameraIcon_MouseClick", cameras.Single(icon => icon.CameraName == "Lobby"), ConsoleSession.LeftClick);
                     Assert.Equal(new[] { Lobby(0) }, Live(Field<ImageAreaUC>(console.Form, "uiaImageArea")));
-                    RecorderConsole.Call(map, "picCameraIcon_MouseClick", cameras.Single(icon => icon.CameraName == "Cam 2"), RecorderConsole.LeftClick);
+                    ConsoleSession.Call(map, "picCameraIcon_MouseClick", cameras.Single(icon => icon.CameraName == "Cam 2"), ConsoleSession.LeftClick);
                     Assert.Equal(new[] { Cam(0, 2) }, Live(Field<ImageAreaUC>(console.Form, "uiaImageArea")));
                 }
                 finally
@@ -317,11 +317,11 @@ namespace Lorvolin.Bus.Asx.Tests.MainAP
             Directory.CreateDirectory(folder);
             try
             {
-                using (RecorderConsole console = Open())
+                using (ConsoleSession console = Open())
                 {
                     console.Form.GetType().GetField("_saveFileDialogSaveDirectory", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(console.Form, folder);
                     ShowLive(console, "Cam 1");
-                    List<string> messages = ModalSteps.Run(() => RecorderConsole.Call(console.Form, "mnuStillPicturePreservation_Click", null, EventArgs.Empty),
+                    List<string> messages = ModalSteps.Run(() => ConsoleSession.Call(console.Form, "mnuStillPicturePreservation_Click", null, EventArgs.Empty),
                         "DialogForm", (Action<Form>)(dialog => AllButtons(dialog).Single(b => b.Text.Replace("&", "") == "Save").PerformClick()));
                     Assert.Empty(messages);
                     string file = Directory.GetFiles(folder).Single();
@@ -333,7 +333,7 @@ namespace Lorvolin.Bus.Asx.Tests.MainAP
 
                     // A stand-alone camera gives no still image: refused with its message, nothing saved.
                     ShowLive(console, "Lobby");
-                    messages = ModalSteps.Run(() => RecorderConsole.Call(console.Form, "mnuStillPicturePreservation_Click", null, EventArgs.Empty));
+                    messages = ModalSteps.Run(() => ConsoleSession.Call(console.Form, "mnuStillPicturePreservation_Click", null, EventArgs.Empty));
                     Assert.Equal(new[] { "The image could not be obtained." }, messages);
                     Assert.Single(Directory.GetFiles(folder));
                 }
@@ -362,12 +362,12 @@ namespace Lorvolin.Bus.Asx.Tests.MainAP
         [Fact]
         public void PrintOfTheStillImageNeedsAPrinter()
         {
-            using (RecorderConsole console = Open())
+            using (ConsoleSession console = Open())
             {
                 ShowLive(console, "Cam 1");
                 bool printer = new PrinterSettings().IsValid;
                 bool printForm = false;
-                List<string> messages = ModalSteps.Run(() => RecorderConsole.Call(console.Form, "mnuPrint_Click", null, EventArgs.Empty),
+                List<string> messages = ModalSteps.Run(() => ConsoleSession.Call(console.Form, "mnuPrint_Click", null, EventArgs.Empty),
                     printer ? new object[] { "PrintForm", (Action<Form>)(form => { printForm = true; form.Close(); }) } : new object[0]);
                 // Without a printer (as here under Mono with none set up) printing is refused with its message.
                 Assert.Equal(printer ? new string[0] : new[] { "No printer that can print images is set up." }, messages);
@@ -380,7 +380,7 @@ namespace Lorvolin.Bus.Asx.Tests.MainAP
         {
             // The Rt416 of the SDK stand-in (4 channels), logged on with the equipment password of the user's access level.
             int port = int.Parse(DeviceRows.Rt416("port"));
-            using (RecorderConsole console = new RecorderConsole(_database, _devices, () =>
+            using (ConsoleSession console = ConsoleSession.WithRecorders(_database, _devices, () =>
             {
                 EquipmentModel recorder = new EquipmentModel();
                 recorder.EquipmentName = "Yard";
@@ -401,7 +401,7 @@ namespace Lorvolin.Bus.Asx.Tests.MainAP
                 SwitchAreas(console, "4A");
                 ClickArea(area, 1);
                 console.ShowLive("Yard", 1);
-                RecorderConsole.Pump(300);
+                ConsoleSession.Pump(300);
 
                 string[] shown = area.GetVideoCtrList().SelectMany(v => v.iVideoActiveX).Select(video =>
                 {

@@ -56,37 +56,13 @@ namespace Lorvolin.Bus.Asx.Tests.MainAP
 
         private static T Field<T>(object form, string name)
         {
-            return (T)form.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form);
+            return ConsoleSession.Field<T>(form, name);
         }
 
-        private static void Click(object form, string handler)
+        /// <summary>Runs the handler; every message box it shows is answered with OK. Returns how many were shown.</summary>
+        private static int Click(object form, string handler)
         {
-            form.GetType().GetMethod(handler, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form, new object[] { null, EventArgs.Empty });
-        }
-
-        /// <summary>Answers every message box shown while the action runs with OK; returns how many were shown.</summary>
-        private static int AnswerMessageBoxes(Action action)
-        {
-            int shown = 0;
-            using (Timer timer = new Timer())
-            {
-                timer.Interval = 200;
-                timer.Tick += delegate
-                {
-                    foreach (Form form in Application.OpenForms)
-                    {
-                        if (form.GetType().Name.Contains("MessageBox"))
-                        {
-                            shown++;
-                            form.DialogResult = DialogResult.OK;
-                            return;
-                        }
-                    }
-                };
-                timer.Start();
-                action();
-            }
-            return shown;
+            return ModalSteps.Run(() => ConsoleSession.Call(form, handler, null, EventArgs.Empty)).Count;
         }
 
         private static LogOnForm TryLogOn(string userId, string password, out int messages)
@@ -94,7 +70,7 @@ namespace Lorvolin.Bus.Asx.Tests.MainAP
             LogOnForm logOn = new LogOnForm();
             Field<TextBox>(logOn, "txtUserName").Text = userId;
             Field<TextBox>(logOn, "txtUserPassword").Text = password;
-            messages = AnswerMessageBoxes(() => Click(logOn, "btnOk_Click"));
+            messages = Click(logOn, "btnOk_Click");
             return logOn;
         }
 
@@ -186,7 +162,7 @@ namespace Lorvolin.Bus.Asx.Tests.MainAP
                 Assert.Equal(new[] { "Gate 1", "Gate 2" }, new[] { tree.Nodes[0].Nodes[0].Text, tree.Nodes[0].Nodes[1].Text });
 
                 // Log off from the menu, confirmed: the form closes with Retry, which takes Program back to the log on form.
-                mainForm.Shown += delegate { messages = AnswerMessageBoxes(() => Click(mainForm, "mnuLogOff_Click")); };
+                mainForm.Shown += delegate { messages = Click(mainForm, "mnuLogOff_Click"); };
                 mainForm.ShowDialog();
                 Assert.Equal(1, messages);
                 Assert.Equal(DialogResult.Retry, mainForm.DialogResult);
@@ -195,21 +171,8 @@ namespace Lorvolin.Bus.Asx.Tests.MainAP
             finally
             {
                 mainForm.Dispose();
-                // What Program.Main does after a log off (ends the session's logic) ...
-                using (EndSplashForm endSplashForm = new EndSplashForm(_logicMain))
-                {
-                    endSplashForm.ShowDialog();
-                }
-                PermissionController.Instance.UnloadUserInfo();
-                // ... and what the end of the process does: the recorder's status polling stops.
-                foreach (IEquipment equipment in EquipmentManager.Instance.Equipments.Values)
-                {
-                    ExistingRecorder existing = equipment as ExistingRecorder;
-                    if (existing != null)
-                    {
-                        existing.RecorderLogOff(NetworkErrorStatus.Normal);
-                    }
-                }
+                // What Program.Main does after a log off (ends the session's logic), and the end of the process.
+                ConsoleSession.End(_logicMain);
             }
         }
     }

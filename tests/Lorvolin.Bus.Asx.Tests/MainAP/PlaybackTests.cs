@@ -50,19 +50,19 @@ namespace Lorvolin.Bus.Asx.Tests.MainAP
         [Fact]
         public void PlaybackButtonsSendTheirCommandsToTheRecorderFromTheChosenDate()
         {
-            using (RecorderConsole console = new RecorderConsole(_database, _devices, "nd400"))
+            using (ConsoleSession console = ConsoleSession.WithRecorders(_database, _devices, "nd400"))
             {
                 MainForm form = console.Form;
                 console.ShowLive("Store", 0);
-                RecorderConsole.Call(form, "picHddTab_MouseClick", null, RecorderConsole.LeftClick);
-                Assert.True(RecorderConsole.Field<Panel>(form, "pnlHddOperation").Visible);
+                ConsoleSession.Call(form, "picHddTab_MouseClick", null, ConsoleSession.LeftClick);
+                Assert.True(ConsoleSession.Field<Panel>(form, "pnlHddOperation").Visible);
 
                 // Quick playback: 2024/05/01 9:10 of the PC's clock.
                 console.OpenPanel("picEasinessPlayBack");
-                RecorderConsole.Field<MonthCalendar>(form, "monthCalendar").SetDate(new DateTime(2024, 5, 1));
-                RecorderConsole.Field<ComboBox>(form, "cboEasinessPlayBackHour").SelectedIndex = 9;
-                RecorderConsole.Field<ComboBox>(form, "cboEasinessPlayBackMinute").SelectedIndex = 10;
-                RecorderConsole.Field<ComboBox>(form, "cboJumpInterval").SelectedIndex = 1;
+                ConsoleSession.Field<MonthCalendar>(form, "monthCalendar").SetDate(new DateTime(2024, 5, 1));
+                ConsoleSession.Field<ComboBox>(form, "cboEasinessPlayBackHour").SelectedIndex = 9;
+                ConsoleSession.Field<ComboBox>(form, "cboEasinessPlayBackMinute").SelectedIndex = 10;
+                ConsoleSession.Field<ComboBox>(form, "cboJumpInterval").SelectedIndex = 1;
                 PlayCommands("nd400");
                 console.Click("picGoToDate_MouseClick");
                 Assert.Equal(ImageAreaUC.PlayStateType.Play, console.PlayState);
@@ -99,7 +99,7 @@ namespace Lorvolin.Bus.Asx.Tests.MainAP
         [Fact]
         public void PlayOnALiveImageStartsPlaybackThatStopEnds()
         {
-            using (RecorderConsole console = new RecorderConsole(_database, _devices, "nd400"))
+            using (ConsoleSession console = ConsoleSession.WithRecorders(_database, _devices, "nd400"))
             {
                 console.ShowLive("Store", 1);
                 PlayCommands("nd400");
@@ -120,12 +120,12 @@ namespace Lorvolin.Bus.Asx.Tests.MainAP
         [Fact]
         public void GoToDateOnTheSdCardIsRefusedForARecorderWithoutOne()
         {
-            using (RecorderConsole console = new RecorderConsole(_database, _devices, "nd400", "hd600"))
+            using (ConsoleSession console = ConsoleSession.WithRecorders(_database, _devices, "nd400", "hd600"))
             {
                 MainForm form = console.Form;
                 console.ShowLive("Gate house", 0);
                 console.OpenPanel("picEasinessPlayBack");
-                RecorderConsole.Field<CheckBox>(form, "chkSdPlay").Checked = true;
+                ConsoleSession.Field<CheckBox>(form, "chkSdPlay").Checked = true;
                 _devices.Log("hd600", true);
 
                 List<string> messages = ModalSteps.Run(() => console.Click("picGoToDate_MouseClick"));

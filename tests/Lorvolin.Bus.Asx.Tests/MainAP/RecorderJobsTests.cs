@@ -44,13 +44,13 @@ namespace Lorvolin.Bus.Asx.Tests.MainAP
                 _devices.Log("nd400", true);
 
                 // The first click asks whether the cameras' SD cards hold recordings; the status then shows they do.
-                List<string> asked = ConsoleSession.AnswerMessageBoxes(DialogResult.OK, () => session.Click("picSdBackup_MouseClick"));
+                List<string> asked = ModalSteps.Run(DialogResult.OK, () => session.Click("picSdBackup_MouseClick"));
                 ConsoleSession.Pump(2500);
                 Assert.Empty(asked);
                 Assert.True(session.Field<bool>("_hasSdData"));
 
                 // The next click, confirmed, backs them up.
-                asked = ConsoleSession.AnswerMessageBoxes(DialogResult.OK, () => session.Click("picSdBackup_MouseClick"));
+                asked = ModalSteps.Run(DialogResult.OK, () => session.Click("picSdBackup_MouseClick"));
                 Assert.Single(asked);
                 Assert.Equal(new[] { "sd_backup.cgi CMD=QUERY", "sd_backup.cgi CMD=BEGIN" },
                     _devices.Log("nd400").Where(line => line.StartsWith("sd_backup")).Select(line => line.Substring(0, line.IndexOf(" UID"))));
@@ -117,9 +117,8 @@ namespace Lorvolin.Bus.Asx.Tests.MainAP
                 PlayRecording(session);
 
                 // The recorder plays (it is not paused): the text is refused with its message.
-                List<string> shown = ConsoleSession.AnswerMessageBoxes(DialogResult.OK, () => session.Click("picInputText_MouseClick"));
-                Assert.Single(shown);
-                Assert.StartsWith("Camera text", shown[0]);
+                List<string> shown = ModalSteps.Run(DialogResult.OK, () => session.Click("picInputText_MouseClick"));
+                Assert.Equal(new[] { "Text cannot be written to the recorder at present." }, shown);
                 Assert.Empty(Application.OpenForms.OfType<CommentInputDialog>());
             }
         }

@@ -30,7 +30,7 @@ namespace Lorvolin.Bus.Asx.Tests.MainAP
 
         private static T Field<T>(object form, string name)
         {
-            return RecorderConsole.Field<T>(form, name);
+            return ConsoleSession.Field<T>(form, name);
         }
 
         /// <summary>Sets a search period of 2024/05/01 on one of the form's tabs ("Event" or "Vmd").</summary>
@@ -42,7 +42,7 @@ namespace Lorvolin.Bus.Asx.Tests.MainAP
             Field<ComboBox>(search, "cbo" + tab + "SearchFromMinute").SelectedIndex = 0;
             Field<ComboBox>(search, "cbo" + tab + "SearchToHour").SelectedIndex = toHour;
             Field<ComboBox>(search, "cbo" + tab + "SearchToMinute").SelectedIndex = 0;
-            RecorderConsole.Call(search, "ChangedSearchDateTime", null, EventArgs.Empty);
+            ConsoleSession.Call(search, "ChangedSearchDateTime", null, EventArgs.Empty);
         }
 
         private static string[] Rows(ListView list, int columns)
@@ -74,18 +74,18 @@ namespace Lorvolin.Bus.Asx.Tests.MainAP
         [Fact]
         public void EventSearchListsTheRecordingsOfThePeriodAndPlaysTheChosenOne()
         {
-            using (RecorderConsole console = new RecorderConsole(_database, _devices, "nd400"))
+            using (ConsoleSession console = ConsoleSession.WithRecorders(_database, _devices, "nd400"))
             {
                 string[] results = null;
                 string[] summary = null;
-                ModalSteps.Run(() => RecorderConsole.Call(console.Form, "mnuSearchForm_Click", null, EventArgs.Empty),
+                ModalSteps.Run(() => ConsoleSession.Call(console.Form, "mnuSearchForm_Click", null, EventArgs.Empty),
                     "SearchForm", (Action<Form>)(search =>
                     {
                         SetPeriod(search, "Event", 9, 11);
                         TreeView recorders = Field<TreeView>(search, "tvwEventSearchEquipmentUnit");
-                        RecorderConsole.CheckNode(search, recorders, recorders.Nodes[0], "tvwEventSearchEquipmentUnit_AfterCheck");
+                        ConsoleSession.CheckNode(search, recorders, recorders.Nodes[0], "tvwEventSearchEquipmentUnit_AfterCheck");
                         Assert.True(Field<Button>(search, "btnEventSearchStart").Enabled);
-                        RecorderConsole.Call(search, "btnEventSearchStart_Click", null, EventArgs.Empty);
+                        ConsoleSession.Call(search, "btnEventSearchStart_Click", null, EventArgs.Empty);
 
                         ListView list = Field<ListView>(search, "lvwEventSearchResult");
                         results = Results(list, 5);
@@ -93,12 +93,12 @@ namespace Lorvolin.Bus.Asx.Tests.MainAP
                         // The recording of 10:05 chosen: it plays and the form closes with the results.
                         list.SelectedItems.Clear();
                         list.Items.Cast<ListViewItem>().Single(item => ((SearchResultItem)item.Tag).RecordDateTime.LocalTime.Hour == 10).Selected = true;
-                        RecorderConsole.Call(search, "lvwEventSearchResult_MouseClick", list, RecorderConsole.LeftClick);
+                        ConsoleSession.Call(search, "lvwEventSearchResult_MouseClick", list, ConsoleSession.LeftClick);
                     }),
                     "SearchResultForm", (Action<Form>)(form =>
                     {
                         summary = Rows(Field<ListView>(form, "lvwSearchResult"), 3);
-                        RecorderConsole.Call(form, "btnClose_Click", null, EventArgs.Empty);
+                        ConsoleSession.Call(form, "btnClose_Click", null, EventArgs.Empty);
                     }));
 
                 // The recordings of cameras 1-3 that overlap 9:00-11:00 (device time), with their triggers and caption.
@@ -117,7 +117,7 @@ namespace Lorvolin.Bus.Asx.Tests.MainAP
                 ListView mainList = Field<ListView>(console.Form, "lvwSearchResult");
                 Assert.Equal(3, mainList.Items.Count);
                 mainList.Items[1].Selected = true;
-                RecorderConsole.Call(console.Form, "lvwSearchResult_MouseClick", mainList, RecorderConsole.LeftClick);
+                ConsoleSession.Call(console.Form, "lvwSearchResult_MouseClick", mainList, ConsoleSession.LeftClick);
                 Assert.Equal(new[] { "CH2 DATE=24050100400000", "CMD=GOTODATE DATE=24050100400000" }, PlayRequests());
             }
         }
@@ -125,32 +125,32 @@ namespace Lorvolin.Bus.Asx.Tests.MainAP
         [Fact]
         public void VmdSearchOverTheWholePictureListsTheMotionRecordingsAndPlaysOne()
         {
-            using (RecorderConsole console = new RecorderConsole(_database, _devices, "nd400"))
+            using (ConsoleSession console = ConsoleSession.WithRecorders(_database, _devices, "nd400"))
             {
                 string picture = null;
                 string[] results = null;
-                List<string> messages = ModalSteps.Run(() => RecorderConsole.Call(console.Form, "mnuSearchForm_Click", null, EventArgs.Empty),
+                List<string> messages = ModalSteps.Run(() => ConsoleSession.Call(console.Form, "mnuSearchForm_Click", null, EventArgs.Empty),
                     "SearchForm", (Action<Form>)(search =>
                     {
                         Field<TabControl>(search, "tabSearch").SelectedTab = Field<TabPage>(search, "tabVmdSearch");
                         SetPeriod(search, "Vmd", 10, 11);
                         // Camera 3 chosen, its picture at the period's start shown, the whole picture as the area.
                         TreeView cameras = Field<TreeView>(search, "tvwVmdSearchEquipment");
-                        RecorderConsole.CheckNode(search, cameras, cameras.Nodes[0].Nodes[2], "tvwVmdSearchEquipment_AfterCheck");
-                        RecorderConsole.Call(search, "btnImageDisplay_Click", null, EventArgs.Empty);
+                        ConsoleSession.CheckNode(search, cameras, cameras.Nodes[0].Nodes[2], "tvwVmdSearchEquipment_AfterCheck");
+                        ConsoleSession.Call(search, "btnImageDisplay_Click", null, EventArgs.Empty);
                         picture = Field<IVideoActiveX>(search, "_activeX").FrameDate.LocalTime.ToString("yyyy-MM-dd HH:mm:ss");
                         Assert.NotEmpty(Field<Label>(search, "lblImageInfomation").Text);
-                        RecorderConsole.Call(search, "btnAllArea_Click", null, EventArgs.Empty);
+                        ConsoleSession.Call(search, "btnAllArea_Click", null, EventArgs.Empty);
                         Assert.True(Field<Button>(search, "btnVmdSearchOk").Enabled);
-                        RecorderConsole.Call(search, "btnVmdSearchOk_Click", null, EventArgs.Empty);
+                        ConsoleSession.Call(search, "btnVmdSearchOk_Click", null, EventArgs.Empty);
 
                         ListView list = Field<ListView>(search, "lvwVmdSearchResult");
                         results = Results(list, 4);
                         _devices.Log("nd400", true);
                         list.Items[0].Selected = true;
-                        RecorderConsole.Call(search, "lvwVmdSearchResult_MouseClick", list, RecorderConsole.LeftClick);
+                        ConsoleSession.Call(search, "lvwVmdSearchResult_MouseClick", list, ConsoleSession.LeftClick);
                     }),
-                    "SearchResultForm", (Action<Form>)(form => RecorderConsole.Call(form, "btnClose_Click", null, EventArgs.Empty)));
+                    "SearchResultForm", (Action<Form>)(form => ConsoleSession.Call(form, "btnClose_Click", null, EventArgs.Empty)));
 
                 Assert.Empty(messages);
                 Assert.Equal("2024-05-01 10:00:00", picture);
@@ -163,15 +163,15 @@ namespace Lorvolin.Bus.Asx.Tests.MainAP
         [Fact]
         public void SearchPeriodEndingBeforeItsStartIsRefused()
         {
-            using (RecorderConsole console = new RecorderConsole(_database, _devices, "nd400"))
+            using (ConsoleSession console = ConsoleSession.WithRecorders(_database, _devices, "nd400"))
             {
                 bool eventRefused = false, eventAccepted = false, vmdRefused = false, vmdAccepted = false;
                 _devices.Log("nd400", true);
-                ModalSteps.Run(() => RecorderConsole.Call(console.Form, "mnuSearchForm_Click", null, EventArgs.Empty),
+                ModalSteps.Run(() => ConsoleSession.Call(console.Form, "mnuSearchForm_Click", null, EventArgs.Empty),
                     "SearchForm", (Action<Form>)(search =>
                     {
                         TreeView recorders = Field<TreeView>(search, "tvwEventSearchEquipmentUnit");
-                        RecorderConsole.CheckNode(search, recorders, recorders.Nodes[0], "tvwEventSearchEquipmentUnit_AfterCheck");
+                        ConsoleSession.CheckNode(search, recorders, recorders.Nodes[0], "tvwEventSearchEquipmentUnit_AfterCheck");
                         SetPeriod(search, "Event", 11, 9);
                         eventRefused = !Field<Button>(search, "btnEventSearchStart").Enabled;
                         SetPeriod(search, "Event", 9, 11);
@@ -179,14 +179,14 @@ namespace Lorvolin.Bus.Asx.Tests.MainAP
 
                         Field<TabControl>(search, "tabSearch").SelectedTab = Field<TabPage>(search, "tabVmdSearch");
                         TreeView cameras = Field<TreeView>(search, "tvwVmdSearchEquipment");
-                        RecorderConsole.CheckNode(search, cameras, cameras.Nodes[0].Nodes[0], "tvwVmdSearchEquipment_AfterCheck");
+                        ConsoleSession.CheckNode(search, cameras, cameras.Nodes[0].Nodes[0], "tvwVmdSearchEquipment_AfterCheck");
                         SetPeriod(search, "Vmd", 11, 9);
-                        RecorderConsole.Call(search, "btnImageDisplay_Click", null, EventArgs.Empty);
-                        RecorderConsole.Call(search, "btnAllArea_Click", null, EventArgs.Empty);
+                        ConsoleSession.Call(search, "btnImageDisplay_Click", null, EventArgs.Empty);
+                        ConsoleSession.Call(search, "btnAllArea_Click", null, EventArgs.Empty);
                         vmdRefused = !Field<Button>(search, "btnVmdSearchOk").Enabled;
                         SetPeriod(search, "Vmd", 9, 11);
                         vmdAccepted = Field<Button>(search, "btnVmdSearchOk").Enabled;
-                        RecorderConsole.Call(search, "btnVmdSearchCancel_Click", null, EventArgs.Empty);
+                        ConsoleSession.Call(search, "btnVmdSearchCancel_Click", null, EventArgs.Empty);
                     }));
 
                 Assert.True(eventRefused, "event search with its end before its start");
