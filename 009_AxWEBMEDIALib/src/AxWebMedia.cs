@@ -215,6 +215,7 @@ namespace AxWEBMEDIALib
 		public virtual int ClearBuffer() { return Ocx("ClearBuffer", AxHost.ActiveXInvokeKind.MethodInvoke).ClearBuffer(); }
 		public virtual int ClearImage() { return Ocx("ClearImage", AxHost.ActiveXInvokeKind.MethodInvoke).ClearImage(); }
 		public virtual int ShowImage() { return Ocx("ShowImage", AxHost.ActiveXInvokeKind.MethodInvoke).ShowImage(); }
+		public virtual int StartSend() { return Ocx("StartSend", AxHost.ActiveXInvokeKind.MethodInvoke).StartSend(); }
 		public virtual int StopSend() { return Ocx("StopSend", AxHost.ActiveXInvokeKind.MethodInvoke).StopSend(); }
 		public virtual int SetUserAuth(string UserName, string PassWord, bool mode) { return Ocx("SetUserAuth", AxHost.ActiveXInvokeKind.MethodInvoke).SetUserAuth(UserName, PassWord, mode); }
 		public virtual int GetVMDArea(int lAreaNo, int lPoint) { return Ocx("GetVMDArea", AxHost.ActiveXInvokeKind.MethodInvoke).GetVMDArea(lAreaNo, lPoint); }
