@@ -2,7 +2,8 @@
 // reached through WEBMEDIALib._DWebMedia): a renderer that keeps every property it is told
 // (addresses, ports, stream URLs, formats), its state (stopped, live, playing, paused), the play
 // position, the user, VMD areas, titles and settings it is given, and draws a blank picture. The
-// pictures it takes while playing come from the pull URL of its format: their date and zone.
+// pictures it takes while playing come from the pull URL of its format: their date and zone. The
+// microphone (StartSend/StopSend) asks the camera for its audio output at the send URLs it was given.
 using System;
 using System.Collections.Generic;
 using System.Drawing;
@@ -24,6 +25,9 @@ namespace ActiveXStandIn
 
         /// <summary>Whether the picture is shown (ShowImage) or cleared (ClearImage).</summary>
         public bool ImageShown { get; private set; }
+
+        /// <summary>Whether the microphone is being sent (StartSend granted by the camera, until StopSend).</summary>
+        public bool Sending { get; private set; }
 
         /// <summary>The user and password of SetUserAuth (empty when it is switched off).</summary>
         public string UserName { get; private set; }
@@ -188,7 +192,51 @@ namespace ActiveXStandIn
         public int ClearBuffer() { NextFrameDate = string.Empty; return 0; }
         public int ClearImage() { ImageShown = false; return 0; }
         public int ShowImage() { ImageShown = true; return 0; }
-        public int StopSend() { return 0; }
+
+        /// <summary>Starts the microphone: the start-send URL of the send method (0 RTP, 1 HTTP) at HttpPort, as the user of SetUserAuth.</summary>
+        public int StartSend()
+        {
+            Sending = Send(AudioTransSendMethod == 0 ? RTPStartSendUrl : HTTPStartSendUrl);
+            return Sending ? 0 : -1;
+        }
+
+        /// <summary>Stops the microphone (the stop-send URL) when it is being sent.</summary>
+        public int StopSend()
+        {
+            if (Sending)
+            {
+                Send(AudioTransSendMethod == 0 ? RTPStopSendUrl : HTTPStopSendUrl);
+                Sending = false;
+            }
+            return 0;
+        }
+
+        private bool Send(string url)
+        {
+            if (string.IsNullOrEmpty(url))
+            {
+                return false;
+            }
+            UriBuilder uri = new UriBuilder(url);
+            uri.Port = HttpPort > 0 ? HttpPort : uri.Port;
+            try
+            {
+                using (WebClient client = new WebClient())
+                {
+                    if (!string.IsNullOrEmpty(UserName))
+                    {
+                        client.Headers[HttpRequestHeader.Authorization] = "Basic " + Convert.ToBase64String(System.Text.Encoding.UTF8.GetBytes(UserName + ":" + PassWord));
+                    }
+                    client.DownloadString(uri.Uri);
+                    return true;
+                }
+            }
+            catch (WebException)
+            {
+                // Refused by the camera (or none there).
+                return false;
+            }
+        }
 
         public int SetUserAuth(string UserName, string PassWord, bool mode)
         {
@@ -248,7 +296,6 @@ namespace ActiveXStandIn
         int WEBMEDIALib._DWebMedia.SetMenuItem(int menuID, string menuItem) { throw new NotSupportedException(); }
         string WEBMEDIALib._DWebMedia.GetMenuItem(int menuID) { throw new NotSupportedException(); }
         int WEBMEDIALib._DWebMedia.SaveFile(string FileName) { throw new NotSupportedException(); }
-        int WEBMEDIALib._DWebMedia.StartSend() { throw new NotSupportedException(); }
         int WEBMEDIALib._DWebMedia.GetUserAuth(ref string UserName, ref string PassWord, ref bool mode) { throw new NotSupportedException(); }
         int WEBMEDIALib._DWebMedia.SetAvmdSensingAreaFrontSize(int lWidth, int lHeight) { throw new NotSupportedException(); }
         int WEBMEDIALib._DWebMedia.GetAvmdSensingAreaFrontSize(int lDirect) { throw new NotSupportedException(); }

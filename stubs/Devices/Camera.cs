@@ -2,9 +2,10 @@
 // Covers: the log-on page that hands out a UID with the stream and audio settings (getuid,
 // uidutil; 401 on a wrong user or password, UID=-4 for an encoder channel it lacks), GetInfo
 // (model, version, MAC), the capability lines of a capability camera, the audio status page, the
-// start of a stream (stream_start), and the camera control commands (pan/tilt, position, zoom,
-// focus, iris, auto modes, aux, presets, direct control, centering, drag zoom), which it applies
-// to the position it keeps per channel and records in its log.
+// audio output (audio: the client that talks holds it until it stops), the start of a stream
+// (stream_start), and the camera control commands (pan/tilt, position, zoom, focus, iris, auto
+// modes, aux, presets, direct control, centering, drag zoom), which it applies to the position
+// it keeps per channel and records in its log.
 // All answer under /cgi-bin/<name>; Nt304 is an encoder: every request names its channel (ch).
 // SelviBex names its parameters in capitals and keeps its UIDs with uidutil (GET, RELEASE).
 using System;
@@ -42,6 +43,7 @@ namespace DeviceStandIn
         private readonly string _capture;
         private readonly string _capability;
         private int _nextUid = 1;
+        private int _audioOutUid;
 
         public Camera(XmlElement setting) : base(setting)
         {
@@ -85,7 +87,9 @@ namespace DeviceStandIn
                         bool known = util == "RELEASE" ? _uids.Remove(Number(Get(query, "uid"), -1)) : _uids.Contains(Number(Get(query, "uid"), -1));
                         return known ? Reply.Ok("OK\r\n") : Reply.Error(400, "NG\r\n");
                     case "audio_status":
-                        return Page("aEnable=" + _audio, "aOutStatus=off", "aOutUID=0");
+                        return Page("aEnable=" + _audio, "aOutStatus=" + (_audioOutUid != 0 ? "on" : "off"), "aOutUID=" + _audioOutUid);
+                    case "audio":
+                        return Audio(query);
                     case "getinfo":
                         return Info();
                     case "capability":
@@ -154,6 +158,32 @@ namespace DeviceStandIn
             lines.Add("aOutPort=" + (Port + 23000));
             lines.Add("aEnc=0");
             return Page(lines.ToArray());
+        }
+
+        /// <summary>
+        /// connect=start|stop with mode=out and the client's UID: the audio output (the client's
+        /// microphone to the camera's speaker) is taken by one logged-on client at a time, and only
+        /// the one holding it releases it.
+        /// </summary>
+        private Reply Audio(Dictionary<string, string> query)
+        {
+            int uid = Number(Get(query, "UID"), -1);
+            if (Get(query, "mode") != "out" || !_uids.Contains(uid) || (_audio != "out" && !_audio.StartsWith("inout")))
+            {
+                return Reply.Error(400, "NG\r\n");
+            }
+            string connect = Get(query, "connect");
+            if (connect == "start" && (_audioOutUid == 0 || _audioOutUid == uid))
+            {
+                _audioOutUid = uid;
+                return Reply.Ok("OK\r\n");
+            }
+            if (connect == "stop" && _audioOutUid == uid)
+            {
+                _audioOutUid = 0;
+                return Reply.Ok("OK\r\n");
+            }
+            return Reply.Error(400, "NG\r\n");
         }
 
         /// <summary>Applies one control command to the channel; false for a value the camera refuses.</summary>
