@@ -137,9 +137,9 @@ namespace Lorvolin.Bus.Asx.Tests.LiveMonitor
             // The service calls NotifyAlarm on the live monitor's remote object from a remoting thread.
             Thread service = new Thread(() => new LiveMonitorRemoteObject().NotifyAlarm(DateTime.UtcNow, 9, false, 2, LiveMonitorRows.Parking, "Alarm", true, false));
             service.Start();
-            Assert.True(LiveMonitorRows.PumpUntil(() => !service.IsAlive, 10), "the alarm was not handled");
+            // The handler runs on the form's thread (BeginInvoke), after the service's call has returned.
+            Assert.True(LiveMonitorRows.PumpUntil(() => !service.IsAlive && _imageArea.AlarmMode, 10), "the alarm was not handled");
 
-            Assert.True(_imageArea.AlarmMode);
             Assert.Equal(ImageAreaUC.AreaModeType.QuadScreen, _imageArea.AreaMode);
             Assert.Equal(new[] { LiveMonitorRows.Parking }, Cameras);
             // Available is what the handlers set through Visible (Visible also needs the menu open).
@@ -158,6 +158,7 @@ namespace Lorvolin.Bus.Asx.Tests.LiveMonitor
             Thread service = new Thread(() => new LiveMonitorRemoteObject().NotifyAlarm(DateTime.UtcNow, 9, false, 2, LiveMonitorRows.Parking, "Alarm", false, false));
             service.Start();
             Assert.True(LiveMonitorRows.PumpUntil(() => !service.IsAlive, 10), "the alarm was not handled");
+            LiveMonitorRows.Pump(500);
 
             Assert.False(_imageArea.AlarmMode);
             Assert.Equal("Entrance", GroupName);
