@@ -19,15 +19,15 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments
         Cencel = Cancel,
         /// <summary>キャンセル（中止）（別名）</summary>
         Stop = Cancel,
-        /// <summary>キャンセル（中止）（別名）</summary>
-        Abort = Cancel,
         /// <summary>異常終了</summary>
         Error = 2,
         /// <summary>異常終了（別名）</summary>
         Abend = Error,
         /// <summary>異常終了（別名）</summary>
         FailToEnd = Error,
-        /// <summary>タイムアウト</summary>
-        Timeout = 3
+        /// <summary>異常終了（別名）</summary>
+        Abort = Error,
+        /// <summary>異常終了（別名）</summary>
+        Timeout = Error
     }
 }

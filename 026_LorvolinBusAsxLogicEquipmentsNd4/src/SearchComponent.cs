@@ -572,7 +572,7 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Nd400
                         this.cscListing.Start();
                         break;
                     // User process aborted(The state changer of owner aborted.)
-                    case CycleResult.Abort:
+                    case CycleResult.Cancel:
                         this.outerStatus = SearchProcessStatus.Cancel;
                         this.cscClosing.Start();
                         break;
@@ -702,7 +702,7 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Nd400
             {
                 case CycleResult.Success:
                     break;
-                case CycleResult.Abort:
+                case CycleResult.Cancel:
                     this.outerStatus = SearchProcessStatus.Cancel;
                     break;
                 case CycleResult.Abend:
