@@ -63,10 +63,6 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments
         Cancelled = Cancel,
         /// <summary>検索キャンセル（別名）</summary>
         ForceClosed = Cancel,
-        /// <summary>検索キャンセル（別名）</summary>
-        Cancelling = Cancel,
-        /// <summary>検索キャンセル（別名）</summary>
-        ForceClosing = Cancel,
         /// <summary>クローン装置なし</summary>
         NoCloneUnit = 8,
         /// <summary>検索準備</summary>
@@ -81,6 +77,10 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments
         ExtractingPage = 13,
         /// <summary>キャンセルのクリア待ち</summary>
         WaitingReset = 14,
+        /// <summary>キャンセルのクリア待ち（別名）</summary>
+        Cancelling = WaitingReset,
+        /// <summary>キャンセルのクリア待ち（別名）</summary>
+        ForceClosing = WaitingReset,
         /// <summary>準備中</summary>
         Preparing = 15,
         /// <summary>初期状態</summary>
