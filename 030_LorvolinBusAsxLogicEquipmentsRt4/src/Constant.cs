@@ -7,7 +7,7 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Rt416
     {
         /// <summary>ダウンロード開始</summary>
         DownloadStart = 0,
-        /// <summary>ダウンロード中</summary>
+        /// <summary>ファイルのダウンロード完了</summary>
         Download = 1,
         /// <summary>ダウンロード終了</summary>
         DownloadEnd = 2

@@ -105,7 +105,7 @@ namespace ActiveXStandIn
 
         /// <summary>Download progress states: a file starts, a file is written.</summary>
         public const int DOWNLOAD_START = 0;
-        public const int DOWNLOAD_END = 2;
+        public const int DOWNLOADED = 1;
 
         /// <summary>Signal state of a channel whose video is lost.</summary>
         public const int VIDEO_LOSS = 1;
@@ -215,7 +215,7 @@ namespace ActiveXStandIn
 
         /// <summary>
         /// Writes the recordings from start to end on the channels (bit ch-1) into savePath, one file
-        /// each, reporting each file, then the end; the call returns at once.
+        /// each, reporting the start of each file and that it was written, then the end; the call returns at once.
         /// </summary>
         public bool Download(DateTime start, DateTime end, int ch, string savePath)
         {
@@ -234,7 +234,7 @@ namespace ActiveXStandIn
                     string name = string.Format(CultureInfo.InvariantCulture, "CH{0:D2}_{1:yyyyMMddHHmmss}.dat", recording.Ch, recording.Start);
                     File.WriteAllText(Path.Combine(savePath, name), string.Format(CultureInfo.InvariantCulture,
                         "{0:yyyy/MM/dd HH:mm:ss} {1:yyyy/MM/dd HH:mm:ss} {2} {3}", recording.Start, recording.End, recording.Ch, recording.Type));
-                    if (DownloadProgress != null) DownloadProgress(i + 1, files.Count, DOWNLOAD_END);
+                    if (DownloadProgress != null) DownloadProgress(i + 1, files.Count, DOWNLOADED);
                 }
                 if (DownloadCompleted != null) DownloadCompleted();
             }).Start();
