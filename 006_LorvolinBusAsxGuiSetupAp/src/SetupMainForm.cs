@@ -166,6 +166,9 @@ namespace Lorvolin.Bus.Asx.Gui.SetupAp
             {
                 this.tabMain.TabPages[i].Controls.Clear();
             }
+            // The first page is selected before the pages go, as .NET does when the selected page is
+            // removed (Mono steps the selection down page by page, past the new group's tabs).
+            this.tabMain.SelectedIndex = 0;
             this.tabMain.TabPages.Clear();
 
             // The instances are deleted for the group that is about to be shown, and the next line
