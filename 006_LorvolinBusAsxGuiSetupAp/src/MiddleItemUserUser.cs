@@ -152,7 +152,7 @@ namespace Lorvolin.Bus.Asx.Gui.SetupAp
 			// 管理者ユーザは削除できない
 			foreach (UserSettingDataModel user in selectedItemList)
 			{
-				if (!user.DeleteEnableFlag)
+				if (user.AdminFlag)
 				{
 					MessageBox.Show(_resourceManager.GetString("USR_MSG_TEXT_ADMIN_NOT_DELETE"),
 						_resourceManager.GetString("COM_MSG_CAPTION_CONFIRM"),
