@@ -158,7 +158,7 @@ namespace Lorvolin.Bus.Asx.Tests.LiveMonitor
             Thread service = new Thread(() => new LiveMonitorRemoteObject().NotifyAlarm(DateTime.UtcNow, 9, false, 2, LiveMonitorRows.Parking, "Alarm", false, false));
             service.Start();
             Assert.True(LiveMonitorRows.PumpUntil(() => !service.IsAlive, 10), "the alarm was not handled");
-            LiveMonitorRows.Pump(500);
+            MainAP.ConsoleSession.Pump(500);
 
             Assert.False(_imageArea.AlarmMode);
             Assert.Equal("Entrance", GroupName);
