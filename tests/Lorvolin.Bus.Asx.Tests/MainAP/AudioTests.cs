@@ -63,7 +63,7 @@ namespace Lorvolin.Bus.Asx.Tests.MainAP
 
         private static void Click(ConsoleSession session, string handler, string picture)
         {
-            session.Invoke(handler, session.Field<PictureBox>(picture), RecorderConsole.LeftClick);
+            session.Invoke(handler, session.Field<PictureBox>(picture), ConsoleSession.LeftClick);
         }
 
         private static bool Shown(ConsoleSession session, string picture)
@@ -110,12 +110,12 @@ namespace Lorvolin.Bus.Asx.Tests.MainAP
 
                     // Talking asks first (the camera's speaker may be heard around it): cancelled, nothing is sent.
                     _devices.Log("intercom", true);
-                    Assert.Single(ConsoleSession.AnswerMessageBoxes(DialogResult.Cancel, () => Click(session, "picMic_MouseClick", "picMicMute")));
+                    Assert.Single(ModalSteps.Run(DialogResult.Cancel, () => Click(session, "picMic_MouseClick", "picMicMute")));
                     Assert.False(stand.Sending);
                     Assert.Empty(AudioLog());
 
                     // Confirmed: the camera gives this console its audio output, and its status shows the microphone on.
-                    Assert.Single(ConsoleSession.AnswerMessageBoxes(DialogResult.OK, () => Click(session, "picMic_MouseClick", "picMicMute")));
+                    Assert.Single(ModalSteps.Run(DialogResult.OK, () => Click(session, "picMic_MouseClick", "picMicMute")));
                     Assert.True(stand.Sending);
                     Assert.Equal(new[] { "connect=start" }, AudioLog());
                     Assert.True(Shown(session, "picMic"), "the microphone did not show as on");
