@@ -261,7 +261,7 @@ namespace Lorvolin.Bus.Asx.Gui.SetupAp
         /// </summary>
         private void GetUserInfoList()
         {
-            // Passed by ref so the list may be replaced or refilled. It feeds the auto-login user
+            // The list is filled anew (out). It feeds the auto-login user
             // list in InitializeControlsItems.
             _userSetting.GetUserList(out _userInfoList);
         }
