@@ -1,7 +1,10 @@
 using System;
 using System.Collections.Generic;
+using System.Collections.ObjectModel;
+using System.IO;
 using System.Linq;
 using System.Threading;
+using System.Windows.Forms;
 using Lorvolin.Bus.Asx.FW.DateLib;
 using Lorvolin.Bus.Asx.FW.Equipments;
 using Lorvolin.Bus.Asx.Logic.Equipments;
@@ -16,7 +19,7 @@ namespace Lorvolin.Bus.Asx.Tests.Equipments
     /// <summary>
     /// The Rt416 driver against the controller SDK stand-in (ActiveXStandIn, recorders of
     /// Rt416Recorder.xml): log-on with the access level's password (and its refusal with
-    /// another) and event search.
+    /// another), event search and download.
     /// </summary>
     [Collection("Database")]
     public class Rt416DeviceTests
@@ -79,6 +82,42 @@ namespace Lorvolin.Bus.Asx.Tests.Equipments
             finally
             {
                 Unload(recorder);
+            }
+        }
+
+        [Fact]
+        public void DownloadWritesTheRecordingsOfThePeriodEachReportedAsDownloaded()
+        {
+            Rt416.Rt416Component recorder = Load(DeviceRows.Rt416("password"));
+            string folder = Path.Combine(Path.GetTempPath(), "rt416-download-" + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(folder);
+            try
+            {
+                IFtpDownload download = (IFtpDownload)EquipmentManager.Instance.QueryCommand(RecorderId, "Download", null).Command;
+                Collection<string> names = download.GetDownloadFileNames(new[] { 1 },
+                    AsDateTime.FromLocalTime(new DateTime(2024, 1, 15, 9, 0, 0), 540, false),
+                    AsDateTime.FromLocalTime(new DateTime(2024, 1, 15, 12, 0, 0), 540, false), false);
+                List<DownloadStatus> statuses = new List<DownloadStatus>();
+                DownloadFinalEventArgs final = null;
+                download.DownloadEvent += delegate (object sender, DownloadEventArgs e) { statuses.Add(e.ResultDownloadFilesStatus); };
+                download.DownloadFinalEvent += delegate (object sender, DownloadFinalEventArgs e) { final = e; };
+                download.StartDownloadFiles(names, folder, false, false);
+                for (int i = 0; i < 600 && final == null; i++)
+                {
+                    Application.DoEvents();
+                    Thread.Sleep(50);
+                }
+
+                Assert.NotNull(final);
+                // Channel 1's two recordings of the period; each is listed as downloaded, none as no data.
+                Assert.Equal(2, Directory.GetFiles(folder).Length);
+                Assert.Equal(2, statuses.Count(status => status == DownloadStatus.DownloadOk));
+                Assert.DoesNotContain(DownloadStatus.DataEnd, statuses);
+            }
+            finally
+            {
+                Unload(recorder);
+                Directory.Delete(folder, true);
             }
         }
 
