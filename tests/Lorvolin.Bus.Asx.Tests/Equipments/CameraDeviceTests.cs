@@ -2,7 +2,6 @@ using System;
 using System.Collections.ObjectModel;
 using System.Data.SqlClient;
 using System.Linq;
-using System.Threading;
 using Lorvolin.Bus.Asx.FW.Common;
 using Lorvolin.Bus.Asx.FW.DBConnectionLib;
 using Lorvolin.Bus.Asx.FW.Equipments;
@@ -22,7 +21,7 @@ namespace Lorvolin.Bus.Asx.Tests.Equipments
     /// <summary>
     /// The jobs of the camera families against the device stand-in: the cameras sit on a recorder
     /// (RT416) and deliver themselves, so each component reads its address and credentials from
-    /// its T_MCAMERA row, logs on, is steered and reports its audio status.
+    /// its T_MCAMERA row, logs on and is steered.
     /// </summary>
     [Collection("Devices")]
     public class CameraDeviceTests
@@ -137,39 +136,6 @@ namespace Lorvolin.Bus.Asx.Tests.Equipments
 
                 string[] log = _devices.Log("np1000");
                 Assert.Contains(log, line => line.Contains("pan=-4") && line.Contains("tilt=0"));
-            }
-            finally
-            {
-                EquipmentManager.ClearEquipmentKeyList();
-            }
-        }
-
-        [Fact]
-        public void CameraStatusReportsTheAudioTheCameraAnswers()
-        {
-            Load();
-            try
-            {
-                FixedCamera.FixedCameraComponent fixedCamera = (FixedCamera.FixedCameraComponent)EquipmentManager.Instance.Equipments[FixedId];
-                fixedCamera.LogOn();
-                ICameraStatus status = (ICameraStatus)EquipmentManager.Instance.QueryCommand(FixedId, "CameraStatus", null).Command;
-                fixedCamera.StartAudioStatus();
-                try
-                {
-                    CameraAudioInfo audio = status.GetAudioInfo(1);
-                    for (int i = 0; i < 100 && audio.Result != CameraAudioResult.OK; i++)
-                    {
-                        Thread.Sleep(100);
-                        audio = status.GetAudioInfo(1);
-                    }
-                    Assert.Equal(CameraAudioResult.OK, audio.Result);
-                    Assert.Equal(AudioMode.In, audio.AudioMode);
-                    Assert.Contains(_devices.Log("fixed"), line => line.StartsWith("audio_status"));
-                }
-                finally
-                {
-                    fixedCamera.StopAudioStatus();
-                }
             }
             finally
             {

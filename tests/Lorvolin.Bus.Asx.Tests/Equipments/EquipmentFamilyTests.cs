@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Linq;
 using Lorvolin.Bus.Asx.FW.Common;
 using Lorvolin.Bus.Asx.FW.Equipments;
 using Lorvolin.Bus.Asx.Logic.Equipments;
@@ -33,14 +34,16 @@ namespace Lorvolin.Bus.Asx.Tests.Equipments
         };
 
         /// <summary>
-        /// Id, catalog name, component class, family namespace of the commands, equipment type (0
-        /// recorder, 1 encoder, 2 independent camera): one row per component class (the other
-        /// catalog names of a class differ only in the class names Equipments.xml gives).
+        /// Id, catalog name, component class, the family namespaces its commands come from (the
+        /// ND400's text command is the Nd300's, the HD300 takes most of its commands from the
+        /// Nd400), equipment type (0 recorder, 1 encoder, 2 independent camera): one row per
+        /// component class (the other catalog names of a class differ only in the class names
+        /// Equipments.xml gives).
         /// </summary>
         private static readonly object[][] Families =
         {
-            new object[] { 1, "ND400", "Nd400.Nd400Component", "Nd400", 0 },
-            new object[] { 4, "HD300", "Hd300.Hd300Component", "Hd300", 0 },
+            new object[] { 1, "ND400", "Nd400.Nd400Component", "Nd400 Nd300", 0 },
+            new object[] { 4, "HD300", "Hd300.Hd300Component", "Hd300 Nd400 Nd300", 0 },
             new object[] { 6, "RT416", "Rt416.Rt416Component", "Rt416", 0 },
             new object[] { 7, "NT304", "Nt304.Nt304Component", "Nt304", 1 },
             new object[] { 9, "IND_FIXED_CAMERA", "FixedCamera.FixedCameraComponent", "FixedCamera", 2 },
@@ -96,7 +99,7 @@ namespace Lorvolin.Bus.Asx.Tests.Equipments
                         Assert.Equal(CommandStatus.Ok, info.CommandStatus);
                         Assert.IsAssignableFrom(command.Value, info.Command);
                         string commandNamespace = info.Command.GetType().Namespace;
-                        Assert.True(commandNamespace.EndsWith("." + family[3]) || commandNamespace.EndsWith(".Nd400") || commandNamespace.EndsWith(".Nd300"),
+                        Assert.True(((string)family[3]).Split(' ').Any(name => commandNamespace == "Lorvolin.Bus.Asx.Logic.Equipments." + name),
                             catalogName + " " + command.Key + ": " + info.Command.GetType().FullName);
                         // The command is made once per device, so its state lasts between queries.
                         Assert.Same(info.Command, manager.QueryCommand(id, command.Key, null).Command);

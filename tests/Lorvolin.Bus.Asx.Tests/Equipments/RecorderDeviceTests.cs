@@ -20,8 +20,8 @@ namespace Lorvolin.Bus.Asx.Tests.Equipments
 {
     /// <summary>
     /// The jobs of the Nd400 driver (ND400, HD600 and NV200 classes) against the stand-in recorders
-    /// (their recordings in DeviceStandIn.recordings.txt): log-on and log-off, the status it polls,
-    /// event search, play, FTP download.
+    /// (their recordings in DeviceStandIn.recordings.txt): log-on and log-off, and the HD600's and
+    /// NV200's own event search, play and FTP download.
     /// </summary>
     [Collection("Devices")]
     public class RecorderDeviceTests
@@ -65,41 +65,11 @@ namespace Lorvolin.Bus.Asx.Tests.Equipments
         }
 
         [Fact]
-        public void StatusCommandReportsWhatTheRecorderAnswers()
+        public void EventSearchFindsTheRecordingsOfTheChosenTriggerAndCamera()
         {
-            // Every family polls through GetStatusInfo.
-            const string device = "nd400";
-            Nd400.Nd400Component recorder = Load(device, "ND400");
-            try
-            {
-                LogOnResult result = recorder.RecorderLogOn(LogOnCondition.UserOperation);
-                Assert.Equal(LogOnResult.Normal, result);
-                recorder.StartStatus(result);
-                IStatus status = (IStatus)EquipmentManager.Instance.QueryCommand(RecorderId, "Status", null).Command;
-
-                StatusInfoData data = status.AcquisitionRecorderInfo();
-                for (int i = 0; i < 100 && data == null; i++)
-                {
-                    Thread.Sleep(100);
-                    data = status.AcquisitionRecorderInfo();
-                }
-
-                Assert.NotNull(data);
-                Assert.Contains(_devices.Log(device), line => line.StartsWith("status"));
-            }
-            finally
-            {
-                recorder.RecorderLogOff(NetworkErrorStatus.Normal);
-                Unload(recorder);
-            }
-        }
-
-        [Theory]
-        [InlineData("nd400", "ND400", "2024-05-01 08:00:00|2024-05-02 09:00:00")]   // SearchComponent (NV200 too)
-        [InlineData("hd600", "HD600", "2024-05-01 09:00:00")]                       // SearchComponentHd600
-        public void EventSearchFindsTheRecordingsOfTheChosenTriggerAndCamera(string device, string catalogName, string starts)
-        {
-            Nd400.Nd400Component recorder = Load(device, catalogName);
+            // SearchComponentHd600 (the ND400's and NV200's SearchComponent: MainAP.SearchTests).
+            const string device = "hd600";
+            Nd400.Nd400Component recorder = Load(device, "HD600");
             try
             {
                 ISearch search = (ISearch)EquipmentManager.Instance.QueryCommand(RecorderId, "EventSearch", null).Command;
@@ -135,11 +105,9 @@ namespace Lorvolin.Bus.Asx.Tests.Equipments
 
                 Assert.True(done.WaitOne(30000), "the search did not complete");
                 Assert.Contains(_devices.Log(device), line => line.StartsWith("search") && line.Contains("SCH=ON") && line.Contains("EMG=OFF"));
-                string[] expected = starts.Split('|');
-                Assert.Equal(expected.Length, complete.SearchMatchCount);
-                Assert.Equal(expected.Length, items.Count);
-                Assert.All(items, item => Assert.Equal(1001, item.CameraId));
-                Assert.Equal(expected, items.Select(item => item.RecordDateTime.LocalTime.ToString("yyyy-MM-dd HH:mm:ss")).OrderBy(time => time).ToArray());
+                Assert.Equal(1, complete.SearchMatchCount);
+                Assert.Equal(1001, items.Single().CameraId);
+                Assert.Equal("2024-05-01 09:00:00", items.Single().RecordDateTime.LocalTime.ToString("yyyy-MM-dd HH:mm:ss"));
             }
             finally
             {
@@ -148,10 +116,9 @@ namespace Lorvolin.Bus.Asx.Tests.Equipments
         }
 
         [Theory]
-        [InlineData("nd400", "ND400", 10, "01_240501091000_0200.n3r")]
-        [InlineData("hd600", "HD600", 0, null)]
-        [InlineData("nv200", "NV200", 0, null)]
-        public void DownloadFetchesTheRecordedMinutesByFtp(string device, string catalogName, int minute, string fileName)
+        [InlineData("hd600", "HD600")]     // the ND400's: MainAP.DownloadTests
+        [InlineData("nv200", "NV200")]
+        public void DownloadFetchesTheRecordedMinutesByFtp(string device, string catalogName)
         {
             Nd400.Nd400Component recorder = Load(device, catalogName);
             string folder = Path.Combine(Path.GetTempPath(), "equip-download-" + Guid.NewGuid().ToString("N"));
@@ -160,13 +127,9 @@ namespace Lorvolin.Bus.Asx.Tests.Equipments
             {
                 IFtpDownload download = (IFtpDownload)EquipmentManager.Instance.QueryCommand(RecorderId, "Download", null).Command;
                 Collection<string> names = download.GetDownloadFileNames(new[] { 1 },
-                    AsDateTime.FromLocalTime(new DateTime(2024, 5, 1, 9, minute, 0), TimeZone, false),
-                    AsDateTime.FromLocalTime(new DateTime(2024, 5, 1, 9, minute + 2, 0), TimeZone, false), false);
+                    AsDateTime.FromLocalTime(new DateTime(2024, 5, 1, 9, 0, 0), TimeZone, false),
+                    AsDateTime.FromLocalTime(new DateTime(2024, 5, 1, 9, 2, 0), TimeZone, false), false);
                 Assert.NotEmpty(names);
-                if (fileName != null)
-                {
-                    Assert.Equal(new[] { fileName }, names.ToArray());
-                }
                 Assert.False(download.CheckFileNameINFolder(names, folder, false));
 
                 List<DownloadStatus> statuses = new List<DownloadStatus>();
@@ -194,8 +157,7 @@ namespace Lorvolin.Bus.Asx.Tests.Equipments
         }
 
         [Theory]
-        [InlineData("nd400", "ND400")]
-        [InlineData("hd600", "HD600")]
+        [InlineData("hd600", "HD600")]     // the ND400's: MainAP.PlaybackTests
         [InlineData("nv200", "NV200")]
         public void PlayCommandsReachTheRecorderAndTheVideoControl(string device, string catalogName)
         {

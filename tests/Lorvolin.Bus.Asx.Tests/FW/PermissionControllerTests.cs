@@ -1,59 +1,62 @@
-using System;
-using System.Data;
+using System.Collections.ObjectModel;
 using Lorvolin.Bus.Asx.FW.Account;
 using Lorvolin.Bus.Asx.FW.Common;
+using Lorvolin.Bus.Asx.Logic.AsDB;
+using Lorvolin.Bus.Asx.Logic.DataModel.OperationDataModel;
+using Lorvolin.Bus.Asx.Logic.DataModel.SettingDataModel;
+using Lorvolin.Bus.Asx.Logic.Setting;
+using Lorvolin.Bus.Asx.Tests.Database;
+using Lorvolin.Bus.Asx.Tests.Setting;
 using Xunit;
 
 namespace Lorvolin.Bus.Asx.Tests.FW
 {
+    [Collection("Database")]
     public class PermissionControllerTests
     {
-        /// <summary>Hands over the account rows the database would return for one user.</summary>
-        private class RowsProvider : IAccountDataProvider
+        public PermissionControllerTests(SqlServerFixture database)
         {
-            private AccountDataSet _data = new AccountDataSet();
-
-            public bool LoadData()
-            {
-                _data.T_MUSER.Rows.Add(1, "operator1", "", 1, 2, 3);
-                _data.T_MEQUIP_ACC_LEVEL.Rows.Add(1, "admin", "");
-                _data.T_MOPERATE_LEVEL.Rows.Add(2);
-                _data.T_MENABLE_COMMAND_INFO.Rows.Add(2, "default");
-                _data.T_MENABLE_COMMAND_INFO.Rows.Add(2, "play");
-                _data.T_MCAMERA_PART.Rows.Add(3, null, false, false);
-                _data.T_MENABLE_HW_INFO.Rows.Add(3, EnableCamera.LayerEquipmentId, 10);
-                _data.T_MENABLE_HW_INFO.Rows.Add(3, EnableCamera.LayerCameraId, 101);
-                return true;
-            }
-
-            public bool SaveData()
-            {
-                return false;
-            }
-
-            public AccountDataSet AccountData
-            {
-                get { return _data; }
-            }
+            database.ResetDatabase();
         }
 
         [Fact]
-        public void TheLoggedOnUserGetsTheRightsAndCamerasOfTheRows()
+        public void TheLoggedOnUserGetsTheRightsOfItsLevelAndOnlyItsCameras()
         {
+            // A user of operator level 4 (logs only) who may see one camera of two, registered as the setup tool registers it.
+            EquipmentModel recorder = SettingJobsTests.AddRecorder("Rec", 1, 2);
+            UserDataCameraPartition part = new UserDataCameraPartition();
+            part.CameraPartEquip = recorder.EquipmentId;
+            part.CameraPartCameraID = new Collection<int> { recorder.CameraList[1].CameraId };
+            UserSettingDataModel user = new UserSettingDataModel();
+            user.UserId = "operator1";
+            user.NewPassword = "pass1";
+            user.AccessLevel = 1;
+            user.OperateLevel = 4;
+            user.AllEnabledFlag = false;
+            user.CameraPartInfo = new Collection<UserDataCameraPartition> { part };
+            using (UserSetting setting = new UserSetting())
+            {
+                Assert.Equal(0, setting.AddUserInfo(user));
+            }
+
             PermissionController permission = PermissionController.Instance;
-            permission.LoadUserInfo(new RowsProvider());
+            using (LogOnUserInfoProvider provider = new LogOnUserInfoProvider())
+            {
+                provider.UserId = "operator1";
+                permission.LoadUserInfo(provider);
+            }
             try
             {
-                Assert.True(permission.QueryCommandCategory("play"));
-                Assert.False(permission.QueryCommandCategory("control"));
+                Assert.True(permission.QueryCommandCategory("alarmLog"));
+                Assert.False(permission.QueryCommandCategory("play"));
                 CommandInfo info;
-                Assert.False(permission.QueryCommand("AlarmLog", null, out info));
+                Assert.False(permission.QueryCommand("EventSearch", null, out info));
                 Assert.Equal(PermissionController.StatusCommandNotPermitted, permission.LastErrorCode);
 
                 EnableCameraInfoCollection cameras = permission.LogOnUserInfo.CameraPartition.EnableCameras;
-                Assert.True(cameras.Contains(EnableCamera.LayerEquipmentId, 10));
-                Assert.True(cameras.Contains(EnableCamera.LayerCameraId, 101));
-                Assert.False(cameras.Contains(EnableCamera.LayerCameraId, 10));
+                Assert.True(cameras.Contains(EnableCamera.LayerEquipmentId, recorder.EquipmentId));
+                Assert.True(cameras.Contains(EnableCamera.LayerCameraId, recorder.CameraList[1].CameraId));
+                Assert.False(cameras.Contains(EnableCamera.LayerCameraId, recorder.CameraList[2].CameraId));
             }
             finally
             {

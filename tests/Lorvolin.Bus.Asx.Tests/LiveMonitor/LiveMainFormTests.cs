@@ -5,6 +5,7 @@ using System.Windows.Forms;
 using ActiveXStandIn;
 using AxWEBMEDIALib;
 using Lorvolin.Bus.Asx.FW.Account;
+using Lorvolin.Bus.Asx.FW.Common;
 using Lorvolin.Bus.Asx.FW.Equipments;
 using Lorvolin.Bus.Asx.Gui.LiveMonitor;
 using Lorvolin.Bus.Asx.Gui.MainAP;
@@ -27,6 +28,7 @@ namespace Lorvolin.Bus.Asx.Tests.LiveMonitor
     {
         private readonly LiveMainForm _form;
         private readonly ImageAreaUC _imageArea;
+        private readonly ConstantManager.LineupValue _lineup = ConstantManager.Lineup;
 
         public LiveMainFormTests(DeviceStandInFixture devices, SqlServerFixture database)
         {
@@ -49,6 +51,7 @@ namespace Lorvolin.Bus.Asx.Tests.LiveMonitor
             }
             PermissionController.Instance.UnloadUserInfo();
             EquipmentManager.ClearEquipmentKeyList();
+            ConstantManager.Lineup = _lineup;
         }
 
         private ToolStripMenuItem Menu(string name)

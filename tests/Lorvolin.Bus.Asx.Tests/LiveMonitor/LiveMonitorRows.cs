@@ -2,6 +2,7 @@ using System;
 using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
+using Lorvolin.Bus.Asx.FW.Common;
 using Lorvolin.Bus.Asx.FW.Equipments;
 using Lorvolin.Bus.Asx.Gui.LiveMonitor;
 using Lorvolin.Bus.Asx.Tests.Devices;
@@ -39,11 +40,12 @@ namespace Lorvolin.Bus.Asx.Tests.LiveMonitor
         }
 
         /// <summary>
-        /// What the live monitor's Program does once it has the user: settings, equipment from the
-        /// database (with the service up), the user, the capability data, the form.
+        /// What the live monitor's Program does: its lineup first, then, once it has the user, settings,
+        /// equipment from the database (with the service up), the user, the capability data, the form.
         /// </summary>
         public static LiveMainForm NewForm()
         {
+            ConstantManager.Lineup = ConstantManager.LineupValue.WV_ASE200W_SINGLE;
             Type settingData = typeof(LiveMainForm).Assembly.GetType("Lorvolin.Bus.Asx.Gui.LiveMonitor.SettingData");
             object settings = settingData.GetProperty("Instance").GetValue(null, null);
             settingData.GetMethod("ReadSettingData").Invoke(settings, null);

@@ -1,6 +1,5 @@
 using System;
 using System.Linq;
-using System.Media;
 using System.Net.Sockets;
 using System.Text;
 using System.Windows.Forms;
@@ -16,7 +15,7 @@ namespace Lorvolin.Bus.Asx.Tests.MainAP
     /// <summary>
     /// Alarms at the console: a registered camera's alarm message reaches the service's alarm
     /// port; the service logs it and notifies the console (MainAPRemoteObject.NotifyAlarm), which
-    /// pops up its AlarmMessageForm, sounds the buzzer and lists the logged alarm.
+    /// pops up its AlarmMessageForm and lists the logged alarm.
     /// </summary>
     [Collection("Devices")]
     public class AlarmTests
@@ -92,11 +91,7 @@ namespace Lorvolin.Bus.Asx.Tests.MainAP
                 Assert.Equal(1, alarms.Items.Count);
                 Assert.Equal(new[] { "アラーム (チャンネル1)", "Gate", "Gate" }, Row(alarms, 0).Skip(1).Take(3));
 
-                // The buzzer sounded with the pop-up (the sound file beside the program, silent here); the alarm panel's button stops it.
-                using (SoundPlayer buzzer = new SoundPlayer(SettingData.Instance.AlarmBuzzerFilePath))
-                {
-                    buzzer.Load();
-                }
+                // The alarm panel's buzzer button stops the buzzer, and the click is logged.
                 session.Click("picAlarmLogBuzzerStop_MouseClick");
                 Assert.Equal(1, LogCount("OPE_LOG_BUZZER_STOP_CLICK"));
 

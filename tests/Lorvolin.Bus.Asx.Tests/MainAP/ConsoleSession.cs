@@ -7,6 +7,7 @@ using System.Runtime.InteropServices;
 using System.Threading;
 using System.Windows.Forms;
 using Lorvolin.Bus.Asx.FW.Account;
+using Lorvolin.Bus.Asx.FW.Common;
 using Lorvolin.Bus.Asx.FW.Equipments;
 using Lorvolin.Bus.Asx.FW.RegistryLib;
 using Lorvolin.Bus.Asx.Gui.MainAP;
@@ -32,6 +33,7 @@ namespace Lorvolin.Bus.Asx.Tests.MainAP
         private readonly AsServicesProcess _service;
         private readonly AsLogicMain _logicMain;
         private readonly PublishedRemoteObject _mainAP;
+        private readonly ConstantManager.LineupValue _lineup = ConstantManager.Lineup;
 
         public MainForm Form { get; private set; }
 
@@ -45,6 +47,8 @@ namespace Lorvolin.Bus.Asx.Tests.MainAP
             _service = new AsServicesProcess(null);
             try
             {
+                // Program.Main sets the console's lineup before anything else.
+                ConstantManager.Lineup = ConstantManager.LineupValue.WV_ASE200W_SINGLE;
                 // The console publishes its remote object for the service.
                 _mainAP = new PublishedRemoteObject("MainAPRemoteObject");
                 // The console set (as the setup tool sets it, in the machine-wide registry) to start in its normal screen.
@@ -351,6 +355,7 @@ namespace Lorvolin.Bus.Asx.Tests.MainAP
                     _mainAP.Dispose();
                 }
                 _service.Dispose();
+                ConstantManager.Lineup = _lineup;
             }
         }
 

@@ -2,6 +2,7 @@ using System;
 using System.Reflection;
 using System.Windows.Forms;
 using Lorvolin.Bus.Asx.FW.Account;
+using Lorvolin.Bus.Asx.FW.Common;
 using Lorvolin.Bus.Asx.FW.Equipments;
 using Lorvolin.Bus.Asx.Gui.MainAP;
 using Lorvolin.Bus.Asx.Logic.AsDB;
@@ -26,11 +27,14 @@ namespace Lorvolin.Bus.Asx.Tests.MainAP
     {
         private readonly AsServicesProcess _service;
         private readonly AsLogicMain _logicMain;
+        private readonly ConstantManager.LineupValue _lineup = ConstantManager.Lineup;
 
         public LogOnTests(SqlServerFixture database)
         {
             database.ResetDatabase();
             _service = new AsServicesProcess(null);
+            // Program.Main sets the console's lineup before anything else.
+            ConstantManager.Lineup = ConstantManager.LineupValue.WV_ASE200W_SINGLE;
             SettingData.Instance.ReadSettingData();
             Type maintenanceData = typeof(MainForm).Assembly.GetType("Lorvolin.Bus.Asx.Gui.MainAP.MaintenanceData");
             object maintenance = maintenanceData.GetProperty("Instance", BindingFlags.Static | BindingFlags.Public | BindingFlags.NonPublic).GetValue(null);
@@ -41,6 +45,7 @@ namespace Lorvolin.Bus.Asx.Tests.MainAP
         public void Dispose()
         {
             _service.Dispose();
+            ConstantManager.Lineup = _lineup;
         }
 
         /// <summary>
@@ -108,7 +113,7 @@ namespace Lorvolin.Bus.Asx.Tests.MainAP
         }
 
         [Fact]
-        public void SetupRegisteredUserLogsOnSeesTheEquipmentTreeAndLogsOff()
+        public void SetupRegisteredUserLogsOnSeesTheEquipmentTreeLogsOffAndExits()
         {
             // The setup tool's logic registers a user (starting in sequence mode, no sequence chosen) and a recorder with two cameras.
             UserSettingDataModel user = new UserSettingDataModel();
@@ -144,16 +149,7 @@ namespace Lorvolin.Bus.Asx.Tests.MainAP
             Assert.Equal("operator1", logOn.UserId);
             Assert.Equal(1, logOn.StartMonitorStatus);
 
-            // What Program.Main does with an OK from the log on form.
-            using (LogOnUserInfoProvider provider = new LogOnUserInfoProvider())
-            {
-                provider.UserId = logOn.UserId;
-                PermissionController.Instance.LoadUserInfo(provider);
-            }
-            CapabilityInfoManager.Instance.Load();
-            MainForm mainForm = new MainForm(logOn.StartMonitorStatus, logOn.StartGroupSeq, logOn.StartSequenceSeq);
-            _logicMain.AfterLogOn();
-            mainForm.Cu950ControllerEventManagerInstance = new Cu950ControllerEventManager(mainForm);
+            MainForm mainForm = OpenMainForm(logOn);
             try
             {
                 TreeView tree = Field<TreeView>(mainForm, "tvwEquipments");
@@ -171,9 +167,43 @@ namespace Lorvolin.Bus.Asx.Tests.MainAP
             finally
             {
                 mainForm.Dispose();
-                // What Program.Main does after a log off (ends the session's logic), and the end of the process.
+                // What Program.Main does after a log off (ends the session's logic).
                 ConsoleSession.End(_logicMain);
             }
+
+            // Logged on again, File > Exit, confirmed: the form closes with Cancel, which ends Program.Main's loop.
+            mainForm = OpenMainForm(TryLogOn("operator1", "pass1234", out messages));
+            try
+            {
+                mainForm.Shown += delegate { messages = Click(mainForm, "mnuExit_Click"); };
+                mainForm.ShowDialog();
+                Assert.Equal(1, messages);
+                Assert.Equal(DialogResult.Cancel, mainForm.DialogResult);
+                Assert.Equal(1, LogCount("OPE_LOG_FILE_END"));
+            }
+            finally
+            {
+                mainForm.Dispose();
+                ConsoleSession.End(_logicMain);
+            }
+            // Then Program.Main writes the end log, with nobody logged on.
+            new LogInfo().AddSystemErrorLog("SYS_LOG_OPERATIVESOFT_END");
+            Assert.Equal(1, LogCount("SYS_LOG_OPERATIVESOFT_END"));
+        }
+
+        /// <summary>What Program.Main does with an OK from the log on form: the user's rights, the main form made for them.</summary>
+        private MainForm OpenMainForm(LogOnForm logOn)
+        {
+            using (LogOnUserInfoProvider provider = new LogOnUserInfoProvider())
+            {
+                provider.UserId = logOn.UserId;
+                PermissionController.Instance.LoadUserInfo(provider);
+            }
+            CapabilityInfoManager.Instance.Load();
+            MainForm mainForm = new MainForm(logOn.StartMonitorStatus, logOn.StartGroupSeq, logOn.StartSequenceSeq);
+            _logicMain.AfterLogOn();
+            mainForm.Cu950ControllerEventManagerInstance = new Cu950ControllerEventManager(mainForm);
+            return mainForm;
         }
     }
 }

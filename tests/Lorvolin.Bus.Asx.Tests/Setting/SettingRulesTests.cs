@@ -63,6 +63,15 @@ namespace Lorvolin.Bus.Asx.Tests.Setting
             Assert.Equal(1, authentication.UserAuthentication("nobody", "admin", out adminFlag));
             Assert.Equal(2, authentication.UserAuthentication("viewer4", "pw4", out adminFlag));
             Assert.False(adminFlag);
+
+            // The level given the setup tool's right ("referSetting"): its user logs on, not as administrator.
+            LevelSetting levelSetting = new LevelSetting();
+            Dictionary<int, LevelSettingModel> levels;
+            Assert.Equal(0, levelSetting.GetLevelSetting(out levels));
+            levels[4].CategoryCollection.Add("referSetting");
+            levelSetting.UpdateLevelSetting(new Dictionary<int, LevelSettingModel> { { 4, levels[4] } });
+            Assert.Equal(0, authentication.UserAuthentication("viewer4", "pw4", out adminFlag));
+            Assert.False(adminFlag);
         }
 
         [Fact]

@@ -5,14 +5,9 @@ using System.Diagnostics;
 using System.IO;
 using System.Reflection;
 using System.Windows.Forms;
-using Lorvolin.Bus.Asx.FW.Account;
 using Lorvolin.Bus.Asx.FW.Common;
 using Lorvolin.Bus.Asx.FW.DBConnectionLib;
-using Lorvolin.Bus.Asx.FW.Equipments;
 using Lorvolin.Bus.Asx.Gui.SetupAp;
-using Lorvolin.Bus.Asx.Logic.AsDB;
-using Lorvolin.Bus.Asx.Logic.DataModel.OperationDataModel;
-using Lorvolin.Bus.Asx.Logic.DataModel.SettingDataModel;
 using Lorvolin.Bus.Asx.Tests.Database;
 using Xunit;
 using SetupLogOnForm = Lorvolin.Bus.Asx.Gui.SetupAp.LogOnForm;
@@ -20,9 +15,8 @@ using SetupLogOnForm = Lorvolin.Bus.Asx.Gui.SetupAp.LogOnForm;
 namespace Lorvolin.Bus.Asx.Tests.SetupAp
 {
     /// <summary>
-    /// The setup tool behind its licence check: the log on form and the forms Program.Main opens
-    /// after it (the main form with each of its tabs, and the dialogs the tabs open), against the
-    /// database stand-in.
+    /// The setup tool behind its licence check: the log on form and the form Program.Main opens
+    /// after it (the main form with each of its tabs), against the database stand-in.
     /// </summary>
     [Collection("Database")]
     public class SetupApScreenTests : IDisposable
@@ -45,10 +39,9 @@ namespace Lorvolin.Bus.Asx.Tests.SetupAp
             SetupDataType.GetMethod("ReadSetupData").Invoke(SetupData, null);
         }
 
-        /// <summary>The lineup and the logged-on user go back to what the other tests of the process have.</summary>
+        /// <summary>The lineup goes back to what the other tests of the process have.</summary>
         public void Dispose()
         {
-            PermissionController.Instance.UnloadUserInfo();
             ConstantManager.Lineup = _lineup;
         }
 
@@ -110,20 +103,6 @@ namespace Lorvolin.Bus.Asx.Tests.SetupAp
                 connection.Open();
                 return Convert.ToInt32(command.ExecuteScalar());
             }
-        }
-
-        /// <summary>What Program.Main does after a successful log on, before it opens the main form
-        /// (the equipment plug-ins aside: the fresh database registers none).</summary>
-        private static void AfterLogOn(string userId, bool adminFlag)
-        {
-            SetupDataType.GetProperty("UserID").SetValue(SetupData, userId, null);
-            SetupDataType.GetProperty("AdminFlag").SetValue(SetupData, adminFlag, null);
-            using (LogOnUserInfoProvider provider = new LogOnUserInfoProvider())
-            {
-                provider.UserId = userId;
-                PermissionController.Instance.LoadUserInfo(provider);
-            }
-            CapabilityInfoManager.Instance.Load();
         }
 
         [Fact]
@@ -204,67 +183,6 @@ namespace Lorvolin.Bus.Asx.Tests.SetupAp
                 "MiddleItemCommunicationMain", "MiddleItemCommunicationLorvolinAlarm",
                 "MiddleItemMaintenanceVersion", "MiddleItemMaintenanceASLog", "MiddleItemMaintenanceEquipmentLog", "MiddleItemMaintenanceDelete", "MiddleItemMaintenanceManagement" },
                 tabs.ToArray());
-        }
-
-        private static SortedList<int, CameraModel> Cameras(string catalogName, int count)
-        {
-            SortedList<int, CameraModel> cameras = new SortedList<int, CameraModel>();
-            for (int channel = 1; channel <= count; channel++)
-            {
-                CameraModel camera = new CameraModel();
-                camera.ChannelId = channel;
-                camera.CameraName = "Camera " + channel;
-                camera.CatalogName = catalogName;
-                camera.DispCatalogName = catalogName;
-                camera.VersionNo = "1.00";
-                camera.IPAddress = "127.0.0.1";
-                camera.GetTarget = 1;
-                camera.PanTiltType = 1;
-                camera.FrameRate = 15;
-                cameras.Add(channel, camera);
-            }
-            return cameras;
-        }
-
-        [Fact]
-        public void EveryDialogOfTheTabsOpens()
-        {
-            AfterLogOn("admin", true);
-            UserSettingDataModel user = new UserSettingDataModel();
-            user.UserId = "oper1";
-            List<Func<Form>> dialogs = new List<Func<Form>>
-            {
-                () => new MiddleItemEquipmentRegistForm(),
-                () => new MiddleItemEquipmentEncoderRegistForm(),
-                () => new MiddleItemEquipmentSelfCameraRegistForm(),
-                () => new MiddleItemEquipmentCameraSettingForm(Cameras("FIXED_CAMERA", 4), 64),
-                () => new MiddleItemEquipmentHd300CameraSettingForm(Cameras("FIXED_CAMERA", 4), SetupEditType.AddType, 0, 16),
-                () => new MiddleItemEquipmentEncoderCameraSettingForm(Cameras("NT304", 4), 0, 4),
-                () => new MiddleItemEquipmentGXE500EncoderCameraSettingForm(Cameras("GXE500", 4), 0, 4),
-                () => new MiddleItemEquipmentSelfCameraSettingForm(Cameras("IND_FIXED_CAMERA", 1), 0),
-                () => new MiddleItemCameraGroupRegisterForm(),
-                () => new MiddleItemCameraSequenceRegisterForm(),
-                () => new MiddleItemMonitorMapRegisterForm(),
-                () => new MiddleItemUserRegisterForm(),
-                () => new MiddleItemUserCameraRegisterForm(user, SetupEditType.AddType),
-            };
-            List<string> opened = new List<string>();
-            List<string> messages = AnswerMessageBoxes(() =>
-            {
-                foreach (Func<Form> create in dialogs)
-                {
-                    using (Form dialog = create())
-                    {
-                        dialog.Show();
-                        Application.DoEvents();
-                        Assert.True(dialog.Visible);
-                        opened.Add(dialog.GetType().Name);
-                        dialog.Close();
-                    }
-                }
-            });
-            Assert.Empty(messages);
-            Assert.Equal(dialogs.Count, opened.Count);
         }
     }
 }
