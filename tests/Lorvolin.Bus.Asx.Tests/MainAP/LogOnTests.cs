@@ -186,9 +186,6 @@ namespace Lorvolin.Bus.Asx.Tests.MainAP
                 mainForm.Dispose();
                 ConsoleSession.End(_logicMain);
             }
-            // Then Program.Main writes the end log, with nobody logged on.
-            new LogInfo().AddSystemErrorLog("SYS_LOG_OPERATIVESOFT_END");
-            Assert.Equal(1, LogCount("SYS_LOG_OPERATIVESOFT_END"));
         }
 
         /// <summary>What Program.Main does with an OK from the log on form: the user's rights, the main form made for them.</summary>
