@@ -215,8 +215,11 @@ namespace Lorvolin.Bus.Asx.Tests.SetupAp
             }
         }
 
-        [Fact]
-        public void CameraIsRegisteredFromTheDeviceChangedAndDeleted()
+        /// <summary>Stand-alone cameras of two families: each family's catalog component takes the device's answer.</summary>
+        [Theory]
+        [InlineData("selvibex", "CAM-SB1", "IND_SELVIBEX")]
+        [InlineData("np1000", "CAM-PT1", "IND_NS202A")]
+        public void CameraIsRegisteredFromTheDeviceChangedAndDeleted(string device, string model, string catalog)
         {
             using (new AsServicesProcess(null))
             using (SetupMainForm form = new SetupMainForm())
@@ -226,19 +229,19 @@ namespace Lorvolin.Bus.Asx.Tests.SetupAp
                 Pump();
                 ListView list = Field<ListView>(page, "lvwCameraList");
 
-                Run(() => Click(page, "btnCamAdd_Click"), Register("Cam1", _devices.Port("selvibex"), 21, "CAM-SB1", settings =>
+                Run(() => Click(page, "btnCamAdd_Click"), Register("Cam1", _devices.Port(device), 21, model, settings =>
                 {
                     Camera<ComboBox>(settings, 1, "PanTiltType").SelectedValue = 1;
                     Camera<ComboBox>(settings, 1, "StreamType").SelectedValue = 3;
                     Run(() => Click(settings, "btnSet_Click"));
                 }));
 
-                Assert.Equal(new[] { "Cam1", "CAM-SB1", "127.0.0.1" }, new[] { list.Items[0].SubItems[0].Text, list.Items[0].SubItems[1].Text, list.Items[0].SubItems[2].Text });
-                Assert.Equal("Cam1 IND_SELVIBEX 1", Sql("SELECT EQUIPMENT_NAME + ' ' + CATALOG_NAME + ' ' + CAST(EQUIPMENT_TYPE AS nvarchar) FROM T_MEQUIPMENT"));
+                Assert.Equal(new[] { "Cam1", model, "127.0.0.1" }, new[] { list.Items[0].SubItems[0].Text, list.Items[0].SubItems[1].Text, list.Items[0].SubItems[2].Text });
+                Assert.Equal("Cam1 " + catalog + " 1", Sql("SELECT EQUIPMENT_NAME + ' ' + CATALOG_NAME + ' ' + CAST(EQUIPMENT_TYPE AS nvarchar) FROM T_MEQUIPMENT"));
                 Assert.Equal("Cam1 1 3", Sql("SELECT CAMERA_NAME + ' ' + CAST(PAN_TILT_TYPE AS nvarchar) + ' ' + CAST(STREAM_TYPE AS nvarchar) FROM T_MCAMERA"));
 
                 Select(list);
-                Run(() => Click(page, "btnCamUpdate_Click"), Change("Cam1", _devices.Port("selvibex"), "Porch", settings =>
+                Run(() => Click(page, "btnCamUpdate_Click"), Change("Cam1", _devices.Port(device), "Porch", settings =>
                 {
                     Assert.Equal(Text("EQP_CTL_PANTILTTYPE_0"), Camera<ComboBox>(settings, 1, "PanTiltType").Text);
                     Assert.Equal(3, Camera<ComboBox>(settings, 1, "StreamType").SelectedValue);
