@@ -2,6 +2,8 @@
 // listens on 127.0.0.1 (port from -port or the Port setting), keeps one SQLite file per catalog in
 // the DatabaseFolder setting (or -data), creates ASDB from the schema script when its file does
 // not exist, deletes the database files first with -fresh, and serves each client on its own thread.
+// With -backup FILE NAME it writes a backup of ASDB to FILE (backup set NAME, as SP_BackUpDataBase
+// writes it) and ends: the build makes the programs' backup\default.bak so.
 using System;
 using System.Collections.Generic;
 using System.Configuration;
@@ -33,13 +35,15 @@ namespace SqlServerStandIn
 			int port = int.Parse(Setting("Port", "14330"));
 			string data = Setting("DatabaseFolder", "database/data");
 			bool fresh = false;
+			string backup = null, backupName = null;
 			for (int i = 0; i < args.Length; i++)
 			{
 				string a = args[i].TrimStart('-', '/').ToLowerInvariant();
 				if (a == "port" && i + 1 < args.Length) port = int.Parse(args[++i]);
 				else if (a == "data" && i + 1 < args.Length) data = args[++i];
 				else if (a == "fresh") fresh = true;
-				else { Console.Error.WriteLine("usage: SqlServerStandIn.exe [-port N] [-data FOLDER] [-fresh]"); return 2; }
+				else if (a == "backup" && i + 2 < args.Length) { backup = args[++i]; backupName = args[++i]; }
+				else { Console.Error.WriteLine("usage: SqlServerStandIn.exe [-port N] [-data FOLDER] [-fresh] [-backup FILE NAME]"); return 2; }
 			}
 			Server server = new Server();
 			server.UserId = Setting("UserId", "sa");
@@ -56,6 +60,15 @@ namespace SqlServerStandIn
 				foreach (string file in Directory.GetFiles(server.Catalogs.Folder, "*.db*")) File.Delete(file);
 			}
 			server.CreateCatalogs();
+			if (backup != null)
+			{
+				using (Engine engine = new Engine(server))
+				{
+					engine.Database = "ASDB";
+					StoredProcedures.WriteBackup(engine.Conn, backup, backupName);
+				}
+				return 0;
+			}
 
 			TcpListener listener = new TcpListener(IPAddress.Loopback, port);
 			listener.Start();

@@ -165,18 +165,7 @@ namespace SqlServerStandIn
 			}
 			try
 			{
-				if (File.Exists(file)) File.Delete(file);
-				using (SqliteCommand cmd = new SqliteCommand("VACUUM INTO @f", e.Conn))
-				{
-					cmd.Parameters.Add(new SqliteParameter("@f", file));
-					cmd.ExecuteNonQuery();
-				}
-				using (SqliteConnection c = Catalogs.Open(file))
-				using (SqliteCommand cmd = new SqliteCommand("CREATE TABLE " + BackupSetTable + " (NAME nvarchar(128)); INSERT INTO " + BackupSetTable + " VALUES (@n)", c))
-				{
-					cmd.Parameters.Add(new SqliteParameter("@n", Convert.ToString(p["@version"], CultureInfo.InvariantCulture)));
-					cmd.ExecuteNonQuery();
-				}
+				WriteBackup(e.Conn, file, Convert.ToString(p["@version"], CultureInfo.InvariantCulture));
 			}
 			catch (Exception x)
 			{
@@ -188,6 +177,23 @@ namespace SqlServerStandIn
 				DropRegistryTable(e, p);
 			}
 			return 0;
+		}
+
+		/// <summary>Copies the catalog open on conn to file, marked as backup set name.</summary>
+		public static void WriteBackup(SqliteConnection conn, string file, string name)
+		{
+			if (File.Exists(file)) File.Delete(file);
+			using (SqliteCommand cmd = new SqliteCommand("VACUUM INTO @f", conn))
+			{
+				cmd.Parameters.Add(new SqliteParameter("@f", file));
+				cmd.ExecuteNonQuery();
+			}
+			using (SqliteConnection c = Catalogs.Open(file))
+			using (SqliteCommand cmd = new SqliteCommand("CREATE TABLE " + BackupSetTable + " (NAME nvarchar(128)); INSERT INTO " + BackupSetTable + " VALUES (@n)", c))
+			{
+				cmd.Parameters.Add(new SqliteParameter("@n", name));
+				cmd.ExecuteNonQuery();
+			}
 		}
 
 		/// <summary>The name of the backup set in a backup file; the file must be a backup.</summary>

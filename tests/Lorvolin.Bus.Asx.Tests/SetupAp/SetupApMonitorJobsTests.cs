@@ -336,11 +336,10 @@ namespace Lorvolin.Bus.Asx.Tests.SetupAp
                 Assert.Equal(new[] { "hardware" }, Logs(equipmentLog, "cboLogKind", 0));
                 Assert.Equal(new[] { "network" }, Logs(equipmentLog, "cboLogKind", 1));
 
-                // The save's work file goes to %TEMP% (Windows always has it; the program's
-                // backup folder stands in only when it is missing).
+                // Without %TEMP% the save's work file goes to the program's backup folder.
                 MiddleItemMaintenanceManagement management = Show<MiddleItemMaintenanceManagement>(form);
                 string temp = Environment.GetEnvironmentVariable("TEMP");
-                Environment.SetEnvironmentVariable("TEMP", _database.DataFolder);
+                Environment.SetEnvironmentVariable("TEMP", null);
                 try
                 {
                     Run(() => Click(management, "btnSave_Click"), ChooseFile(management, "saveFileDialog", backup), Message("MNT_MSG_TEXT_RESULT_OK"));
@@ -353,6 +352,9 @@ namespace Lorvolin.Bus.Asx.Tests.SetupAp
                 // A file not named .bak is refused.
                 Run(() => Click(management, "btnSave_Click"), ChooseFile(management, "saveFileDialog", backup + ".txt"), Message("COM_MSG_TEXT_SAVE_FAILED"));
                 Run(() => Click(management, "btnLoad_Click"), ChooseFile(management, "openFileDialog", MapImage("map.bmp", 4, 4)), Message("COM_MSG_TEXT_LOAD"), Message("COM_MSG_TEXT_NOT_READ"));
+                // Initialise finds the fresh database's backup, agrees with its version and stops at
+                // the services, which are not Windows services here.
+                Run(() => Click(management, "btnInit_Click"), Message("COM_MSG_TEXT_INITIALIZE"), Message("MNT_CTL_RESULT_SERVICE_STOP_NG"));
             }
 
             Assert.Equal(1, Setting("LOG_AUTO_DEL_FLG"));
