@@ -352,6 +352,8 @@ namespace Lorvolin.Bus.Asx.Tests.SetupAp
                 // A file not named .bak is refused.
                 Run(() => Click(management, "btnSave_Click"), ChooseFile(management, "saveFileDialog", backup + ".txt"), Message("COM_MSG_TEXT_SAVE_FAILED"));
                 Run(() => Click(management, "btnLoad_Click"), ChooseFile(management, "openFileDialog", MapImage("map.bmp", 4, 4)), Message("COM_MSG_TEXT_LOAD"), Message("COM_MSG_TEXT_NOT_READ"));
+                // The saved backup loads as far as the services, which are not Windows services here.
+                Run(() => Click(management, "btnLoad_Click"), ChooseFile(management, "openFileDialog", backup), Message("COM_MSG_TEXT_LOAD"), Message("MNT_CTL_RESULT_SERVICE_STOP_NG"));
                 // Initialise finds the fresh database's backup, agrees with its version and stops at
                 // the services, which are not Windows services here.
                 Run(() => Click(management, "btnInit_Click"), Message("COM_MSG_TEXT_INITIALIZE"), Message("MNT_CTL_RESULT_SERVICE_STOP_NG"));
