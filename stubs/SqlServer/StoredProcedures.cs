@@ -99,20 +99,21 @@ namespace SqlServerStandIn
 
 		#region numbering
 
-		/// <summary>Next free id of T_MEQUIPMENT (1) or T_MCAMERA (2), kept in T_MNUMBERING; -1 for another table.</summary>
+		/// <summary>
+		/// Next free id of T_MEQUIPMENT (1) or T_MCAMERA (2), -1 for another table. Equipment and camera
+		/// ids are one series (the console keeps both among its equipment keys), kept in row 1 of T_MNUMBERING.
+		/// </summary>
 		int SetEquipmentId(Engine e, Dictionary<string, object> p)
 		{
 			int table = Convert.ToInt32(p["@TableNum"] ?? 0);
-			string column = table == 1 ? "EQUIPMENT_ID" : table == 2 ? "CAMERA_ID" : null;
-			if (column == null) return -1;
-			string target = table == 1 ? "T_MEQUIPMENT" : "T_MCAMERA";
-			ResultSet last = e.ProcQuery("SELECT LAST_ID FROM T_MNUMBERING WHERE TABLE_NUM = @t", P("@t", (long)table));
-			ResultSet max = e.ProcQuery("SELECT MAX(" + column + ") AS MAX_ID FROM " + target, P());
-			long next = Math.Max(last.Rows.Count > 0 && last.Rows[0][0] != null ? Convert.ToInt64(last.Rows[0][0]) : 0,
-				max.Rows[0][0] != null ? Convert.ToInt64(max.Rows[0][0]) : 0) + 1;
-			if (e.ProcExec("UPDATE T_MNUMBERING SET LAST_ID = @n WHERE TABLE_NUM = @t", P("@n", next, "@t", (long)table)) == 0)
+			if (table != 1 && table != 2) return -1;
+			ResultSet last = e.ProcQuery("SELECT LAST_ID FROM T_MNUMBERING WHERE TABLE_NUM = 1", P());
+			ResultSet max = e.ProcQuery("SELECT (SELECT MAX(EQUIPMENT_ID) FROM T_MEQUIPMENT) AS E, (SELECT MAX(CAMERA_ID) FROM T_MCAMERA) AS C", P());
+			long next = new[] { last.Rows.Count > 0 ? last.Rows[0][0] : null, max.Rows[0][0], max.Rows[0][1] }
+				.Where(v => v != null && v != DBNull.Value).Select(v => Convert.ToInt64(v)).DefaultIfEmpty(0).Max() + 1;
+			if (e.ProcExec("UPDATE T_MNUMBERING SET LAST_ID = @n WHERE TABLE_NUM = 1", P("@n", next)) == 0)
 			{
-				e.ProcExec("INSERT INTO T_MNUMBERING (TABLE_NUM, LAST_ID) VALUES (@t, @n)", P("@n", next, "@t", (long)table));
+				e.ProcExec("INSERT INTO T_MNUMBERING (TABLE_NUM, LAST_ID) VALUES (1, @n)", P("@n", next));
 			}
 			p["@OutNextId"] = next;
 			return 0;

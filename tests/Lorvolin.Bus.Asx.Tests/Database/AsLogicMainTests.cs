@@ -1,5 +1,8 @@
 using Lorvolin.Bus.Asx.FW.Equipments;
 using Lorvolin.Bus.Asx.Logic.AsDB;
+using Lorvolin.Bus.Asx.Logic.DataModel.OperationDataModel;
+using Lorvolin.Bus.Asx.Logic.Setting;
+using Lorvolin.Bus.Asx.Tests.MainAP;
 using Lorvolin.Bus.Asx.Tests.Services;
 using Xunit;
 
@@ -9,6 +12,13 @@ namespace Lorvolin.Bus.Asx.Tests.Database
     [Collection("Database")]
     public class AsLogicMainTests
     {
+        private readonly SqlServerFixture _database;
+
+        public AsLogicMainTests(SqlServerFixture database)
+        {
+            _database = database;
+        }
+
         [Fact]
         public void InitializeRegistersTheEquipmentWithItsCamerasOnceTheServiceAnswers()
         {
@@ -29,6 +39,33 @@ namespace Lorvolin.Bus.Asx.Tests.Database
                 Assert.Equal(9302, EquipmentManager.GetCameraKeyFromChannel(9300, 2).CameraId);
                 Assert.True(EquipmentManager.IsValidEquipmentId(9302));
                 Assert.False(EquipmentManager.IsValidEquipmentId(9301));
+            }
+            finally
+            {
+                EquipmentManager.ClearEquipmentKeyList();
+            }
+        }
+
+        [Fact]
+        public void InitializeStartsWithARecordersCameraSetToCameraDirectOnAFreshDatabase()
+        {
+            // The setup tool's logic: a recorder, then its first camera set to camera direct (the camera setting dialog's OK).
+            _database.ResetDatabase();
+            EquipmentModel recorder = ConsoleSession.RegisterRecorder("Store", "ND400", 1, 21, "Cam 1");
+            CameraModel camera = recorder.CameraList[1];
+            camera.GetTarget = 2;
+            Assert.Equal(RetValue.OK, new EquipmentSetting().UpdateEquipmentInfo(recorder));
+            EquipmentManager.ClearEquipmentKeyList();
+            try
+            {
+                using (new AsServicesProcess(null))
+                {
+                    new AsLogicMain(AsLogicMain.AppType.MainAP).Initialize();
+                }
+
+                // The camera is an equipment key of its own beside its recorder's.
+                Assert.True(EquipmentManager.IsValidEquipmentId(camera.CameraId));
+                Assert.Equal(recorder.EquipmentId, EquipmentManager.GetParentEquipmentId(camera.CameraId));
             }
             finally
             {

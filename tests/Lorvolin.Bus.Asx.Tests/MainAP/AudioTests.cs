@@ -89,8 +89,8 @@ namespace Lorvolin.Bus.Asx.Tests.MainAP
             setting.Save();
             try
             {
-                _database.ResetDatabase();
-                using (ConsoleSession session = new ConsoleSession(RegisterDoor))
+                // Registered after a recorder, the camera's id is not its equipment's.
+                using (ConsoleSession session = ConsoleSession.WithRecorders(_database, _devices, RegisterDoor, "nd400"))
                 {
                     session.ClickCamera("Door");
                     WebMediaControl stand = VideoControlFormTests.WebMediaOf((AxWebMedia)session.Video(0));
