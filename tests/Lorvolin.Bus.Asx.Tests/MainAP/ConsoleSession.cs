@@ -139,6 +139,10 @@ namespace Lorvolin.Bus.Asx.Tests.MainAP
             camera.CameraLogId = "admin";
             camera.CameraLogPass = "admin";
             camera.GetTarget = 1;
+            // The catalogs' defaults, as the setup tool stores them: JPEG, VGA, 15 fps, stream 1.
+            camera.CompressType = 1;
+            camera.ResolutionType = 3;
+            camera.StreamType = 2;
             camera.FrameRate = 15;
             equipment.CameraList.Add(1, camera);
             Assert.Equal(RetValue.OK, new EquipmentSetting().AddIndependentEquipmentInfo(equipment));

@@ -29,8 +29,8 @@ namespace Lorvolin.Bus.Asx.Tests.MainAP
     /// MainAP's live view jobs through the main form's handlers: cameras from the equipment tree in
     /// the area layouts, full screen, camera groups and a timed sequence, the map, the still image
     /// and printing. The ND400 of the device stand-in ("Store", Cam 1-3) and its fixed camera as a
-    /// stand-alone camera ("Lobby") are registered through the setup logic; the video stand-in
-    /// shows what each area's control was told.
+    /// stand-alone camera ("Lobby") are registered through the setup logic (the tree's test adds
+    /// the capability camera, "Parking"); the video stand-in shows what each area's control was told.
     /// </summary>
     [Collection("Devices")]
     public class LiveViewTests
@@ -49,23 +49,25 @@ namespace Lorvolin.Bus.Asx.Tests.MainAP
             return ConsoleSession.Field<T>(form, name);
         }
 
-        /// <summary>The fixed camera of the stand-in registered as a stand-alone camera, as the setup tool registers one.</summary>
-        private void RegisterLobby()
+        /// <summary>A camera of the stand-in registered as a stand-alone camera (H.264, stream 1), as the setup tool registers one.</summary>
+        private void RegisterCamera(string name, string catalogName, string dispCatalogName, string device)
         {
             EquipmentModel equipment = new EquipmentModel();
-            equipment.EquipmentName = "Lobby";
+            equipment.EquipmentName = name;
             equipment.EquipmentType = 1;
-            equipment.CatalogName = equipment.DispCatalogName = "IND_FIXED_CAMERA";
+            equipment.CatalogName = catalogName;
+            equipment.DispCatalogName = dispCatalogName;
             equipment.VersionNo = "0.00";
             equipment.IPAddress = "127.0.0.1";
-            equipment.HttpPortNo = _devices.Port("fixed");
+            equipment.HttpPortNo = _devices.Port(device);
             CameraModel camera = new CameraModel();
-            camera.CameraName = "Lobby";
+            camera.CameraName = name;
             camera.ChannelId = 1;
-            camera.CatalogName = camera.DispCatalogName = "IND_FIXED_CAMERA";
+            camera.CatalogName = catalogName;
+            camera.DispCatalogName = dispCatalogName;
             camera.VersionNo = "0.00";
             camera.IPAddress = "127.0.0.1";
-            camera.HttpPortNo = _devices.Port("fixed");
+            camera.HttpPortNo = _devices.Port(device);
             camera.CameraLogId = "admin";
             camera.CameraLogPass = "admin";
             camera.CompressType = 3;
@@ -87,7 +89,7 @@ namespace Lorvolin.Bus.Asx.Tests.MainAP
         {
             return ConsoleSession.WithRecorders(_database, _devices, () =>
             {
-                RegisterLobby();
+                RegisterCamera("Lobby", "IND_FIXED_CAMERA", "IND_FIXED_CAMERA", "fixed");
                 if (register != null)
                 {
                     register();
@@ -95,13 +97,13 @@ namespace Lorvolin.Bus.Asx.Tests.MainAP
             }, "nd400");
         }
 
-        /// <summary>A camera node of the tree clicked ("Lobby" is a stand-alone camera at the tree's root).</summary>
+        /// <summary>A camera node of the tree clicked (the stand-alone cameras "Lobby" and "Parking" are at the tree's root).</summary>
         private static void ShowLive(ConsoleSession console, string camera)
         {
-            if (camera == "Lobby")
+            if (!camera.StartsWith("Cam "))
             {
                 TreeView tree = Field<TreeView>(console.Form, "tvwEquipments");
-                TreeNode node = tree.Nodes.Cast<TreeNode>().Single(n => n.Text == "Lobby");
+                TreeNode node = tree.Nodes.Cast<TreeNode>().Single(n => n.Text == camera);
                 tree.SelectedNode = node;
                 ConsoleSession.Call(console.Form, "tvwEquipmentsTree_NodeMouseClick", tree, new TreeNodeMouseClickEventArgs(node, MouseButtons.Left, 1, 0, 0));
             }
@@ -150,10 +152,15 @@ namespace Lorvolin.Bus.Asx.Tests.MainAP
             return areaNo + ":" + _devices.Port("fixed") + "/stream=1";
         }
 
+        private string Parking(int areaNo)
+        {
+            return areaNo + ":" + _devices.Port("capability") + "/stream=1";
+        }
+
         [Fact]
         public void CamerasGoLiveFromTheTreeInOneFourNineAndSixteenAreas()
         {
-            using (ConsoleSession console = Open())
+            using (ConsoleSession console = Open(() => RegisterCamera("Parking", "IND_CAPABILITY_CAMERA", "CAM-CP1", "capability")))
             {
                 ImageAreaUC area = Field<ImageAreaUC>(console.Form, "uiaImageArea");
                 ShowLive(console, "Cam 1");
@@ -169,19 +176,21 @@ namespace Lorvolin.Bus.Asx.Tests.MainAP
                 Assert.Equal(ImageAreaUC.AreaModeType.FourAMode, area.AreaMode);
                 Assert.Equal(new[] { Cam(0, 1), Cam(1, 2), Lobby(2) }, Live(area));
 
-                // 4 areas B (areas 5-8): the stand-alone camera once more.
+                // 4 areas B (areas 5-8): the stand-alone camera once more, and the capability camera.
                 SwitchAreas(console, "4B");
                 ClickArea(area, 5);
                 ShowLive(console, "Lobby");
-                Assert.Equal(new[] { Lobby(5) }, Live(area));
+                ClickArea(area, 6);
+                ShowLive(console, "Parking");
+                Assert.Equal(new[] { Lobby(5), Parking(6) }, Live(area));
 
                 // 9 and 16 areas show every area chosen so far, the stand-alone camera twice.
                 SwitchAreas(console, "9");
                 Assert.Equal(ImageAreaUC.AreaModeType.NineMode, area.AreaMode);
-                Assert.Equal(new[] { Cam(0, 1), Cam(1, 2), Lobby(2), Lobby(5) }, Live(area));
+                Assert.Equal(new[] { Cam(0, 1), Cam(1, 2), Lobby(2), Lobby(5), Parking(6) }, Live(area));
                 SwitchAreas(console, "16");
                 Assert.Equal(16, area.Controls.Count);
-                Assert.Equal(new[] { Cam(0, 1), Cam(1, 2), Lobby(2), Lobby(5) }, Live(area));
+                Assert.Equal(new[] { Cam(0, 1), Cam(1, 2), Lobby(2), Lobby(5), Parking(6) }, Live(area));
                 Assert.Contains(_devices.Log("nd400"), line => line.StartsWith("login.cgi"));
             }
         }
