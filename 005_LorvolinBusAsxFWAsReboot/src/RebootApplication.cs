@@ -106,7 +106,7 @@ namespace Lorvolin.Bus.Asx.FW.AsReboot
                 string name = _processName.Substring(0, length);
 
                 // 対象プロセスの検出
-                Process[] processes = Process.GetProcessesByName(name);
+                Process[] processes = FindProcesses(name);
 
                 // 対象プロセスが検出できなくなるまでループ
                 for (int i = 0; (i <= RETRY_NUM) && (processes.Length != 0); i++)
@@ -118,7 +118,7 @@ namespace Lorvolin.Bus.Asx.FW.AsReboot
                     // スリープ
                     Thread.Sleep(RETRY_WAIT_MS);
                     // 対象プロセスの再検出
-                    processes = Process.GetProcessesByName(name);
+                    processes = FindProcesses(name);
                     int tickSleepEnd = Environment.TickCount;
 
                     // Sleep処理で意図したスリープ時間になっているか確認
@@ -149,6 +149,39 @@ namespace Lorvolin.Bus.Asx.FW.AsReboot
 
             // アプリケーション終了(Monoではこのスレッドからのアプリケーション終了でメッセージループが終わる)
             Application.Exit();
+        }
+
+        /// <summary>
+        /// 対象プロセスを検出します。
+        /// A program started as "mono X.exe" runs as mono-sgen and is not found by its name, so
+        /// then it is found by its file in a command line (/proc), other than this helper's own.
+        /// </summary>
+        private Process[] FindProcesses(string name)
+        {
+            Process[] processes = Process.GetProcessesByName(name);
+            if (processes.Length != 0)
+            {
+                return processes;
+            }
+
+            int ownId = Process.GetCurrentProcess().Id;
+            return Array.FindAll(Process.GetProcesses(), p => (p.Id != ownId) &&
+                Array.Exists(ReadCommandLine(p.Id), arg => System.IO.Path.GetFileName(arg) == _processName));
+        }
+
+        /// <summary>
+        /// プロセスのコマンドラインを引数ごとに読み出します（読めなければ空）。
+        /// </summary>
+        private static string[] ReadCommandLine(int id)
+        {
+            try
+            {
+                return System.IO.File.ReadAllText("/proc/" + id + "/cmdline").Split('\0');
+            }
+            catch (System.IO.IOException)
+            {
+                return new string[0];
+            }
         }
 
         #endregion

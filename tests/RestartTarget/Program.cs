@@ -1,10 +1,13 @@
 using System;
 using System.IO;
+using System.Threading;
 
 static class Program
 {
-    static void Main()
+    // Each start adds its time to the marker; a given number of ms keeps this copy running that long.
+    static void Main(string[] args)
     {
-        File.WriteAllText(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "RestartTarget.started"), DateTime.Now.ToString("o"));
+        File.AppendAllText(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "RestartTarget.started"), DateTime.Now.ToString("o") + Environment.NewLine);
+        Thread.Sleep(args.Length > 0 ? int.Parse(args[0]) : 0);
     }
 }
