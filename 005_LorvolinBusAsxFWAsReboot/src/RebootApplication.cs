@@ -154,7 +154,8 @@ namespace Lorvolin.Bus.Asx.FW.AsReboot
         /// <summary>
         /// 対象プロセスを検出します。
         /// A program started as "mono X.exe" runs as mono-sgen and is not found by its name, so
-        /// then it is found by its file in a command line (/proc), other than this helper's own.
+        /// then it is found by the program its command line (/proc) runs: the first argument after
+        /// the runtime that is not an option (a shell or this helper only names it further on).
         /// </summary>
         private Process[] FindProcesses(string name)
         {
@@ -164,23 +165,23 @@ namespace Lorvolin.Bus.Asx.FW.AsReboot
                 return processes;
             }
 
-            int ownId = Process.GetCurrentProcess().Id;
-            return Array.FindAll(Process.GetProcesses(), p => (p.Id != ownId) &&
-                Array.Exists(ReadCommandLine(p.Id), arg => System.IO.Path.GetFileName(arg) == _processName));
+            return Array.FindAll(Process.GetProcesses(), p => System.IO.Path.GetFileName(ReadProgram(p.Id)) == _processName);
         }
 
         /// <summary>
-        /// プロセスのコマンドラインを引数ごとに読み出します（読めなければ空）。
+        /// プロセスのコマンドラインから実行するプログラムを読み出します（読めなければ空）。
         /// </summary>
-        private static string[] ReadCommandLine(int id)
+        private static string ReadProgram(int id)
         {
             try
             {
-                return System.IO.File.ReadAllText("/proc/" + id + "/cmdline").Split('\0');
+                string[] args = System.IO.File.ReadAllText("/proc/" + id + "/cmdline").Split('\0');
+                int index = Array.FindIndex(args, 1, arg => !arg.StartsWith("-"));
+                return (index < 0) ? string.Empty : args[index];
             }
             catch (System.IO.IOException)
             {
-                return new string[0];
+                return string.Empty;
             }
         }
 
