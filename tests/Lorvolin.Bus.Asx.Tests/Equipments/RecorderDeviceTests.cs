@@ -168,7 +168,7 @@ namespace Lorvolin.Bus.Asx.Tests.Equipments
                 Assert.Equal(1, activeX.ChannelNo);
                 IPlay play = (IPlay)EquipmentManager.Instance.QueryCommand(RecorderId, "Play", null).Command;
                 IVideoActiveX[] screens = { activeX };
-                Video.VideoControlFormTests.ShowInForm(activeX, delegate
+                Video.VideoControls.ShowInForm(activeX, delegate
                 {
                     _devices.Log(device, true);
                     Assert.True(play.StartPlay(screens, 1));

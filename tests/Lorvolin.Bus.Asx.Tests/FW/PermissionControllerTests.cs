@@ -23,7 +23,7 @@ namespace Lorvolin.Bus.Asx.Tests.FW
         public void TheLoggedOnUserGetsTheRightsOfItsLevelAndOnlyItsCameras()
         {
             // A user of operator level 4 (logs only) who may see one camera of two, registered as the setup tool registers it.
-            EquipmentModel recorder = SettingJobsTests.AddRecorder("Rec", 1, 2);
+            EquipmentModel recorder = SettingJobs.AddRecorder("Rec", 1, 2);
             UserDataCameraPartition part = new UserDataCameraPartition();
             part.CameraPartEquip = recorder.EquipmentId;
             part.CameraPartCameraID = new Collection<int> { recorder.CameraList[1].CameraId };

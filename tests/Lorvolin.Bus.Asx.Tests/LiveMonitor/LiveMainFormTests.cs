@@ -82,7 +82,7 @@ namespace Lorvolin.Bus.Asx.Tests.LiveMonitor
             Assert.Equal(new[] { LiveMonitorRows.Lobby, LiveMonitorRows.Parking }, Cameras);
             IVideoActiveX[] videos = _imageArea.GetVideoCtrList().SelectMany(v => v.iVideoActiveX).ToArray();
             Assert.Equal(2, videos.Length);
-            Assert.All(videos, v => Assert.Equal(VideoState.Live, VideoControlFormTests.WebMediaOf((AxWebMedia)v).State));
+            Assert.All(videos, v => Assert.Equal(VideoState.Live, VideoControls.WebMediaOf((AxWebMedia)v).State));
             Assert.True(Item("mnuGroupChangToolStripMenuItem", "Entrance").Checked);
         }
 

@@ -93,7 +93,7 @@ namespace Lorvolin.Bus.Asx.Tests.MainAP
                 using (ConsoleSession session = ConsoleSession.WithRecorders(_database, _devices, RegisterDoor, "nd400"))
                 {
                     session.ClickCamera("Door");
-                    WebMediaControl stand = VideoControlFormTests.WebMediaOf((AxWebMedia)session.Video(0));
+                    WebMediaControl stand = VideoControls.WebMediaOf((AxWebMedia)session.Video(0));
                     Assert.Equal(1, stand.AudioMode);
                     // The camera's audio status (both ways, nobody talking): speaker on, microphone off.
                     Assert.True(Shown(session, "picMicMute"), "the microphone picture did not show");

@@ -132,7 +132,7 @@ namespace Lorvolin.Bus.Asx.Tests.MainAP
             foreach (IVideoActiveX video in area.GetVideoCtrList().SelectMany(v => v.iVideoActiveX))
             {
                 WebMediaActiveX control = (WebMediaActiveX)video;
-                WebMediaControl stand = VideoControlFormTests.WebMediaOf(control);
+                WebMediaControl stand = VideoControls.WebMediaOf(control);
                 if (stand.State == VideoState.Live)
                 {
                     string url = control.H264StartUrl;
@@ -229,8 +229,8 @@ namespace Lorvolin.Bus.Asx.Tests.MainAP
         {
             using (ConsoleSession console = Open(() =>
             {
-                GroupSettingModel entrance = SettingJobsTests.AddGroup("Entrance", 1, Camera("Cam 1"));
-                GroupSettingModel yard = SettingJobsTests.AddGroup("Yard", 4, Camera("Cam 2"), Camera("Lobby"), Camera("Cam 3"));
+                GroupSettingModel entrance = SettingJobs.AddGroup("Entrance", 1, Camera("Cam 1"));
+                GroupSettingModel yard = SettingJobs.AddGroup("Yard", 4, Camera("Cam 2"), Camera("Lobby"), Camera("Cam 3"));
                 SequenceSettingModel round = new SequenceSettingModel();
                 round.SequenceName = "Round";
                 foreach (GroupSettingModel group in new[] { entrance, yard })

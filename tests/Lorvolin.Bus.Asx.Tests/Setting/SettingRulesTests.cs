@@ -77,7 +77,7 @@ namespace Lorvolin.Bus.Asx.Tests.Setting
         [Fact]
         public void SequenceNameTakenByAnotherSequenceIsRefusedButItsOwnNameIsKept()
         {
-            GroupSettingModel group = SettingJobsTests.AddGroup("DupGroup", 1);
+            GroupSettingModel group = SettingJobs.AddGroup("DupGroup", 1);
             using (SequenceSetting setting = new SequenceSetting())
             {
                 Assert.Equal(0, setting.AddSequenceInfo(Sequence("Night", group)));
@@ -99,7 +99,7 @@ namespace Lorvolin.Bus.Asx.Tests.Setting
         [Fact]
         public void DeletingTheStartSequenceIsReportedAndResetsTheStartMonitor()
         {
-            GroupSettingModel group = SettingJobsTests.AddGroup("StartGroup", 1);
+            GroupSettingModel group = SettingJobs.AddGroup("StartGroup", 1);
             using (SequenceSetting setting = new SequenceSetting())
             {
                 Assert.Equal(0, setting.AddSequenceInfo(Sequence("Start", group)));
@@ -183,7 +183,7 @@ namespace Lorvolin.Bus.Asx.Tests.Setting
         [Fact]
         public void UpdatingARecorderKeepsSameCamerasAndReplacesOthersByChannel()
         {
-            EquipmentModel recorder = SettingJobsTests.AddRecorder("SyncRec", 1, 2);
+            EquipmentModel recorder = SettingJobs.AddRecorder("SyncRec", 1, 2);
             int keptId = recorder.CameraList[1].CameraId;
             int movedId = recorder.CameraList[2].CameraId;
             recorder.CameraList[1].CameraName = "renamed";

@@ -12,7 +12,7 @@ namespace Lorvolin.Bus.Asx.Tests.Setting
     /// Rows the tests register through Logic.Setting (031), with the setting classes the setup
     /// tool's screens use.
     /// </summary>
-    internal static class SettingJobsTests
+    internal static class SettingJobs
     {
         /// <summary>A recorder with cameras on the given channels, registered as the equipment screen does.</summary>
         internal static EquipmentModel AddRecorder(string name, params int[] channels)

@@ -11,7 +11,7 @@ namespace Lorvolin.Bus.Asx.Tests.Video
     /// The video controls as the tests meet them: a control shown in a form (under Mono, AxHost
     /// makes no COM object and no window), and the object behind a WEBMEDIA control.
     /// </summary>
-    internal static class VideoControlFormTests
+    internal static class VideoControls
     {
         /// <summary>Shows the control in a form, lets the form paint, and closes it again.</summary>
         internal static void ShowInForm(Control control, Action whileShown)
