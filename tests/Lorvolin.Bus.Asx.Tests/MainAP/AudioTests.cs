@@ -32,35 +32,6 @@ namespace Lorvolin.Bus.Asx.Tests.MainAP
             _database = database;
         }
 
-        private void RegisterDoor()
-        {
-            EquipmentModel equipment = new EquipmentModel();
-            equipment.EquipmentName = "Door";
-            equipment.EquipmentType = 1;
-            equipment.CatalogName = "IND_FIXED_CAMERA";
-            equipment.DispCatalogName = "CAM-FX1";
-            equipment.VersionNo = "1.00";
-            equipment.IPAddress = "127.0.0.1";
-            equipment.HttpPortNo = _devices.Port("intercom");
-            CameraModel camera = new CameraModel();
-            camera.CameraName = "Door";
-            camera.ChannelId = 1;
-            camera.CatalogName = "IND_FIXED_CAMERA";
-            camera.DispCatalogName = "CAM-FX1";
-            camera.VersionNo = "1.00";
-            camera.IPAddress = "127.0.0.1";
-            camera.HttpPortNo = _devices.Port("intercom");
-            camera.CameraLogId = "admin";
-            camera.CameraLogPass = "admin";
-            camera.GetTarget = 1;
-            camera.CompressType = 3;
-            camera.StreamType = 2;
-            camera.ResolutionType = 3;
-            camera.FrameRate = 15;
-            equipment.CameraList.Add(1, camera);
-            Assert.Equal(RetValue.OK, new EquipmentSetting().AddIndependentEquipmentInfo(equipment));
-        }
-
         private static void Click(ConsoleSession session, string handler, string picture)
         {
             session.Invoke(handler, session.Field<PictureBox>(picture), ConsoleSession.LeftClick);
@@ -90,7 +61,7 @@ namespace Lorvolin.Bus.Asx.Tests.MainAP
             try
             {
                 // Registered after a recorder, the camera's id is not its equipment's.
-                using (ConsoleSession session = ConsoleSession.WithRecorders(_database, _devices, RegisterDoor, "nd400"))
+                using (ConsoleSession session = ConsoleSession.WithRecorders(_database, _devices, () => ConsoleSession.RegisterCamera("Door", "IND_FIXED_CAMERA", "CAM-FX1", _devices.Port("intercom"), null, 3), "nd400"))
                 {
                     session.ClickCamera("Door");
                     WebMediaControl stand = VideoControls.WebMediaOf((AxWebMedia)session.Video(0));

@@ -118,8 +118,8 @@ namespace Lorvolin.Bus.Asx.Tests.MainAP
             });
         }
 
-        /// <summary>A stand-alone camera as the setup tool registers it, pointing at a camera of the device stand-in.</summary>
-        public static EquipmentModel RegisterCamera(string name, string catalogName, string dispCatalogName, int port, string macAddress = null)
+        /// <summary>A stand-alone camera as the setup tool registers it, pointing at a camera of the device stand-in (compress type 3: H.264).</summary>
+        public static EquipmentModel RegisterCamera(string name, string catalogName, string dispCatalogName, int port, string macAddress = null, int compressType = 1)
         {
             EquipmentModel equipment = new EquipmentModel();
             equipment.EquipmentName = name;
@@ -144,7 +144,7 @@ namespace Lorvolin.Bus.Asx.Tests.MainAP
             camera.CameraLogPass = "admin";
             camera.GetTarget = 1;
             // The catalogs' defaults, as the setup tool stores them: JPEG, VGA, 15 fps, stream 1.
-            camera.CompressType = 1;
+            camera.CompressType = compressType;
             camera.ResolutionType = 3;
             camera.StreamType = 2;
             camera.FrameRate = 15;

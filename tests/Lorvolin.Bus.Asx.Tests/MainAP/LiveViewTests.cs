@@ -49,35 +49,6 @@ namespace Lorvolin.Bus.Asx.Tests.MainAP
             return ConsoleSession.Field<T>(form, name);
         }
 
-        /// <summary>A camera of the stand-in registered as a stand-alone camera (H.264, stream 1), as the setup tool registers one.</summary>
-        private void RegisterCamera(string name, string catalogName, string dispCatalogName, string device)
-        {
-            EquipmentModel equipment = new EquipmentModel();
-            equipment.EquipmentName = name;
-            equipment.EquipmentType = 1;
-            equipment.CatalogName = catalogName;
-            equipment.DispCatalogName = dispCatalogName;
-            equipment.VersionNo = "0.00";
-            equipment.IPAddress = "127.0.0.1";
-            equipment.HttpPortNo = _devices.Port(device);
-            CameraModel camera = new CameraModel();
-            camera.CameraName = name;
-            camera.ChannelId = 1;
-            camera.CatalogName = catalogName;
-            camera.DispCatalogName = dispCatalogName;
-            camera.VersionNo = "0.00";
-            camera.IPAddress = "127.0.0.1";
-            camera.HttpPortNo = _devices.Port(device);
-            camera.CameraLogId = "admin";
-            camera.CameraLogPass = "admin";
-            camera.CompressType = 3;
-            camera.StreamType = 2;
-            camera.ResolutionType = 3;
-            camera.FrameRate = 15;
-            equipment.CameraList.Add(1, camera);
-            Assert.Equal(RetValue.OK, new EquipmentSetting().AddIndependentEquipmentInfo(equipment));
-        }
-
         private static CameraModel Camera(string name)
         {
             CameraModel camera = new CameraModel();
@@ -89,7 +60,7 @@ namespace Lorvolin.Bus.Asx.Tests.MainAP
         {
             return ConsoleSession.WithRecorders(_database, _devices, () =>
             {
-                RegisterCamera("Lobby", "IND_FIXED_CAMERA", "IND_FIXED_CAMERA", "fixed");
+                ConsoleSession.RegisterCamera("Lobby", "IND_FIXED_CAMERA", "IND_FIXED_CAMERA", _devices.Port("fixed"), null, 3);
                 if (register != null)
                 {
                     register();
@@ -160,7 +131,7 @@ namespace Lorvolin.Bus.Asx.Tests.MainAP
         [Fact]
         public void CamerasGoLiveFromTheTreeInOneFourNineAndSixteenAreas()
         {
-            using (ConsoleSession console = Open(() => RegisterCamera("Parking", "IND_CAPABILITY_CAMERA", "CAM-CP1", "capability")))
+            using (ConsoleSession console = Open(() => ConsoleSession.RegisterCamera("Parking", "IND_CAPABILITY_CAMERA", "CAM-CP1", _devices.Port("capability"), null, 3)))
             {
                 ImageAreaUC area = Field<ImageAreaUC>(console.Form, "uiaImageArea");
                 ShowLive(console, "Cam 1");
