@@ -118,7 +118,7 @@ namespace Lorvolin.Bus.Asx.Tests.MainAP
             });
         }
 
-        /// <summary>A stand-alone camera as the setup tool registers it, pointing at a camera of the device stand-in (compress type 3: H.264).</summary>
+        /// <summary>A stand-alone camera as the setup tool registers it, pointing at a camera of the device stand-in (compress type 1: JPEG, the catalogs' default; 3: H.264).</summary>
         public static EquipmentModel RegisterCamera(string name, string catalogName, string dispCatalogName, int port, string macAddress = null, int compressType = 1)
         {
             EquipmentModel equipment = new EquipmentModel();
