@@ -236,6 +236,8 @@ namespace Lorvolin.Bus.Asx.FW.ControllerLib.Cu950
                     if (status == TcpListenerStatus.EstablishedStart)
                     {
                         APLog.Print("Cu950", APLog.LogLevel.Info, "Cu950Controller controller connected");
+                        // The connection came after any Clear: its frames are kept.
+                        _clearing = false;
                     }
                     if (status == TcpListenerStatus.EstablishedStart || status == TcpListenerStatus.Established)
                     {

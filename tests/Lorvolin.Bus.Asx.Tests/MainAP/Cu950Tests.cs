@@ -71,42 +71,46 @@ namespace Lorvolin.Bus.Asx.Tests.MainAP
                 ConsoleSession.RegisterCamera("Lobby", "IND_SELVIBEX", "CAM-SB1", _devices.Port("selvibex"));
                 NumberCameras(new Dictionary<string, int> { { "Parking", 1 }, { "Lobby", 2 } });
             }))
-            using (TcpClient controller = new TcpClient("127.0.0.1", ConstantManager.Instance.GetAsInt("Cu950_Port")))
             {
-                // Camera number 1 goes live, then the joystick and the keys steer it.
-                Send(controller, "P,10,1,0,0");
-                Assert.Equal("Parking", Shown(session));
-                _devices.Log("capability", true);
-                Send(controller, "J,20,-10,0,0");
-                Send(controller, "J,0,0,0,0");
-                session.Field<ComboBox>("cboAuto").SelectedIndex = 1;      // the panel's auto mode: auto pan
-                Send(controller, "P,40,0,0,0");                             // auto start
-                Send(controller, "P,41,0,0,0");                             // auto end
-                Send(controller, "D,45,0,0,0");                             // focus near, held ...
-                Send(controller, "U,45,0,0,0");                             // ... and let go
-                Send(controller, "P,48,0,0,0");                             // aux 1
-                List<string> asked = ModalSteps.Run(DialogResult.OK, () => Send(controller, "P,52,7,0,0"));
-                Send(controller, "P,51,7,0,0");                             // preset 7 registered, then called
-                Assert.Single(asked);
-                Assert.Equal(new[]
+                // An area clicked before the controller connects: its first key still counts.
+                session.ClickCamera("Lobby");
+                using (TcpClient controller = new TcpClient("127.0.0.1", ConstantManager.Instance.GetAsInt("Cu950_Port")))
                 {
-                    "direct scale=256 pan=130 tilt=-107 zoom=0", "direct scale=256 pan=0 tilt=0 zoom=0",
-                    "camctrl auto=atpan", "camctrl auto=off", "camctrl focus=-3", "camctrl aux=no",
-                    "preset entry=7", "preset move=7",
-                }, _devices.Log("capability"));
+                    // Camera number 1 goes live, then the joystick and the keys steer it.
+                    Send(controller, "P,10,1,0,0");
+                    Assert.Equal("Parking", Shown(session));
+                    _devices.Log("capability", true);
+                    Send(controller, "J,20,-10,0,0");
+                    Send(controller, "J,0,0,0,0");
+                    session.Field<ComboBox>("cboAuto").SelectedIndex = 1;      // the panel's auto mode: auto pan
+                    Send(controller, "P,40,0,0,0");                             // auto start
+                    Send(controller, "P,41,0,0,0");                             // auto end
+                    Send(controller, "D,45,0,0,0");                             // focus near, held ...
+                    Send(controller, "U,45,0,0,0");                             // ... and let go
+                    Send(controller, "P,48,0,0,0");                             // aux 1
+                    List<string> asked = ModalSteps.Run(DialogResult.OK, () => Send(controller, "P,52,7,0,0"));
+                    Send(controller, "P,51,7,0,0");                             // preset 7 registered, then called
+                    Assert.Single(asked);
+                    Assert.Equal(new[]
+                    {
+                        "direct scale=256 pan=130 tilt=-107 zoom=0", "direct scale=256 pan=0 tilt=0 zoom=0",
+                        "camctrl auto=atpan", "camctrl auto=off", "camctrl focus=-3", "camctrl aux=no",
+                        "preset entry=7", "preset move=7",
+                    }, _devices.Log("capability"));
 
-                // Camera number 2 takes over the keys.
-                Send(controller, "P,10,2,0,0");
-                _devices.Log("selvibex", true);
-                Send(controller, "D,43,0,0,0");                             // brightness up
-                Send(controller, "U,43,0,0,0");
-                Assert.Equal(new[] { "iris IRIS=2" }, _devices.Log("selvibex"));
+                    // Camera number 2 takes over the keys.
+                    Send(controller, "P,10,2,0,0");
+                    _devices.Log("selvibex", true);
+                    Send(controller, "D,43,0,0,0");                             // brightness up
+                    Send(controller, "U,43,0,0,0");
+                    Assert.Equal(new[] { "iris IRIS=2" }, _devices.Log("selvibex"));
 
-                // The jog dial steps through the camera numbers: on from the last to the first, and back.
-                Send(controller, "P,30,0,0,0");
-                Assert.Equal("Parking", Shown(session));
-                Send(controller, "P,31,0,0,0");
-                Assert.Equal("Lobby", Shown(session));
+                    // The jog dial steps through the camera numbers: on from the last to the first, and back.
+                    Send(controller, "P,30,0,0,0");
+                    Assert.Equal("Parking", Shown(session));
+                    Send(controller, "P,31,0,0,0");
+                    Assert.Equal("Lobby", Shown(session));
+                }
             }
         }
 
