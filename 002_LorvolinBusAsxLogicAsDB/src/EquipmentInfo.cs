@@ -243,7 +243,8 @@ namespace Lorvolin.Bus.Asx.Logic.AsDB
                         // the same slot, so the last camera name becomes the sort key. When it
                         // returns none, the key stays null, and Array.Sort places null keys before
                         // any name.
-                        foreach (CameraModel cameraDate in cameraData2)
+                        equip[j] = equipment;
+                        foreach (CameraModel cameraDate in cameraData2 ?? new Collection<CameraModel>())
                         {
                             sortKey[j] = cameraDate.CameraName;
                             equip[j] = equipment;
