@@ -99,6 +99,7 @@ namespace Lorvolin.Bus.Asx.Logic.AsDB
 
             //SQLComand
             SqlCommand cmd = this.sqlGetEquipmentInfo;
+            cmd.Parameters.Clear();
 
             //SQLの作成
             sql.Append(" SELECT ");
