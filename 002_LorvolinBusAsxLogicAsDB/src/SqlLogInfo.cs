@@ -934,7 +934,7 @@ namespace Lorvolin.Bus.Asx.Logic.AsDB
             // 
             // sqlConnection2
             // 
-            this.sqlConnection2.ConnectionString = "Data Source=(local)\\as100;Initial Catalog=ASDB;Persist Security Info=True;User ID=sa;Password=<password>";
+            this.sqlConnection2.ConnectionString = "Data Source=(local)\\as100;Initial Catalog=ASDB;Persist Security Info=True;User ID=sa";
             this.sqlConnection2.FireInfoMessageEventOnUserErrors = false;
         }
         #endregion
