@@ -102,9 +102,10 @@ namespace Lorvolin.Bus.Asx.Logic.AsDB
                 }
             }
 
+            if (_accountData.T_MCAMERA_PART.Rows.Count > 0)
             {
-                // Assumes the camera part query returned a row; with an unknown user the parameter
-                // is -1 and row 0 would be missing.
+                // Runs only when the camera part query returned a row; with an unknown user the parameter
+                // is -1 and no row is returned.
                 AccountDataSet.T_MCAMERA_PARTRow cameraPartRow = (AccountDataSet.T_MCAMERA_PARTRow)_accountData.T_MCAMERA_PART.Rows[0];
                 // When all devices are enabled, the per-part list is replaced by every equipment
                 // (HW_TYPE 0) and every camera (HW_TYPE 1) tagged with the user's camera part seq.
