@@ -785,6 +785,8 @@ namespace Lorvolin.Bus.Asx.Gui.LiveMonitor
                 mnuInfomationGroupToolStripMenuItem.Checked;
             MaintenanceData.Instance.InfomationCameraBar =
                 mnuInfomationCameraToolStripMenuItem.Checked;
+            MaintenanceData.Instance.LiveFrameDisplay = uiaImageArea.AvmdFrameValid;
+            MaintenanceData.Instance.LiveTraceDisplay = uiaImageArea.TraceLineValid;
             MaintenanceData.Instance.WriteMaintenanceData();
 
             //MainAPにModeChangeの旨を伝える。
@@ -801,10 +803,6 @@ namespace Lorvolin.Bus.Asx.Gui.LiveMonitor
                 }
             }
 
-            // These two values are written after WriteMaintenanceData has already run. Whether
-            // they persist depends on a later write.
-            MaintenanceData.Instance.LiveFrameDisplay = uiaImageArea.AvmdFrameValid;
-            MaintenanceData.Instance.LiveTraceDisplay = uiaImageArea.TraceLineValid;
             LiveMonitorRemoteObject.MainForm = (Form)null;
 
             this.Cursor = Cursors.Default;
@@ -1293,15 +1291,20 @@ namespace Lorvolin.Bus.Asx.Gui.LiveMonitor
                       // therefore includes anything that overlaps the form at that moment.
                       System.Drawing.Rectangle bounds = RectangleToScreen(uiaImageArea.Bounds);
 
-                      // The bitmap is given to picDummyScreen and never disposed here. Each masked
-                      // switch replaces the previous Image, so old bitmaps wait for finalization.
-                      // The ten-minute GC/GDI logging timer reports the effect of this.
+                      // The bitmap is given to picDummyScreen. Each masked switch replaces the
+                      // previous Image, and the previous bitmap is disposed at that point.
+                      // The ten-minute GC/GDI logging timer reports GDI use.
                       Bitmap bmp = new Bitmap(bounds.Width, bounds.Height, System.Drawing.Imaging.PixelFormat.Format32bppArgb);
                       using (Graphics g = Graphics.FromImage(bmp))
                       {
                           g.CopyFromScreen(bounds.X, bounds.Y, 0, 0, bounds.Size, CopyPixelOperation.SourceCopy);
                       }
+                      Image oldImage = picDummyScreen.Image;
                       picDummyScreen.Image = bmp;
+                      if (oldImage != null)
+                      {
+                          oldImage.Dispose();
+                      }
                       picDummyScreen.Size = uiaImageArea.Size;
                       picDummyScreen.Location = uiaImageArea.Location;
                       picDummyScreen.Visible = true;
@@ -1669,11 +1672,17 @@ namespace Lorvolin.Bus.Asx.Gui.LiveMonitor
                         //③機器情報取得
                         EquipmentModel equipmentModel = null;
                         EquipmentInfo equipmentInfo = new EquipmentInfo();
-                        // The return code is not checked here. If the lookup fails and
-                        // equipmentModel stays null, the next line throws.
-                        equipmentInfo.GetEquipmentInfo(groupDataModel.EquipmentId, out equipmentModel);
-                        imageInfo[screenCnt].equipmentName = equipmentModel.EquipmentName;
-                        imageInfo[screenCnt].equipmentType = equipmentModel.EquipmentType;
+                        // If the lookup fails, the name and type are left blank.
+                        if (equipmentInfo.GetEquipmentInfo(groupDataModel.EquipmentId, out equipmentModel) == MessageReceived.SUCCESS)
+                        {
+                            imageInfo[screenCnt].equipmentName = equipmentModel.EquipmentName;
+                            imageInfo[screenCnt].equipmentType = equipmentModel.EquipmentType;
+                        }
+                        else
+                        {
+                            imageInfo[screenCnt].equipmentName = "";
+                            imageInfo[screenCnt].equipmentType = 0;
+                        }
                         imageInfo[screenCnt].iconType =
                             EquipmentManager.Instance.GetInfo(groupDataModel.EquipmentId, ICON_TYPE, null);
                     }
