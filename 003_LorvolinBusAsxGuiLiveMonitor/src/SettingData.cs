@@ -83,7 +83,10 @@ namespace Lorvolin.Bus.Asx.Gui.LiveMonitor
             // As with the date format, the integer is cast without a range check.
             _designType = (DesignType)RegistryFolder.Instance.GetKey("AS100_Setting").GetIntValue("ColorTypeSetting");
 
-            _liveMaxScreenNumber = _systemSettingModel.LiveMonitorMax;
+            if (_systemSettingModel != null)
+            {
+                _liveMaxScreenNumber = _systemSettingModel.LiveMonitorMax;
+            }
 
         }
 
