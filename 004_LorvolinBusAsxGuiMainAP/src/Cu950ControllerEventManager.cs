@@ -389,9 +389,8 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP
                 }
             }
 
-            // A repeated connection error is logged and reported like a first one. The difference
-            // is that the handler is invoked directly. It runs synchronously on the thread that
-            // raised the controller event, not on the form's UI thread.
+            // A repeated connection error is logged and reported like a first one. The report is
+            // likewise posted with BeginInvoke, so it runs on that form's UI thread.
             if (e.Error == ErrorType.CONTROLLER_CONECT_REPEAT_ERROR)
             {
                 // ログ登録
@@ -405,14 +404,14 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP
                     // コールバックメソッド呼出し
                     Cu950ControllerErrorEventHandler cu950ControllerErrorEventHandler =
                             new Cu950ControllerErrorEventHandler(_fullScreenForm.NetworkErrorEventHandler);
-                    cu950ControllerErrorEventHandler.Invoke(sender, networkErrorEvent);
+                    _fullScreenForm.BeginInvoke(cu950ControllerErrorEventHandler, sender, networkErrorEvent);
                 }
                 else
                 {
                     // コールバックメソッド呼出し
                     Cu950ControllerErrorEventHandler cu950ControllerErrorEventHandler =
                             new Cu950ControllerErrorEventHandler(_mainForm.NetworkErrorEventHandler);
-                    cu950ControllerErrorEventHandler.Invoke(sender, networkErrorEvent);
+                    _mainForm.BeginInvoke(cu950ControllerErrorEventHandler, sender, networkErrorEvent);
                 }
             }
 
