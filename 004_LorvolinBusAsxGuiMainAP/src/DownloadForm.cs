@@ -167,7 +167,10 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP
 			if (result == DialogResult.OK)
 			{
 				//Set status,component to stop downloading
-				_downLoadComponent.StopDownloadFiles();
+				if (_downLoadComponent != null)
+				{
+					_downLoadComponent.StopDownloadFiles();
+				}
 				// Records that the user has already confirmed, so FormClosing does not ask a
 				// second time.
 				_flagClosing =true;
@@ -301,7 +304,7 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP
 							   MessageBoxDefaultButton.Button1,0);
 					// Choosing Cancel keeps the form open and lets the download go on.
 					e.Cancel = (dr == DialogResult.Cancel);
-					if (!e.Cancel)
+					if (!e.Cancel && _downLoadComponent != null)
 					{
 						//Set status,component to stop downloading
 						_downLoadComponent.StopDownloadFiles();
@@ -311,11 +314,17 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP
 			else
 			{
 				//Set to be in canceled state when other form displayed
-				_downLoadComponent.StopDownloadFiles();
+				if (_downLoadComponent != null)
+				{
+					_downLoadComponent.StopDownloadFiles();
+				}
 			}
 			//release event
-			_downLoadComponent.DownloadEvent -= new EventHandler<DownloadEventArgs>(this.DownloadEvent);
-			_downLoadComponent.DownloadFinalEvent -= new EventHandler<DownloadFinalEventArgs>(this.DownloadFinalEvent);
+			if (!e.Cancel && _downLoadComponent != null)
+			{
+				_downLoadComponent.DownloadEvent -= new EventHandler<DownloadEventArgs>(this.DownloadEvent);
+				_downLoadComponent.DownloadFinalEvent -= new EventHandler<DownloadFinalEventArgs>(this.DownloadFinalEvent);
+			}
 		}
 
 		#endregion
