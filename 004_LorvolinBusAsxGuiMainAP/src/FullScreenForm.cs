@@ -1112,7 +1112,12 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP
                 this.picDummyScreen.Visible = false;
                 // The overlay is hidden first and its image reference is dropped afterwards. The
                 // next switch captures a fresh bitmap.
+                Image oldImage = this.picDummyScreen.Image;
                 this.picDummyScreen.Image = null;
+                if (oldImage != null)
+                {
+                    oldImage.Dispose();
+                }
             }
 
             //表示番号のインクリメント
