@@ -309,9 +309,11 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP
             }
 
             List<VideoCtrs> videoCtrsList = GetVideoCtrList();
+            NetworkErrorStatus callerStatus = networkErrorStatus;
 
             foreach (VideoCtrs videoCtrs in videoCtrsList)
             {
+                networkErrorStatus = callerStatus;
                 QueryCommandParameter queryCommandParameter = new QueryCommandParameter();
                 queryCommandParameter.EquipmentId = videoCtrs.EquipmentId;
 
@@ -323,9 +325,8 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP
                     // 機器の場合
                     if (asDataModel.EquipmentType == 2)
                     {
-                        // Overwrites the caller's status for this and every later entry of the
-                        // list. It is never reset per entry, so once an equipment of type 2 is
-                        // seen, all remaining entries are stopped with NotificationSequenceFinish.
+                        // Overwrites the caller's status for this entry only. It is reset to the
+                        // caller's status at the start of each entry.
                         networkErrorStatus = NetworkErrorStatus.NotificationSequenceFinish;
                     }
                     else
