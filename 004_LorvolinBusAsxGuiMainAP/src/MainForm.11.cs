@@ -171,10 +171,10 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP
                 }
                 else
                 {
-                    // A full reload empties both the list and _removeList together, so the two
-                    // stay in step before entries are added again.
+                    // A full reload empties both the list and its entries in _removeList together,
+                    // so the two stay in step before entries are added again.
+                    RemoveTrackedItems(lvwAlarmLog);
                     lvwAlarmLog.Items.Clear();
-                    _removeList.Clear();
                     if (alarmLog.GetAlarmLog(false, out alarmLogInfoList) == 0)
                     {
                         SetAlarmLogInfo(alarmLogInfoList, alarmUpdateFlg);
@@ -282,7 +282,7 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP
             {
                 APLog.Print("MainForm", APLog.LogLevel.INFO, "lvwAlarmLog_MouseClick()");
                 ListView alarmLogList = (ListView)sender;
-                // Every selected playable item starts playback, and SetAlarmPlayImageInfo also
+                // The first selected playable item starts playback once, and SetAlarmPlayImageInfo
                 // walks the whole selection itself.
                 foreach (ListViewItem alarmLogItem in alarmLogList.SelectedItems)
                 {
@@ -290,6 +290,7 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP
                     {
                         SetDisplaySdPlayMode(SdSearchStatus.LocalPlay);
                         SetAlarmPlayImageInfo();
+                        break;
                     }
                 }
             }
@@ -309,6 +310,7 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP
                     {
                         SetDisplaySdPlayMode(SdSearchStatus.LocalPlay);
                         SetAlarmPlayImageInfo();
+                        break;
                     }
                 }
             }
@@ -324,13 +326,12 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP
 
             foreach (ListViewItem alarmLogItem in lvwAlarmLog.SelectedItems)
             {
-                // The inner loop covers the whole selection again for every playable item, so
-                // selecting two playable items plays each one twice.
+                // Only playable items are played, each one once.
                 if (alarmLogItem.ImageIndex == 0)
                 {
                     // The cast to AlarmListItem holds only while every item in lvwAlarmLog is an
                     // AlarmListItem, as SetAlarmLogInfo adds them.
-                    foreach (AlarmListItem alarmItem in lvwAlarmLog.SelectedItems)
+                    AlarmListItem alarmItem = (AlarmListItem)alarmLogItem;
                     {
                         ImageAreaUC.ImageInfo imgInfo = new ImageAreaUC.ImageInfo();
 
@@ -445,14 +446,27 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP
                 }
                 else
                 {
+                    // The same _removeList is shared with the alarm log, so only this list's
+                    // entries are taken out of it.
+                    RemoveTrackedItems(lvwTroubleNotice);
                     lvwTroubleNotice.Items.Clear();
-                    // The same _removeList is shared with the alarm log, so reloading this list
-                    // also clears the alarm list's entries from it.
-                    _removeList.Clear();
                     if (troubleNotice.GetHardwareErrorLog(false, out troubleNoticeInfoList) == 0)
                     {
                         SetTroubleNoticeInfo(troubleNoticeInfoList, alarmUpdateFlg);
                     }
+                }
+            }
+        }
+        /// <summary>
+        /// Takes the entries whose items are shown in the given list out of _removeList.
+        /// </summary>
+        private void RemoveTrackedItems(ListView listView)
+        {
+            for (int i = _removeList.Count - 1; i >= 0; i--)
+            {
+                if (_removeList.Values[i].ListView == listView)
+                {
+                    _removeList.RemoveAt(i);
                 }
             }
         }
@@ -746,6 +760,7 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP
                     this.cmnPrint.Enabled = true;
                     this.cmnStillPicturePreservation.Enabled = true;
                     this.cmnElectronicZoom.Enabled = true;
+                    this.cmnDownload.Enabled = true;
                 }
                 // Download needs the download form to be closed, playback running and the control
                 // panel shown.
