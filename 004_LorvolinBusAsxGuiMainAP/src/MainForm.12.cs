@@ -456,7 +456,7 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP
 
                 accessor = null;
 
-                if (mapList.Equals(null))
+                if (mapList == null)
                 {
                     return;
                 }
