@@ -882,9 +882,9 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP
                 Point leftUpEdge = new Point();
                 Point rightDowmEdge = new Point();
 
-                for (int x = 0; x < this._hitcheckBmp.Height; x++)
+                for (int x = 0; x < this._hitcheckBmp.Width; x++)
                 {
-                    for (int y = 0; y < this._hitcheckBmp.Width; y++)
+                    for (int y = 0; y < this._hitcheckBmp.Height; y++)
                     {
                         Color c = this._hitcheckBmp.GetPixel(x, y);
                         int n = (c.R << 16 | c.G << 8 | c.B);
