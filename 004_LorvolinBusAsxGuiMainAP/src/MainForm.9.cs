@@ -376,10 +376,10 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP
 
                 this.SetDisplaySdPlayMode(SdSearchStatus.Live);
 
-                // If the full screen menu is checked the method returns after the flag is already
-                // set to true, leaving it set.
+                // If the full screen menu is checked the method clears the flag and returns.
                 if (this.mnuFullScreen.Checked)
                 {
+                    _flgFullScreenForm = false;
                     return;
                 }
 
@@ -475,6 +475,7 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP
             }
             catch
             {
+                _flgFullScreenForm = false;
                 throw;
             }
             finally
