@@ -632,10 +632,10 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP
                     WindowState = _mapFormWindowState;
                     if (cboSelectMapList.Text != mapName)
                     {
-                        // Setting Text rebuilds the map through SelectedIndexChanged. The method
-                        // then returns before the marking loop, and icons on the rebuilt map start
-                        // in General status.
+                        // Setting Text rebuilds the map through SelectedIndexChanged. The camera
+                        // is then marked on the rebuilt map before the method returns.
                         cboSelectMapList.Text = mapName;
+                        SetAlarm(cameraId, false);
                         return;
                     }
                 }
@@ -678,7 +678,7 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP
 
             if (e != null)
             {
-                // Unlike SetAlarm, this path does not return after switching. The rebuilt map's
+                // As in SetAlarm, this path goes on after switching. The rebuilt map's
                 // icons for the camera are then marked as Alarm.
                 if (_alarmInfo.AutoMapSwitchFlag && e.Map == true)
                 {
