@@ -1058,8 +1058,10 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP
             // The hidden last column holds the item's index within this batch, starting again at 0
             // on every progress tick.
             int count = 0;
-            // This runs on the UI thread and reads the buffer without the lock that
+            // This runs on the UI thread and reads the buffer under the same lock that
             // GetSearchResult takes on the worker thread.
+            lock (_tempSearchResultItems)
+            {
             foreach (SearchResultItem searchResultItem in _tempSearchResultItems)
             {
                 ListViewItem item = new ListViewItem(new string[]{
@@ -1076,6 +1078,7 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP
             }
             // The buffer is cleared after copying so each result is added to the list only once.
             _tempSearchResultItems.Clear();
+            }
 
             lblEventSearchResultCount.Text = (lvwEventSearchResult.Items.Count).ToString();
         }
@@ -1095,7 +1098,9 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP
             // The hidden last column holds the item's index within this batch; it starts again at
             // 0 on each tick rather than running across the whole search.
             int count = 0;
-            // The buffer is read on the UI thread without taking the lock used in GetSearchResult.
+            // The buffer is read on the UI thread under the same lock used in GetSearchResult.
+            lock (_tempSearchResultItems)
+            {
             foreach (SearchResultItem searchResultItem in _tempSearchResultItems)
             {
                 ListViewItem item = new ListViewItem(new string[]{
@@ -1113,6 +1118,7 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP
 
             // Clearing after copying keeps a result from being added twice on the next tick.
             _tempSearchResultItems.Clear();
+            }
 
             lblVmdSearchResultCount.Text = (lvwVmdSearchResult.Items.Count).ToString();
 
