@@ -99,8 +99,8 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP
             // システム設定テーブルを取得
 			SystemSettingModel result;
 			SystemSetting systemSetting = new SystemSetting();
-			// A nonzero result leaves the model as it was, null on the first call, while the
-			// monitor counts below are read from it.
+			// A nonzero result leaves the model as it was, null on the first call, and the
+			// monitor counts below are read from it only when it is set.
 			if(systemSetting.GetSystemSetting(out result) == 0)
 			{
 				_systemSettingModel = result;
@@ -132,10 +132,13 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP
 			_designType = (DesignType)RegistryFolder.Instance.GetKey("AS100_Setting").GetIntValue("ColorTypeSetting");
 
 			// 操作監視最大接続台数の取得
-			_operationMaxScreenNumber = _systemSettingModel.OpeMonitorMax;
+			if (_systemSettingModel != null)
+			{
+				_operationMaxScreenNumber = _systemSettingModel.OpeMonitorMax;
+			}
 
 			// ライブ有りフラグの取得
-			int monitorNumber = _systemSettingModel.LiveMonitorMax; // 録画サーバ台数
+			int monitorNumber = (_systemSettingModel != null) ? _systemSettingModel.LiveMonitorMax : 0; // 録画サーバ台数
             // Convert.ToBoolean treats any nonzero value as true, the same rule ChangeIntToBool
             // uses for the time format.
             _audioLivePlay = Convert.ToBoolean(RegistryFolder.Instance.GetKey("AS100_Setting").GetIntValue("AudioLivePlay")); // ライブ連動Audio出力フラグ
