@@ -29,7 +29,7 @@ namespace Lorvolin.Bus.Asx.Gui.SetupAp
         /// <summary>フレームレート 3フレーム/1秒表記</summary>
         public const Int32 ItemType3 = 30;
         /// <summary>フレームレート 5フレーム/1秒表記</summary>
-        public const Int32 ItemType5 = 40;
+        public const Int32 ItemType5 = 50;
         /// <summary>フレームレート 10フレーム/1秒表記</summary>
         public const Int32 ItemType10 = 100;
         /// <summary>フレームレート 15フレーム/1秒表記</summary>
