@@ -796,9 +796,9 @@ namespace Lorvolin.Bus.Asx.Gui.SetupAp
                     {
                         //16/04/20　フレームレートがオフだった場合、デフォルト値をメッセージなしに選択する
                         if ("True" == EquipmentManager.Instance.GetEquipmentType(targetCameraInfo.CatalogName, targetCameraInfo.VersionNo).GetInfo("CapabilityInfo"))
-                        { indexValue = (int)CapabilityInfoCommon.GetDefaultFrameRate(targetCameraInfo.DispCatalogName, targetCameraInfo.VersionNo) * 10; }
+                        { indexValue = (int)(CapabilityInfoCommon.GetDefaultFrameRate(targetCameraInfo.DispCatalogName, targetCameraInfo.VersionNo) * 10L); }
                         else
-                        { indexValue = (int)CatalogInfoCommon.GetDefaultFrameRate(targetCameraInfo.CatalogName, targetCameraInfo.VersionNo) * 10; }
+                        { indexValue = (int)(CatalogInfoCommon.GetDefaultFrameRate(targetCameraInfo.CatalogName, targetCameraInfo.VersionNo) * 10L); }
                     }
 
                     //フレームレート　設定
