@@ -250,9 +250,11 @@ namespace Lorvolin.Bus.Asx.Gui.SetupAp
                         = cameraInfo.CameraName.Text;
                     pair.Value.DispCatalogName
                         = _dispCatalogName;
-                    // The cast expects the combo to have a selected item whose value is an int.
+                    // A stored type the combo does not offer selects nothing, and is then kept.
                     pair.Value.PanTiltType
-                        = (int)cameraInfo.PanTiltType.SelectedValue;
+                        = cameraInfo.PanTiltType.SelectedValue == null
+                        ? pair.Value.PanTiltType
+                        : (int)cameraInfo.PanTiltType.SelectedValue;
                     // Every camera gets the same shared values captured in
                     // IndependentCameraParameter, whatever it carried on entry.
                     pair.Value.GetTarget = _getTarget;
