@@ -549,11 +549,11 @@ namespace Lorvolin.Bus.Asx.Gui.SetupAp
                         float value;
                         if ("True" == EquipmentManager.Instance.GetEquipmentType(cameraInfo.CatalogName, cameraInfo.VersionNo).GetInfo("CapabilityInfo"))
                         {
-                           value = (int)CapabilityInfoCommon.GetDefaultFrameRate(cameraInfo.DispCatalogName, cameraInfo.VersionNo);
+                           value = CapabilityInfoCommon.GetDefaultFrameRate(cameraInfo.DispCatalogName, cameraInfo.VersionNo);
                         }
                         else
                         {
-                            value = (int)CatalogInfoCommon.GetDefaultFrameRate(cameraInfo.CatalogName, cameraInfo.VersionNo);
+                            value = CatalogInfoCommon.GetDefaultFrameRate(cameraInfo.CatalogName, cameraInfo.VersionNo);
                         }
                         selectedValue = (int)(value * 10);
                     }
