@@ -291,6 +291,11 @@ namespace Lorvolin.Bus.Asx.Gui.SetupAp
                 // Values from 0 to 300000 are passed through as stored. The combo shows the entry
                 // whose ItemValue equals the stored value.
                 cboRebootInterval.SelectedValue = _alarmInfo.AutoRetTime;
+                if (cboRebootInterval.SelectedIndex < 0)
+                {
+                    // 一致する項目がない場合は「20秒」を設定
+                    cboRebootInterval.SelectedValue = 20000;
+                }
             }
             else
             {
