@@ -65,6 +65,7 @@ namespace Lorvolin.Bus.Asx.Gui.SetupAp
                                 asVersion.Major.ToString(CultureInfo.InvariantCulture) +
                                 VERSION_DOT +
                                 asVersion.Minor.ToString(CultureInfo.InvariantCulture) +
+                                VERSION_DOT +
                                 asVersion.Build.ToString(CultureInfo.InvariantCulture);
         }
 
