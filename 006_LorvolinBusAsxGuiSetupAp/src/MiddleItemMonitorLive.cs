@@ -202,12 +202,18 @@ namespace Lorvolin.Bus.Asx.Gui.SetupAp
                     // When the group list is shown, the combo still shows the sequence list, so
                     // the outgoing value is kept in StartSequenceSeq. That value is restored if
                     // the user switches back.
-                    _liveMonitorInfo.StartSequenceSeq = (int)this.cboStartMonitor.SelectedValue;
+                    if (this.cboStartMonitor.SelectedValue != null)
+                    {
+                        _liveMonitorInfo.StartSequenceSeq = (int)this.cboStartMonitor.SelectedValue;
+                    }
                 }
                 else
                 {
                     statusStartMonitor = START_MONITOR_STATUS_SEQUENCE;
-                    _liveMonitorInfo.StartGroupSeq = (int)this.cboStartMonitor.SelectedValue;
+                    if (this.cboStartMonitor.SelectedValue != null)
+                    {
+                        _liveMonitorInfo.StartGroupSeq = (int)this.cboStartMonitor.SelectedValue;
+                    }
                 }
 
                 // The list is rebuilt first. The stored seq for the new mode is selected only
