@@ -522,7 +522,7 @@ namespace Lorvolin.Bus.Asx.Gui.SetupAp
                 System.Windows.Forms.TreeNode selectTreeNode = (System.Windows.Forms.TreeNode)e.Data.GetData(typeof(System.Windows.Forms.TreeNode));
                 // The node's Tag is read as the CameraModel that DispCameraList stored on camera
                 // nodes.
-                if (selectTreeNode.Level == 1 || selectTreeNode.Nodes.Count == 0)
+                if ((selectTreeNode.Level == 1 || selectTreeNode.Nodes.Count == 0) && selectTreeNode.Tag is Logic.DataModel.OperationDataModel.CameraModel)
                 {
 
                     Lorvolin.Bus.Asx.Logic.DataModel.OperationDataModel.CameraModel cameraModel = (Logic.DataModel.OperationDataModel.CameraModel)selectTreeNode.Tag;
