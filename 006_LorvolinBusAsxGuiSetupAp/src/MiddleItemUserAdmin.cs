@@ -416,6 +416,7 @@ namespace Lorvolin.Bus.Asx.Gui.SetupAp
 			}
 
 			// Monitor Status
+			this.rdoGroup.CheckedChanged -= new System.EventHandler(this.rdoStartMonitorStatus_CheckedChanged);
 			if (this._adminUserInfo.StartMonitorStatus == START_MONITOR_GROUP)
 			{
 				this.rdoGroup.Checked = true;
@@ -426,6 +427,7 @@ namespace Lorvolin.Bus.Asx.Gui.SetupAp
 				this.rdoGroup.Checked = false;
 				this.rdoSequence.Checked = true;
 			}
+			this.rdoGroup.CheckedChanged += new System.EventHandler(this.rdoStartMonitorStatus_CheckedChanged);
 
 			// Monitor
 			this.DispStartMonitor(this._adminUserInfo.StartMonitorStatus);
