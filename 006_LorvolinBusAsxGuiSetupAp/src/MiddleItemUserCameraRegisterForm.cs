@@ -538,9 +538,13 @@ namespace Lorvolin.Bus.Asx.Gui.SetupAp
                         {
                             equipmentId = pCameraNode.EquipmentId;
                         }
-                        else
+                        else if (facNode.Tag != null)
                         {
                             equipmentId = (int)facNode.Tag;
+                        }
+                        else
+                        {
+                            continue;
                         }
 
                         // カメラのIDを取得し、マッチしている場合
@@ -622,7 +626,7 @@ namespace Lorvolin.Bus.Asx.Gui.SetupAp
                     cameraPart.CameraPartCameraID = new Collection<int>();
 
                     // 機器がチェック状態の場合
-                    if (facilityNode.Checked)
+                    if (facilityNode.Checked && facilityNode.Tag != null)
                     {
                         // 機器IDをカメラ一部公開情報に登録
                         CameraModel pCameraNode = facilityNode.Tag as CameraModel;
