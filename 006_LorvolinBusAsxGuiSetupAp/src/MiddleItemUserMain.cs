@@ -393,7 +393,7 @@ namespace Lorvolin.Bus.Asx.Gui.SetupAp
             tmpInfo.AutoLogOnFlag = rdoUserAuthenticateOn.Checked ? false : true;
 
             // 自動ログインするユーザ識別SEQ
-            tmpInfo.AutoLogOnUserSeq = (int)cboAutoLogInUser.SelectedValue;
+            tmpInfo.AutoLogOnUserSeq = (cboAutoLogInUser.SelectedValue != null) ? (int)cboAutoLogInUser.SelectedValue : _basicInfo.AutoLogOnUserSeq;
 
             // パスワード設定値
             tmpInfo.LimitDaysFlag = rdoPasswordValidOn.Checked ? true : false;
