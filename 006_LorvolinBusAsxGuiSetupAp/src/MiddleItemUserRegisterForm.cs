@@ -359,7 +359,7 @@ namespace Lorvolin.Bus.Asx.Gui.SetupAp
             if (rdoGroup.Checked == true)
             {
                 //グループ
-                if (_checkRadio > 0)
+                if (_checkRadio > 0 && cboStartMonitor.SelectedValue != null)
                 {
                     // _checkRadio is 0 until this handler has run once, so the first call does not
                     // copy the combo value into the model; the combo may not yet hold this mode's
@@ -377,7 +377,7 @@ namespace Lorvolin.Bus.Asx.Gui.SetupAp
             else
             {
                 //シーケンス
-                if (_checkRadio > 0)
+                if (_checkRadio > 0 && cboStartMonitor.SelectedValue != null)
                 {
                     // Same rule as the group branch: the combo still shows the group list here, so
                     // its selection is saved as StartMonitorGroup before the sequence list
