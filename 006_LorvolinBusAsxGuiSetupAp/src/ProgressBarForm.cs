@@ -205,7 +205,11 @@ namespace Lorvolin.Bus.Asx.Gui.SetupAp
         {
             // This raises WorkCanceled for the caller. Because the button's DialogResult is
             // Cancel, a modal ShowDialog also closes with Cancel once the handlers return.
-            this.workCanceled(this, e);
+            EventHandler handler = this.workCanceled;
+            if (handler != null)
+            {
+                handler(this, e);
+            }
         }
 
         #endregion
@@ -232,9 +236,15 @@ namespace Lorvolin.Bus.Asx.Gui.SetupAp
         private void SetResources()
         {
             // Form Text
-            this.Text = this._resourceManager.GetString(this._titleResource);
+            if (this._titleResource != null)
+            {
+                this.Text = this._resourceManager.GetString(this._titleResource);
+            }
             // Coment
-            this.lblComent.Text = this._resourceManager.GetString(this._textResource);
+            if (this._textResource != null)
+            {
+                this.lblComent.Text = this._resourceManager.GetString(this._textResource);
+            }
 
         }
 
