@@ -36,22 +36,23 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.CapabilityCamera {
 			lock (_equipment.AudioStatus.AudioInfo) {
 
 				ret.Result = _equipment.AudioStatus.AudioInfo.Result;
+				var mode = _equipment.AudioStatus.AudioInfo.AudioMode;
 				
 				// 配信先が専用端末の場合、音声出力状態変換を行う
 				if (_equipment.LogOnInfo.Delivery == Delivery.Ap) {
 					// Modes not listed here are passed through unchanged.
-					switch (_equipment.AudioStatus.AudioInfo.AudioMode) {
+					switch (mode) {
 						case AudioMode.AudioOutputOff_MicInputOff:		// 音声出力オフ, マイク入力オフ
-							_equipment.AudioStatus.AudioInfo.AudioMode = AudioMode.Other;
+							mode = AudioMode.Other;
 							break;
 						case AudioMode.AudioOutputOn_MicInputOff:		// 音声出力オン, マイク入力オフ
 						case AudioMode.AudioOutputOff_MicInputOn:		// 音声出力オフ, マイク入力オン
-							_equipment.AudioStatus.AudioInfo.AudioMode = AudioMode.UnsupportedAudioMode;
+							mode = AudioMode.UnsupportedAudioMode;
 							break;
 					}
 				}
 				// The caller gets a separate copy made under the lock, not the shared object.
-				ret.AudioMode = _equipment.AudioStatus.AudioInfo.AudioMode;
+				ret.AudioMode = mode;
 				ret.OutStatus = _equipment.AudioStatus.AudioInfo.OutStatus;
 				ret.OutUid = _equipment.AudioStatus.AudioInfo.OutUid;
 			}
