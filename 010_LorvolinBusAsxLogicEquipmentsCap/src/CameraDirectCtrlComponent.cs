@@ -13,11 +13,11 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.CapabilityCamera {
 	public class CameraDirectCtrlComponent : ICameraDirectCtrl, ICommand {
 
 		/// <summary>
-		/// This field is static, like _args, so every instance shares the timer and the last
+		/// This field is per instance, like _args, so each instance keeps its own timer and last
 		/// arguments.
 		/// </summary>
-		private static Timer _timer = new Timer();
-		private static String[] _args;
+		private Timer _timer = new Timer();
+		private String[] _args;
 		private CapabilityCameraComponent _equipment;
 
 		//サーバ側への問い合わせ間隔(msec)
