@@ -13,9 +13,9 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.CapabilityCamera {
 	public class CameraFocusComponent : ICameraFocus, ICommand {
 
 		/// <summary>
-		/// This field is static, so every instance shares one repeat timer.
+		/// Each instance has its own repeat timer.
 		/// </summary>
-		private static Timer _timer = new Timer();
+		private Timer _timer = new Timer();
 		private string _cgiName = null;
 		private string[] _args = null;
 		private CapabilityCameraComponent _equipment;
