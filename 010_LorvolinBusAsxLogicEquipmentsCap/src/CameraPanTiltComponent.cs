@@ -299,7 +299,7 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.CapabilityCamera
             }
             // The drag-zoom command carries the start and end points plus a fixed 640; it neither
             // stops nor starts the repeat timer.
-            _args = new string[5];
+            string[] _args = new string[5];
             _args[0] = Convert.ToString(sx);
             _args[1] = Convert.ToString(sy);
             _args[2] = Convert.ToString(ex);
@@ -329,8 +329,8 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.CapabilityCamera
                     _equipment.ProxyName, _equipment.ProxyPort,
                     _equipment.HealthCheckResult,
                     _cgiName, _args);
-            // _timer is static, so every instance shares it. The lock on this orders one
-            // instance's callback and StopTimer, but it does not order two instances.
+            // _timer belongs to this instance. The lock on this orders its callback and
+            // StopTimer.
             lock (this)
             {
                 _timer = new System.Timers.Timer();
@@ -499,7 +499,7 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.CapabilityCamera
         /// <summary>
         /// Cameraのタイマー
         /// </summary>
-        private static System.Timers.Timer _timer = new System.Timers.Timer();
+        private System.Timers.Timer _timer = new System.Timers.Timer();
         /// <summary>
         /// タイマーインタバル
         /// </summary>
@@ -511,7 +511,7 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.CapabilityCamera
         /// <summary>
         /// 引数情報
         /// </summary>
-        private static string[] _args;
+        private string[] _args;
         private CapabilityCameraComponent _equipment;
         #endregion
     }
