@@ -19,10 +19,10 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.CapabilityCamera
         private string[] _args;
         private CapabilityCameraComponent _equipment;
         /// <summary>
-        /// Static, so every instance shares one timer: starting zoom on one camera disposes the
-        /// timer another camera's zoom was using.
+        /// Per instance, so each camera's zoom has its own timer and starting or ending zoom on
+        /// one camera leaves another camera's timer alone.
         /// </summary>
-        private static Timer _timer = new Timer();
+        private Timer _timer = new Timer();
         private int _interval = 1000;
 
         public CameraZoomComponent(IEquipment equipment)
