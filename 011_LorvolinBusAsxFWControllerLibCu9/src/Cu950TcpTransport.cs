@@ -34,6 +34,16 @@ namespace Lorvolin.Bus.Asx.FW.ControllerLib.Cu950
         /// </summary>
         private TcpClient _tcp;
 
+        /// <summary>
+        /// 受信途中のフレームデータ
+        /// </summary>
+        private readonly List<byte> _rxBuf = new List<byte>();
+
+        /// <summary>
+        /// 受信途中のフレームでSTXを受信済みか
+        /// </summary>
+        private bool _rxStart;
+
         #endregion
 
         /// <summary>
@@ -113,6 +123,8 @@ namespace Lorvolin.Bus.Asx.FW.ControllerLib.Cu950
                 _tcp.Close();
                 _tcp = null;
             }
+            _rxBuf.Clear();
+            _rxStart = false;
         }
 
         /// <summary>
@@ -125,6 +137,10 @@ namespace Lorvolin.Bus.Asx.FW.ControllerLib.Cu950
             if (_listener == null)
             {
                 return TcpListenerStatus.Closed;
+            }
+            if (_tcp != null && _tcp.Client.Poll(0, SelectMode.SelectRead) && _tcp.Client.Available == 0)
+            {
+                CloseTcpClient();
             }
             if (_tcp == null)
             {
@@ -160,12 +176,11 @@ namespace Lorvolin.Bus.Asx.FW.ControllerLib.Cu950
             {
                 NetworkStream stream = _tcp.GetStream();
 
-                List<byte> lBuf = new List<byte>();
-                bool isStart = false;
+                List<byte> lBuf = _rxBuf;
+                bool isStart = _rxStart;
 
-                // Reading stops as soon as the socket has no buffered bytes, so a frame split
-                // across packets is lost: bytes read before its ETX are discarded when this
-                // returns.
+                // Reading stops as soon as the socket has no buffered bytes; a partial frame is
+                // kept and completed on a later call.
                 while (stream.DataAvailable)
                 {
                     int buf = stream.ReadByte();
@@ -187,6 +202,8 @@ namespace Lorvolin.Bus.Asx.FW.ControllerLib.Cu950
                             }
                             Encoding att = Encoding.ASCII;
                             string sMsg = att.GetString(tBuf);
+                            lBuf.Clear();
+                            _rxStart = false;
                             // Only the first complete frame is returned; bytes after its ETX stay
                             // in the stream for the next call. For STX 'A' 'B' ETX this returns
                             // "AB".
@@ -201,6 +218,8 @@ namespace Lorvolin.Bus.Asx.FW.ControllerLib.Cu950
                         break;
                     }
                 }
+
+                _rxStart = isStart;
 
                 // Empty means no complete frame, not an empty message; STX immediately followed by
                 // ETX also returns empty.
@@ -242,6 +261,11 @@ namespace Lorvolin.Bus.Asx.FW.ControllerLib.Cu950
                 return true;
             }
             catch (ObjectDisposedException)
+            {
+                CloseTcpClient();
+                return false;
+            }
+            catch (IOException)
             {
                 CloseTcpClient();
                 return false;
