@@ -471,7 +471,8 @@ namespace Lorvolin.Bus.Asx.Logic.DataModel.OperationDataModel
             _resolutionType = source.ResolutionType;
             _frameRate = source.FrameRate;
             _compressType = source.CompressType;
-            // EncCameraLogPass is absent from this list.
+            // EncCameraLogPass is copied as well.
+            _encCameraLogPass = source.EncCameraLogPass;
             _audioBitrate = source.AudioBitrate;
             _audioInterval = source.AudionInterval;
             _streamType = source.StreamType;	        //³¶Þ½Ý
