@@ -316,7 +316,8 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments
                         {
                             //JPN: settingした処理がなければ、例外
                             //ENG: Exception, if not processing set
-                            throw new ArgumentException("JumpState");
+                            this.OnCycleEnd(CycleResult.Abort, new ArgumentException("JumpState"));
+                            return;
                         }
                         _currentState = _states[e.JumpStateName];
                     }
