@@ -370,9 +370,20 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments
 				_lossSearch = condition.LossSearch;
 				_textSearch = condition.TextSearch;
 				_sdBackupSearch = condition.SdBackupSearch;
-				// Only the reference is copied, so the clone and the source share one collection
-				// and the same int arrays; adding coordinates to one shows up in the other.
-				_vmdCoordinates = condition.VmdCoordinates;
+				// The collection and each int array are copied, so the clone and the source do not
+				// share coordinates; a null collection stays null.
+				if (condition.VmdCoordinates != null)
+				{
+					_vmdCoordinates = new Collection<int[]>();
+					foreach (int[] coordinate in condition.VmdCoordinates)
+					{
+						_vmdCoordinates.Add(coordinate == null ? null : (int[])coordinate.Clone());
+					}
+				}
+				else
+				{
+					_vmdCoordinates = null;
+				}
 				_searchType = condition.SearchType;
 
 				_iVMDtrmSearch = condition.iVMDtrmSearch;
@@ -405,8 +416,8 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments
 		/// </returns>
 		public object Clone()
 		{
-			// Clone has the same sharing as the copy constructor: the times are fresh, but
-			// VmdCoordinates is shared.
+			// Clone makes the same copy as the copy constructor: the times and
+			// VmdCoordinates are fresh.
 			SearchCondition data = new SearchCondition(this);
 			return data;
 		}
