@@ -22,10 +22,10 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.FixedCamera
 		private string[]				_args;				//コマンド引数
 		private FixedCameraComponent	_equipment;			//機器管理情報クラスへの参照
 		/// <summary>
-		/// Static, so every instance shares one timer slot; a StopTimer on one camera disposes the
-		/// timer another camera started.
+		/// Per instance, so each camera has its own timer slot; a StopTimer on one camera leaves
+		/// timers of other cameras running.
 		/// </summary>
-		private static System.Timers.Timer	_timer		= new Timer();			//タイマ
+		private System.Timers.Timer	_timer		= new Timer();			//タイマ
 		/// <summary>
 		/// Delay between repeats in milliseconds; with 1000, a zoom held for 3.5 seconds sends
 		/// about four commands.
