@@ -455,9 +455,9 @@ namespace Lorvolin.Bus.Asx.FW.CgiLib
             if (parameters != null)
             {
                 bool connector = false;
-                // "?" is added only when neither XML params nor args exist; with args but no
-                // params the query starts with "&" instead.
-                if (paramDataCollection.Count == 0 && args == null)
+                // "?" is added only when there are no XML params, since args alone never start
+                // the query.
+                if (paramDataCollection.Count == 0)
                 {
                     connector = true;
                     strBld.Append("?");
