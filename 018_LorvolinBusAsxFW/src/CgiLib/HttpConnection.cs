@@ -247,6 +247,7 @@ namespace Lorvolin.Bus.Asx.FW.CgiLib
 
                         // 送信結果HTTPステータスコードを格納する
                         statusCode = res.StatusCode;
+                        res.Close();
                         APLog.Print("HttpConnection", APLog.LogLevel.Information, "Send() Http StatusCode:"
                              + statusCode.ToString());
                         if (notRetryAtStatusNG)
@@ -339,6 +340,8 @@ namespace Lorvolin.Bus.Asx.FW.CgiLib
             catch (Exception ex)
             {
                 APLog.Print("HttpConnection", APLog.LogLevel.Information, "AsynchronousResponse() ★スレッドCGI送信応答失敗 ex=" + ex.ToString());
+                WebException wex = ex as WebException;
+                if (wex != null && wex.Response != null) { wex.Response.Close(); }
             }
         }
     }
