@@ -639,10 +639,10 @@ namespace Lorvolin.Bus.Asx.FW.Equipments
                 if (xmlFs != null) { xmlFs.Close(); }
                 if (backupFs != null) { backupFs.Close(); }
 
-                if( tempPath != null)
+                if( tempPath != null && File.Exists(backupPath))
                 {
-                    // On failure only the temp file is removed; the original backup is left as it
-                    // was.
+                    // On failure the temp file is removed only while the original backup still
+                    // exists.
                     File.Delete(tempPath);
                 }
 
