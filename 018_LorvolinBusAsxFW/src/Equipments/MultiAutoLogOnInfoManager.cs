@@ -69,9 +69,9 @@ namespace Lorvolin.Bus.Asx.FW.Equipments
                     {
                         if (null == _multiAutoLogonManager)
                         {
-                            // Creation happens inside the lock, but the dictionary operations
-                            // below are not locked, so concurrent Add and Delete calls from
-                            // several threads are not serialized here.
+                            // Creation happens inside the lock, and the dictionary operations
+                            // below take the same lock, so concurrent Add and Delete calls from
+                            // several threads are serialized.
                             _multiAutoLogonManager = new MultiAutoLogOnInfoManager();
                         }
                     }
@@ -99,11 +99,14 @@ namespace Lorvolin.Bus.Asx.FW.Equipments
             string key = MakeKey(equipmentId, streamType, childId);
             // Removing first makes Add an overwrite, so the last data stored for a key wins and no
             // duplicate-key exception is raised.
-            if (true == this._InfoDictionary.ContainsKey(key))
+            lock (_syncRoot)
             {
-                this._InfoDictionary.Remove(key);
+                if (true == this._InfoDictionary.ContainsKey(key))
+                {
+                    this._InfoDictionary.Remove(key);
+                }
+                this._InfoDictionary.Add(key, data);
             }
-            this._InfoDictionary.Add(key, data);
         }
         /// <summary>
         /// ディクショナリオブジェクトから構造体のオブジェクトを取得する。
@@ -119,7 +122,10 @@ namespace Lorvolin.Bus.Asx.FW.Equipments
             object returnValue;
             // TryGetValue leaves returnValue null when the key is absent, so a null return cannot
             // be told apart from stored null data; use Search to check existence.
-            this._InfoDictionary.TryGetValue(key, out returnValue);
+            lock (_syncRoot)
+            {
+                this._InfoDictionary.TryGetValue(key, out returnValue);
+            }
 
             return returnValue;
         }
@@ -134,9 +140,12 @@ namespace Lorvolin.Bus.Asx.FW.Equipments
             APLog.Print("FW", APLog.LogLevel.Debug, "MultiAutoLogonInfoManager.Delete()");
 
             string key = MakeKey(equipmentId, streamType, childId);
-            if (true == this._InfoDictionary.ContainsKey(key))
+            lock (_syncRoot)
             {
-                this._InfoDictionary.Remove(key);
+                if (true == this._InfoDictionary.ContainsKey(key))
+                {
+                    this._InfoDictionary.Remove(key);
+                }
             }
         }
         /// <summary>
@@ -146,9 +155,12 @@ namespace Lorvolin.Bus.Asx.FW.Equipments
         {
             APLog.Print("FW", APLog.LogLevel.Debug, "MultiAutoLogonInfoManager.DeleteAll()");
 
-            if (0 < this._InfoDictionary.Count)
+            lock (_syncRoot)
             {
-                this._InfoDictionary.Clear();
+                if (0 < this._InfoDictionary.Count)
+                {
+                    this._InfoDictionary.Clear();
+                }
             }
         }
         /// <summary>
@@ -162,9 +174,12 @@ namespace Lorvolin.Bus.Asx.FW.Equipments
             APLog.Print("FW", APLog.LogLevel.Debug, "MultiAutoLogonInfoManager.Search()");
 
             string key = MakeKey(equipmentId, streamType, childId);
-            if (true == this._InfoDictionary.ContainsKey(key))
+            lock (_syncRoot)
             {
-                return true;
+                if (true == this._InfoDictionary.ContainsKey(key))
+                {
+                    return true;
+                }
             }
 
             return false;
