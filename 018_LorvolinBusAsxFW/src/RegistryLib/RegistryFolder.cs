@@ -107,6 +107,8 @@ namespace Lorvolin.Bus.Asx.FW.RegistryLib
 			_reader.XmlResolver = null;
 			// ファイル名から読み込む
 			_reader.Load(_fileName);
+			// key情報を初期化
+			this._keys = new Dictionary<string, RegistryKey>();
 
 			// Xmlファイルの内容をコピー
 			XmlDocument doc = (XmlDocument)this._reader.Clone();
