@@ -295,8 +295,8 @@ namespace Lorvolin.Bus.Asx.FW.SocketLib
 				this._receiveWorker.CancelAsync();
 				// Closing the TcpClient is what interrupts the blocking Read. CancelAsync alone
 				// only sets a flag.
-				this._client.Close();
 			}
+			this._client.Close();
 		}
 
 		/// <summary>
@@ -469,6 +469,10 @@ namespace Lorvolin.Bus.Asx.FW.SocketLib
 			// The paths are exclusive. An exception closes the connection with error=true, an open
 			// connection delivers data and restarts the read, and a closed one reports a normal
 			// close.
+			if (this._asyncException == null && e.Error != null)
+			{
+				this._asyncException = e.Error;
+			}
 			if (this._asyncException == null)
 			{
 				if (this._isOpen)
