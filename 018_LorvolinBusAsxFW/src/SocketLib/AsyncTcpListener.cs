@@ -197,15 +197,19 @@ namespace Lorvolin.Bus.Asx.FW.SocketLib
 
             // リッスンを開始
             bool started = false;
-            while (started == false && !e.Cancel)
+            while (started == false && !_listenWorker.CancellationPending)
             {
                 try
                 {
-                    if (e.Cancel)
+                    lock (_threadLock)
                     {
-                        return;
+                        if (_listenWorker.CancellationPending)
+                        {
+                            e.Cancel = true;
+                            return;
+                        }
+                        _listener.Start();
                     }
-                    _listener.Start();
                     started = true;
                 }
                 catch (SocketException se)
@@ -228,6 +232,11 @@ namespace Lorvolin.Bus.Asx.FW.SocketLib
                     this._listenError = exc;
                     return;
                 }
+            }
+            if (started == false)
+            {
+                e.Cancel = true;
+                return;
             }
 
             // 接続を待つ
