@@ -74,7 +74,7 @@ namespace Lorvolin.Bus.Asx.FW.SocketLib
             {
                 // None(サーバーやクライアントが起動していない状態も含む)の場合は、
                 // 空文字を返す必要があるため、Noneに対する処理を追加する
-                if (value != IPAddress.None)
+                if (value != null && !IPAddress.None.Equals(value))
                 {
                     return value.ToString();
                 }
