@@ -99,6 +99,7 @@ namespace Lorvolin.Bus.Asx.FW.SocketLib
         /// <param name="info">内容を取得するオブジェクト</param>
         /// <param name="context">ストリームに関するコンテキスト</param>
         protected SocketSettingAccessViolateException(SerializationInfo info, StreamingContext context) : base (info,context) {
+            _accessViolationPropertyName = info.GetString("AccessViolationPropertyName");
         }
 
     }
