@@ -499,10 +499,13 @@ namespace Lorvolin.Bus.Asx.Gui.GuiLib
         private void searchCom_SearchProgress(object sender, SearchProgressEventArgs e)
         {
             // Raised by the search component, possibly on another thread. The buffer is shared
-            // with GetSearchResult but is not locked here.
+            // with GetSearchResult and is locked the same way here.
             int equipmentId = e.TargetEquipment.EquipmentId;
             this.equipmentSearchStatusList[equipmentId] = e.SearchProcessStatus;
-            this.equipmentResultCollectionList[equipmentId].Add(e.SearchResultDataList);
+            lock (this.equipmentResultCollectionList)
+            {
+                this.equipmentResultCollectionList[equipmentId].Add(e.SearchResultDataList);
+            }
         }
 
         /// <summary>
