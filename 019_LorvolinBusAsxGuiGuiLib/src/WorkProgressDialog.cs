@@ -410,7 +410,7 @@ namespace Lorvolin.Bus.Asx.Gui.GuiLib
         /// <param name="e"></param>
         private void workProgressIndicationDialog_Closing(object sender, CancelEventArgs e)
         {
-            if (this.doWorking)
+            if (this.doWorking || (this.bgWorker != null && this.bgWorker.IsBusy))
             {
                 // Closing the dialog while work is running only requests cancellation. The dialog
                 // then closes when the worker completes and sets its DialogResult.
