@@ -147,9 +147,25 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Nd400
                 return;
             }
 
-            // End sends no CGI of its own on the recorder path; focus movement ends only because
-            // the repeats stop.
+            // Stops the repeats, then sends the end CGI so the focus movement stops on the device.
             this.StopTimer();
+
+            string[] args = new string[1];
+            args[0] = chNo.ToString(CultureInfo.CurrentCulture);
+
+            //----CGI送信----
+            ControlCgiSender.PostEquipmentCgi(
+                    this._equipment.HostName,
+                    this._equipment.HttpPort,
+                    this._equipment.UserName,
+                    this._equipment.Password,
+                    this._equipment.ProxySetting,
+                    this._equipment.ProxyName,
+                    this._equipment.ProxyPort,
+                    this._equipment.HealthCheckResult,
+                    "Focus_End_Cgi",
+                    this._equipment.Uid,
+                    args);
         }
 
         /// <summary>
