@@ -23,6 +23,8 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Nd400
         /// recorder stops any running movement started by another instance.
         /// </summary>
         private static System.Timers.Timer _timer = new System.Timers.Timer();
+        /// <summary>Lock shared by all instances for the static timer.</summary>
+        private static readonly object _timerLock = new object();
         private string[] _args;
 		/// <summary>保持ND400</summary>
 		private Nd400Component _equipment = null;
@@ -240,6 +242,8 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Nd400
                                                 _equipment.Uid,
                                                 _args);
 
+            lock (_timerLock)
+            {
             // タイマーセット
             _timer = new System.Timers.Timer();
             // AutoReset is false and the callback re-enables the timer only after each request
@@ -248,6 +252,7 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Nd400
             _timer.Interval = _interval;    // _interval(ms)毎に繰り返す
             _timer.AutoReset = false;      // AutoReset:false=単発で実行、AutoReset:true=繰り返し実行
             _timer.Enabled = true;          // timer.Enabled：true=タイマーを開始 ⇒ Elapsedが発生
+            }
         }
 
         /// <summary>
@@ -257,12 +262,12 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Nd400
         /// <param name="e"></param>
         private void IrisClock(Object sender, System.Timers.ElapsedEventArgs e)
         {
-            // Locking on this guards only this instance; because _timer is static, a StopTimer
-            // from another instance takes a different lock.
-            lock(this)
+            // The lock is shared by all instances because _timer is static; a tick from a timer
+            // that is no longer the current one sends nothing.
+            lock(_timerLock)
             {
                 // タイマー起動中
-                if (_timer != null)
+                if (_timer != null && Object.ReferenceEquals(sender, _timer))
                 {
                     // A null timer means StopTimer has run, so a tick already queued at that
                     // moment sends nothing.
@@ -319,7 +324,7 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Nd400
         {
             // Dispose and null under the lock so a concurrent tick either finishes its request
             // first or finds null and sends nothing.
-            lock (this)
+            lock (_timerLock)
             {
                 // タイマー起動中
                 if (_timer != null)
