@@ -19,7 +19,7 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Nd400
     {
         #region 定数定義
         /// <summary>パン・チルト用タイマー</summary>
-        private static System.Timers.Timer _timer = new System.Timers.Timer();
+        private System.Timers.Timer _timer = new System.Timers.Timer();
 
         /// <summary>カメラコマンド名称</summary>
         private const string COMMAND_NAME = "CameraPanTilt";
@@ -27,7 +27,7 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Nd400
 
 
         /// <summary>パラメータ</summary>
-        private static string[] _args;
+        private string[] _args;
 
         /// <summary>Nd400のインスタンス</summary>
         private Nd400Component _equipment;
@@ -370,7 +370,7 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Nd400
 
             StopTimer();
 
-            // This local hides the static _args. The stored arguments of the last repeating move
+            // This local hides the field _args. The stored arguments of the last repeating move
             // are left untouched, and this stop request is sent once, not repeated.
             string[] _args = new string[3];
             _args[0] = Convert.ToString(chNo);
@@ -458,8 +458,8 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Nd400
             ControlCgiSender.PostEquipmentCgi(_equipment.HostName, _equipment.HttpPort, _equipment.UserName, _equipment.Password, _equipment.ProxySetting,
                 _equipment.ProxyName, _equipment.ProxyPort, _equipment.HealthCheckResult, _cgiName, _equipment.Uid, _args);
 
-            // _timer is static, so one timer is shared by every instance of this class. Starting
-            // or stopping a move on any recorder replaces or ends the move of every other one.
+            // _timer belongs to this instance, so starting or stopping a move here affects only
+            // this recorder's repeating move.
             _timer = new System.Timers.Timer();
             _timer.Elapsed += new ElapsedEventHandler(PanTiltClock);
             _timer.Interval = _interval;
