@@ -26,7 +26,7 @@ public class CameraPanTiltComponentHd600 : ICameraPanTilt, ICommand
 	/// <summary>
 	/// The argument.
 	/// </summary>
-	private static String[] _args;
+	private String[] _args;
 
 	/// <summary>
 	/// The equipment.
@@ -45,7 +45,7 @@ public class CameraPanTiltComponentHd600 : ICameraPanTilt, ICommand
 	/// <summary>
 	/// Timer object.
 	/// </summary>
-	private static System.Timers.Timer _timer = new System.Timers.Timer();
+	private System.Timers.Timer _timer = new System.Timers.Timer();
 	
 	#endregion
 	
