@@ -39,7 +39,7 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Nd400
 		/// <summary>
 		/// 周期用タイマ
 		/// </summary>
-		private static System.Timers.Timer _timer = new System.Timers.Timer();
+		private System.Timers.Timer _timer = new System.Timers.Timer();
 
 		/// <summary>
 		/// CGI送信周期（ミリ秒）
@@ -237,7 +237,7 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Nd400
 																this._cgiName, this._equipment.Uid, this._args);
 
             
-            // Each start replaces the shared static timer, so only the newest Wide or Tele request
+            // Each start replaces this instance's timer, so only its newest Wide or Tele request
             // is repeated. StopTimer must run first to dispose the old one.
             _timer = new System.Timers.Timer();
 			_timer.Elapsed += new ElapsedEventHandler(this.ZoomClock); // イベントを繋げる
