@@ -32,7 +32,7 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Nd400
         /// <summary>
         /// Timerオブジェクト
         /// </summary>
-        private static Timer _timer = new Timer();
+        private Timer _timer = new Timer();
 
         /// <summary>
         /// ズーム時間（ミリ秒指定）
@@ -163,8 +163,8 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Nd400
                 this._args);
 
 
-            // The timer is static, so all instances share it; starting a zoom on one instance
-            // replaces the timer that another instance may be running.
+            // Each instance has its own timer, so starting a zoom on one instance does not
+            // affect the timer of another instance.
             _timer = new Timer();
             _timer.Elapsed += new ElapsedEventHandler(ZoomClock);
             _timer.Interval = this._interval;
