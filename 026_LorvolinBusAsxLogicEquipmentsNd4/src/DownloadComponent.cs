@@ -131,12 +131,23 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Nd400
 			{
                 AsyncDownloadEvent asyncEvent = new AsyncDownloadEvent(this.AsyncFtpDownloadEvent);
 				// BeginInvoke queues the handler onto the thread that created _eventCtrl, so
-				// subscribers are called on that thread and not on the FTP thread. _eventCtrl must
-				// not have been disposed yet.
-				this._eventCtrl.BeginInvoke(asyncEvent, new object[]
+				// subscribers are called on that thread and not on the FTP thread. Once _eventCtrl
+				// has been disposed the event is skipped.
+				EventControl ctrl = this._eventCtrl;
+				if (ctrl == null || ctrl.IsDisposed)
+				{
+					return;
+				}
+				try
+				{
+					ctrl.BeginInvoke(asyncEvent, new object[]
 											{
                                                 downloadEventArgs
 											});
+				}
+				catch (InvalidOperationException)
+				{
+				}
 			}
 		}
 
@@ -151,10 +162,21 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Nd400
 			// 下記の処理を使う。破棄されていた場合は呼ばないよう注意すること
 			{
                 AsyncDownloadFinalEvent asyncEvent = new AsyncDownloadFinalEvent(this.AsyncFtpDownloadFinalEvent);
-				this._eventCtrl.BeginInvoke(asyncEvent, new object[]
+				EventControl ctrl = this._eventCtrl;
+				if (ctrl == null || ctrl.IsDisposed)
+				{
+					return;
+				}
+				try
+				{
+					ctrl.BeginInvoke(asyncEvent, new object[]
 											{
                                                 downloadFinalEventArgs
 											});
+				}
+				catch (InvalidOperationException)
+				{
+				}
 			}
 		}
 			#region ダウンロードファイル名取得
@@ -789,8 +811,8 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Nd400
         /// </summary>
         protected virtual void Dispose(bool disposing)
         {
-            // Only the event control is released. A download that is still running may still call
-            // BeginInvoke on it.
+            // Only the event control is released. A download that is still running skips its
+            // events once the control is gone.
             if (disposing)
             {
                 if (this._eventCtrl != null)
