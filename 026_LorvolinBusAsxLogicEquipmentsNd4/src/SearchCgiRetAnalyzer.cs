@@ -151,8 +151,11 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Nd400
             sb.Insert(sb.Length - 8, " ");
             sb.Insert(sb.Length - 11, "/");
             sb.Insert(sb.Length - 14, "/");
-            // The "20" century prefix means a 14-digit input would end up with a six-digit year.
-            sb.Insert(0, "20");
+            // The century digits are prefixed only as far as needed to make a four-digit year.
+            if (dateTime.Length < 14)
+            {
+                sb.Insert(0, dateTime.Length == 13 ? "2" : "20");
+            }
             // Parsing uses the current culture, so the slash-and-colon layout must be one that
             // culture accepts.
             return DateTime.Parse(sb.ToString());
