@@ -185,7 +185,7 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Nd400
             set
             {
                 // 引数チェック
-                if (value > 0 | value != SearchNumberUnlimited)
+                if (value > 0 || value == SearchNumberUnlimited)
                 {
                     this._maxSearchNum = value;
                 }
