@@ -177,7 +177,7 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Nd400
 			}
 			set
 			{
-				if (value > 0 | value != SearchNumberUnlimited)
+				if (value > 0 | value == SearchNumberUnlimited)
 				{
 					_maxSearchNum = value;
 				}
