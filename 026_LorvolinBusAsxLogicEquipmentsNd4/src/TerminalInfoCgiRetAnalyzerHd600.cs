@@ -31,9 +31,8 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Nd400
 				if (iStart > 0)
 				{
 					int iTabBegin = cgi.IndexOf( "(",iStart);
-					// If no "(" follows, iTabBegin is -1 and this IndexOf throws
-					// ArgumentOutOfRangeException.
-					int iTabEnd   = cgi.IndexOf( ");", iTabBegin);
+					// If no "(" follows, iTabBegin is -1 and iTabEnd is also -1, giving NG.
+					int iTabEnd   = iTabBegin < 0 ? -1 : cgi.IndexOf( ");", iTabBegin);
 					if (iTabBegin < iTabEnd)
 					{
 						//チャンネル番号と有効データの抽出開始
