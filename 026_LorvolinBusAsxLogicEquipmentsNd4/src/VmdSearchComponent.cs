@@ -152,7 +152,7 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Nd400
             get { return this._maxSearchNum; }
             set
             {
-                if ((value <= 0) && (value == SearchNumberUnlimited))
+                if ((value <= 0) && (value != SearchNumberUnlimited))
                 {
                     throw new System.ArgumentOutOfRangeException("value");
                 }
@@ -268,23 +268,28 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Nd400
                     // 09:04:05 becomes "20150307090405", then "15030709040500".
                     RequestDate = RequestDate.Remove(0, 2) + "00";
 
-                    bool cgiret = this.SendCgiGoToDate(activeX.ChannelNo, RequestDate);
-                    if (cgiret)
+                    try
                     {
-                        //パラメタセット
-                        AxWebMedia tgt_axWeb = SetActiveXProperty(activeX);
-                        //画像の取得進める
-                        tgt_axWeb.NextImageSync();
-                        //画像の取得開始
-                        tgt_axWeb.ShowImage();
-                       
+                        bool cgiret = this.SendCgiGoToDate(activeX.ChannelNo, RequestDate);
+                        if (cgiret)
+                        {
+                            //パラメタセット
+                            AxWebMedia tgt_axWeb = SetActiveXProperty(activeX);
+                            //画像の取得進める
+                            tgt_axWeb.NextImageSync();
+                            //画像の取得開始
+                            tgt_axWeb.ShowImage();
+                            return true;
+                        }
+                    }
+                    finally
+                    {
                         // The session is logged off only if this call created it. With
                         // ANOTHER_USER the existing session is left in place.
                         if (logOnrtn == LogOnResult.SUCCESS)
                         {
                             this._equipment.RecorderLogOff(NetworkErrorStatus.Normal);
                         }
-                        return true;
                     }
                 }
             }
