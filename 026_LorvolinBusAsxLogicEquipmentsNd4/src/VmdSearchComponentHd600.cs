@@ -380,7 +380,7 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Nd400
             #endregion
 
             // The health-check result gates the whole operation. A temporary logon is made here
-            // and logged off only when this call created it (Success) and the frame was shown.
+            // and logged off only when this call created it (Success).
             if (_equipment.HealthCheckResult != HealthCheckStatus.Error)
             {
                 //ログオン処理
@@ -402,20 +402,25 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Nd400
                     //秒の後ろに00を設定
                     setTime = setTime.Remove(0, 2) + "00";
 
-                    if (SendCgiGoToDate(activeX.ChannelNo, setTime))
+                    try
                     {
-                        AxWebMedia axWebMedia = SetActiveXProperty(activeX);
-                        axWebMedia.NextImageSync();
-                        axWebMedia.ShowImage();
+                        if (SendCgiGoToDate(activeX.ChannelNo, setTime))
+                        {
+                            AxWebMedia axWebMedia = SetActiveXProperty(activeX);
+                            axWebMedia.NextImageSync();
+                            axWebMedia.ShowImage();
 
+                            return true;
+                        }
+                    }
+                    finally
+                    {
                         // AlreadyLogOn belongs to another user of the session, so it is left
                         // logged on.
                         if (logOnResult == LogOnResult.Success)
                         {
                             _equipment.RecorderLogOff();
                         }
-
-                        return true;
                     }
                 }
             }
@@ -1175,8 +1180,7 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Nd400
         private void cscSearching_CycleEnd(object sender, CycleEndEventArgs e)
         {
             // When the search was aborted, for example by a failed logon or CGI error, the closing
-            // cycle is skipped and completion is reported directly. Any logon made in PreSearch is
-            // therefore not released on this path.
+            // cycle is still run so that any logon made in PreSearch is released.
             if (this.outerStatus != SearchProcessStatus.Aborted)
             {
                 switch (e.CycleResult)
@@ -1203,7 +1207,7 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Nd400
             }
             else
             {
-                this.OnComplete();
+                this.cscClosing.Start();
             }
         }
 
