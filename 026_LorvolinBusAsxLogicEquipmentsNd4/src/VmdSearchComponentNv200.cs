@@ -199,7 +199,7 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Nd400
             set
             {
                 // MaxSearchNum defaults to SearchNumberUnlimited (-1).
-                if ((value > 0) || (value != SearchNumberUnlimited))
+                if ((value > 0) || (value == SearchNumberUnlimited))
                 {
                     _maxSearchNum = value;
                 }
