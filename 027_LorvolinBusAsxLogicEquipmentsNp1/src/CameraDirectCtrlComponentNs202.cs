@@ -16,7 +16,7 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Np1000
         /// <summary>
         /// CGI引数配列
         /// </summary>
-        private static string[] _args;
+        private string[] _args;
         /// <summary>
         /// Np1000コンポーネント
         /// </summary>
@@ -32,7 +32,7 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Np1000
         /// <summary>
         /// タイマー
         /// </summary>
-        private static System.Timers.Timer _timer = new System.Timers.Timer();
+        private System.Timers.Timer _timer = new System.Timers.Timer();
 
         /// <summary>
         /// Speed index 1..64 maps to element index-1. The tilt table differs from this one from
