@@ -16,7 +16,7 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Np1000
         #region メンバ変数
 
         /// <summary> CGI引数 </summary>
-        private static string[] _args;
+        private string[] _args;
 
         /// <summary> 機器オブジェクト </summary>
         private Np1000Component _equipment;
@@ -562,6 +562,6 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Np1000
                 }
             }
         }
-        private static System.Timers.Timer _timer = new System.Timers.Timer();
+        private System.Timers.Timer _timer = new System.Timers.Timer();
     }
 }
