@@ -31,7 +31,7 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Np1000
         /// <summary>
         /// タイマー
         /// </summary>
-        private static System.Timers.Timer _timer = new System.Timers.Timer();
+        private System.Timers.Timer _timer = new System.Timers.Timer();
 
 
 		/// <summary>
@@ -103,8 +103,8 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Np1000
 
             // CGI設定
             _args = new string[1];
-            // Reset sends once and starts no timer. Proxy settings and health status are passed as
-            // fixed values (false, null, 0, OK) rather than read from the equipment.
+            // Reset sends once and starts no timer. Proxy settings and health status are read from
+            // the equipment.
             _args[0] = "10";
             _cgiName = "Zoom_Reset_Cgi_Ns202";
 
@@ -113,10 +113,10 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Np1000
 						_equipment.HttpPort,
                         _equipment.UserName,
                         _equipment.Password,
-						false,
-						null,
-						0,
-						HealthCheckStatus.OK,
+						_equipment.ProxySetting,
+						_equipment.ProxyName,
+						_equipment.ProxyPort,
+						_equipment.HealthCheckResult,
 						_cgiName,
 						_args);
 		}
