@@ -31,7 +31,7 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Np1000
         /// <summary>
         /// タイマー
         /// </summary>
-        private static System.Timers.Timer _timer = new System.Timers.Timer();
+        private System.Timers.Timer _timer = new System.Timers.Timer();
 
 
 		/// <summary>
