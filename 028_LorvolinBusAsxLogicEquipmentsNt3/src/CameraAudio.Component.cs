@@ -195,6 +195,8 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Nt304
                 catch (Exception ex)
                 {
                     APLog.Print(LOGNAME, APLog.LogLevel.DEBUG, "AudioStatusComponent.SendStatusThread() ex=" + ex.ToString());
+                    _lastSendTime = DateTime.Now;
+                    Thread.Sleep(SLEEP_INTERVAL);
                     // スレッド内の例外処理ではあるが、ExceptionManagerに投げる
                     ExceptionManager.Instance.ThrowException(ex);
                 }
