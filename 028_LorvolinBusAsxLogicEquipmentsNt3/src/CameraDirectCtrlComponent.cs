@@ -39,13 +39,13 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Nt304
 								193,  194,  196,  197,  199,  201,  203,  204};
 
         /// <summary>
-        /// Static like the timer, so all instances share one argument set and one repeat.
+        /// Per instance like the timer, so each instance keeps its own argument set and repeat.
         /// </summary>
-        private static string[] _args;
+        private string[] _args;
         private Nt304Component _equipment;
         private int _interval = 1000;
         private string _cgiName = "Direct_Ctrl_Cgi_Nt304";
-        private static Timer _timer = new Timer();
+        private Timer _timer = new Timer();
 
 
         /// <summary>
@@ -75,6 +75,10 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Nt304
            
             APLog.Print("Nt304", APLog.LogLevel.DEBUG, "CameraDirectCtrlComponent.Start()");
 
+            // The stop runs before the table lookups, so an out-of-range value cannot leave the
+            // earlier repeat running.
+            StopTimer();
+
             // Pan 0 stays 0; for example pan = 3 sends _pan[2] = 89, and pan = -3 sends -89.
             int panDirection = 0;
             if (pan > 0)
@@ -102,10 +106,6 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Nt304
                 // The same index as pan; tilt = -1 reads _tilt[0] and sends -83.
                 tiltDirection = -(_tilt[temp - (temp * 2)]);
             }
-
-            // The table lookups run before the stop, so an out-of-range value throws while the
-            // earlier repeat is still running.
-            StopTimer();
 
             _args = new string[4];
 
