@@ -12,10 +12,10 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Nt304
     public class CameraFocusComponent : ICameraFocus
     {
         /// <summary>
-        /// The field is static, so every focus component shares one timer; starting or stopping
-        /// focus on one instance replaces or disposes the timer used by the others.
+        /// Each focus component owns its own timer; starting or stopping focus on one instance
+        /// does not affect the timer used by the others.
         /// </summary>
-        private static Timer _timer = new Timer();
+        private Timer _timer = new Timer();
         private string _cgiName;
         private string[] _args;
         private Nt304Component _equipment;
