@@ -12,10 +12,10 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Nt304
     public class CameraIrisComponent : ICameraIris
     {
         /// <summary>
-        /// Static like the focus timer: all iris components share one timer, so one instance
-        /// stopping or starting it affects the others.
+        /// Each iris component has its own timer, so one instance stopping or starting it
+        /// does not affect the others.
         /// </summary>
-        private static Timer _timer = new Timer();
+        private Timer _timer = new Timer();
         private string _cgiName;
         private string[] _args;
         private Nt304Component _equipment;
