@@ -15,14 +15,14 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Nt304
     public class CameraPanTiltComponent : ICameraPanTilt, ICommand
     {
         /// <summary>
-        /// The argument array and timer are static, so every instance shares them; a command from
-        /// one instance replaces the arguments that another instance's timer keeps resending.
+        /// The argument array and timer belong to each instance, so a command from one instance
+        /// does not change what another instance's timer keeps resending.
         /// </summary>
-        private static string[] _args;
+        private string[] _args;
         private Nt304Component _equipment;
         private int _interval = 1000;
         private string _cgiName;
-        private static Timer _timer = new Timer();
+        private Timer _timer = new Timer();
 
 
         /// <summary>
