@@ -1135,10 +1135,10 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Nt304
                             break;
 	                }
                     break;
-                // The XVGA setting yields "640". Any unlisted resolution value also falls back to
+                // The XVGA setting yields "1280". Any unlisted resolution value falls back to
                 // "640".
                 case (int)JpegResolution.XVGA:
-                    resolution = STRING_VGA;
+                    resolution = STRING_XVGA;
                     break;
                 case (int)JpegResolution.QVGA:
                     resolution = STRING_QVGA;
