@@ -19,7 +19,7 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Rt416
         /// <summary>
         /// タイマー処理
         /// </summary>
-        private static Timer _timer = new Timer();
+        private Timer _timer = new Timer();
 
         /// <summary>
         /// パン
