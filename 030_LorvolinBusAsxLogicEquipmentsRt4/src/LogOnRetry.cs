@@ -269,9 +269,8 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Rt416
             //スレッド停止
             if (this._logOnRetryThread != null) 
             {
-                // An Elapsed call already dispatched can still run after Enabled is set false; it
-                // waits on this lock.
-                lock (_synclock)
+                // An Elapsed call already dispatched can still run after Enabled is set false.
+                lock (_threadSynclock)
                 {
                     //ログオン再試行実行中（スレッド状態ALIVE）の場合
                     if (this._logOnRetryThread.ThreadState != ThreadState.Stopped && this._logOnRetryThread.IsAlive)
