@@ -733,6 +733,7 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Rt416
                 {                 
                     // Playing channels are paused first so their FrameDate stops moving before it
                     // is read in the next loop.
+                    bool[] wasPlaying = new bool[activeX.Length];
                     for (int i = 0; i < activeX.Length; i++)
                     {
                         object o = activeX[i].AxHost;
@@ -742,6 +743,7 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Rt416
                             APLog.Print("Rt416PLAYTRACE", APLog.LogLevel.Debug, "ActiveX Pause Start!"); 
                             j = System.Environment.TickCount;
                             ret = axVideo.Pause();
+                            wasPlaying[i] = true;
                             k = System.Environment.TickCount;
                             APLog.Print("Rt416PLAYTRACE", APLog.LogLevel.Debug, "ActiveX Pause End!"); 
                             elps = k - j;
@@ -753,9 +755,9 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Rt416
                     {
                         object o = activeX[i].AxHost;
                         Rt416VideoControl axVideo = (Rt416VideoControl)o;
-                        // This compares against 2, the same value as PLAYER_STATE_PLAY. Channels
-                        // that are stopped or paused here contribute no frame date.
-                        if (axVideo.PlayerState == 2)
+                        // Only channels that were playing, and so were paused above, contribute
+                        // a frame date.
+                        if (wasPlaying[i])
                         {
                             AsDateTime frameDate = axVideo.FrameDate;
 
