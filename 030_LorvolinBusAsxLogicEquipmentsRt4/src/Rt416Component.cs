@@ -202,10 +202,14 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Rt416
             // 引数生成
             NetworkErrorStatus netErrorSts;
             string netErrCode;
-            // The channel must already be in _camIDInfo. The Dictionary indexer throws
-            // KeyNotFoundException for a channel that SetRecorderInfo did not add, so the event is
-            // not raised.
-            int camId = _camIDInfo[ch];
+            // A channel that SetRecorderInfo did not add to _camIDInfo has no camera, so no event
+            // is raised for it.
+            int camId;
+            if (!_camIDInfo.TryGetValue(ch, out camId))
+            {
+                APLog.Print("Rt416", APLog.LogLevel.Debug, "Rt416Component._rt416Controller_Signal() camera not found ch=" + ch.ToString());
+                return;
+            }
             AsDateTime now = AsDateTime.FromNow();
 
             // Only state 1 counts as video loss. Any other value, not just 0, is reported as
