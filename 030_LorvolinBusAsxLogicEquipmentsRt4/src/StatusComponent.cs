@@ -260,13 +260,13 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Rt416
 								if(count < strCh.Length)
 								{
 									string strChVal = strCh.Substring(count, 1);
-									// CHは連番なので16から逆順となるように指定する
-									channel.Add(16 - count, Convert.ToInt32(strChVal));
+									// CHは連番なので最大接続台数から逆順となるように指定する
+									channel.Add(_maxCameraCount - count, Convert.ToInt32(strChVal));
 								}
 								else
 								{
-									// CHは連番なので16から逆順となるように指定する
-									channel.Add(16 - count, 0);
+									// CHは連番なので最大接続台数から逆順となるように指定する
+									channel.Add(_maxCameraCount - count, 0);
 								}
 							}
 						}
