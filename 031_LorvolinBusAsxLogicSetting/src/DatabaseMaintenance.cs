@@ -735,11 +735,11 @@ namespace Lorvolin.Bus.Asx.Logic.Setting
                     _sqlMaintenance.GetRegistrySettingExecTrans;
                 DBConnection.ExecTransCommand(callback);
             }
-            catch 
+            catch (Exception ex)
             {
-                // An exception is swallowed, and the code that GetRegistrySettingExecTrans left in
-                // Result is returned.
-                return _sqlMaintenance.Result;
+                // An exception is logged and returns 5, the same code as a registry write failure.
+                APLog.Print("TRACE", APLog.LogLevel.ERROR, ex.ToString());
+                return 5;
             }
 
             return _sqlMaintenance.Result;
