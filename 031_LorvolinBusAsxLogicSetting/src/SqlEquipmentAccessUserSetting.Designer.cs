@@ -44,8 +44,7 @@ namespace Lorvolin.Bus.Asx.Logic.Setting
             // 
 #if (Debug_NoDB || TraceDebug_NoDB || Release_NoDB)
 #else
-            this.sqlDummyCon.ConnectionString = "Data Source=db-host.example\\AS100;Initial Catalog=ASDB;Persist Security Info=True;User ID=" +
-                "sa;Password=<password>";
+            this.sqlDummyCon.ConnectionString = "Data Source=db-host.example\\AS100;Initial Catalog=ASDB;Persist Security Info=True";
 #endif
             this.sqlDummyCon.FireInfoMessageEventOnUserErrors = false;
             // 
