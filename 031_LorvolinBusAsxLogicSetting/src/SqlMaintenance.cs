@@ -772,8 +772,8 @@ namespace Lorvolin.Bus.Asx.Logic.Setting
 						if( ! monitorUseFlag )
 						{
 							//監視数をデフォルト値に更新
-							maxMonitorSettingModel.OpeMonitorMax = OPE_MONITOR_MAX;
-							maxMonitorSettingModel.LiveMonitorMax = LIVE_MONITORE_MIN;
+							maxMonitorSettingModel.OpeMonitorMax = OPE_MONITOR_DEFAULT;
+							maxMonitorSettingModel.LiveMonitorMax = LIVE_MONITORE_DEFAULT;
 							maxMonitorSetting.UpdateMaxMonitorSetting(maxMonitorSettingModel);
 
 							//監視数使用フラグを更新
