@@ -326,6 +326,7 @@ namespace Lorvolin.Bus.Asx.Logic.Setting
 			string password = null;
 			DBCommon.StringToTDes(UserDataModels.NewPassword,out password);
 
+			this.sqlUpdateUsrtInfo.Parameters.Clear();
 			this.sqlUpdateUsrtInfo.Parameters.Add("@UserId", SqlDbType.Text).Value = this.UserDataModels.UserId;
 			this.sqlUpdateUsrtInfo.Parameters.Add("@TDesPassword", SqlDbType.Text).Value = password;
 			this.sqlUpdateUsrtInfo.Parameters.Add("@AccessLevel", SqlDbType.Int).Value = this.UserDataModels.AccessLevel;
