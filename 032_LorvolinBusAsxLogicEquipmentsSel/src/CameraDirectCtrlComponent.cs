@@ -10,11 +10,11 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.SelviBex
 {
     /// <summary>
     /// Direct speed control that re-sends a pan/tilt CGI and a zoom CGI every interval until End.
-    /// The timer and argument fields are static and shared by all instances.
+    /// The timer and argument fields belong to each instance.
     /// </summary>
     public class CameraDirectCtrlComponent : ICameraDirectCtrl, ICommand
     {
-        static Timer _timer = new Timer();  //再度用タイマー
+        Timer _timer = new Timer();  //再度用タイマー
         private SelviBexComponent _equipment;
         private int _interval = 1000;
         private String _cgiName;
@@ -42,11 +42,11 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.SelviBex
                    11,11,12,12,12,12,12,12,
                    13,13,13,13,14,14,14,14,
                    15,15,15,15,16,16,16,16};
-        private static String[] _args;          //CGI送信の引数
+        private String[] _args;          //CGI送信の引数
         /// <summary>
         /// Zoom is passed through unchanged. It has no table.
         /// </summary>
-        private static String[] _argsZoom;      //CGI送信の引数　ズーム用
+        private String[] _argsZoom;      //CGI送信の引数　ズーム用
         /// <summary>
         /// Component生成
         /// </summary>
