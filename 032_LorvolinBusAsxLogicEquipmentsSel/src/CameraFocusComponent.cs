@@ -31,7 +31,7 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.SelviBex
 		/// <summary>
 		/// カメラフォーカス制御の Timer
 		/// </summary>
-		private static Timer _timer = new Timer();
+		private Timer _timer = new Timer();
 
 		/// <summary>
 		/// カメラフォーカス制御のCGI送信時間間隔(ms)
@@ -150,7 +150,7 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.SelviBex
 				_cgiName,
 				_args );
 
-			// The timer field is static, so every instance shares one timer; a new one is created
+			// The timer field belongs to this instance; a new one is created
 			// on each start because StopTimer disposes and nulls the old one.
 			lock ( this )
 			{
