@@ -10,11 +10,11 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.SelviBex
 {
     /// <summary>
     /// Opens or closes the iris by re-sending a CGI every interval until End. Reset is sent once.
-    /// The timer is static and so shared across instances.
+    /// Each instance has its own timer.
     /// </summary>
     public class CameraIrisComponent : ICameraIris, ICommand
     {
-        static Timer _timer = new Timer();  //再度用タイマー
+        Timer _timer = new Timer();  //再度用タイマー
 
         private String _cgiName;
         private String[] _args;
