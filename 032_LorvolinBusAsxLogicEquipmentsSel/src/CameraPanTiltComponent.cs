@@ -21,7 +21,7 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.SelviBex
 		/// <summary>
 		/// カメラパン・チルト制御 引数
 		/// </summary>
-		private static string[] _args;
+		private string[] _args;
 
 		/// <summary>
 		/// SelviBex Equipment
@@ -31,7 +31,7 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.SelviBex
 		/// <summary>
 		/// カメラパン・チルト制御の Timer
 		/// </summary>
-		private static Timer _timer = new Timer();
+		private Timer _timer = new Timer();
 
 		/// <summary>
 		/// カメラパン・チルト制御のCGI送信時間間隔(ms)
@@ -324,8 +324,7 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.SelviBex
 				_cgiName,
 				_args );
 
-			// The timer field is static, so all pan and tilt instances share one timer, and
-			// starting here replaces whichever one is running.
+			// The timer field belongs to this instance; starting here replaces its running one.
 			lock ( this )
 			{
 				//指定したタイマーを初期化する
