@@ -14,7 +14,7 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.SelviBex
         /// <summary>
         /// ズーム用タイマ.
         /// </summary>
-        private static Timer _timer = new Timer();
+        private Timer _timer = new Timer();
 
         /// <summary>
         /// Cgi名.
