@@ -25,10 +25,10 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Nd400
         private string _cgiName = "Focus_End_Cgi";
         private Collection<CameraModel> _cameraModels = new Collection<CameraModel>();
         /// <summary>
-        /// Static, so every instance shares one timer: a focus command on any channel stops a
-        /// repeat started for another.
+        /// One timer per recorder: a focus command on any channel stops a repeat started for
+        /// another.
         /// </summary>
-        private static System.Timers.Timer _timer = new System.Timers.Timer();
+        private System.Timers.Timer _timer = new System.Timers.Timer();
 
         public CameraFocusComponent(IEquipment equipment)
         {
@@ -189,7 +189,7 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Nd400
                 this._equipment.Uid,
                 this._args);
 
-            // Replaces the shared timer, so the caller must have run StopTimer first or the
+            // Replaces the timer, so the caller must have run StopTimer first or the
             // previous timer keeps firing unreferenced.
             _timer = new System.Timers.Timer();
             _timer.Elapsed += this.FocusClock;
