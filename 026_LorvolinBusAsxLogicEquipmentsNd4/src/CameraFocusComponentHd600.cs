@@ -17,10 +17,10 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Nd400
         private string[] _args;
         private Nd400Component _equipment;
         /// <summary>
-        /// Static and replaced on each start, so all instances share one timer; stopping from any
-        /// instance disposes whatever timer is current.
+        /// One timer per instance, replaced on each start; stopping disposes whatever timer is
+        /// current.
         /// </summary>
-        private static Timer _timer = new Timer();
+        private Timer _timer = new Timer();
         private int _interval = 1000;
         /// <summary>
         /// Only the repeating Far and Near commands read this. Auto and End send their CGI names
