@@ -13,10 +13,10 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Nd400
 	public class CameraIrisComponentHd600 : ICameraIris
 	{
         /// <summary>
-        /// Static and shared across instances, as in CameraIrisComponent; this class has no
-        /// direct-camera check and always drives the recorder.
+        /// One timer per instance; this class has no direct-camera check and always drives the
+        /// recorder.
         /// </summary>
-        private static System.Timers.Timer _timer = new System.Timers.Timer();
+        private System.Timers.Timer _timer = new System.Timers.Timer();
         /// <summary>保持ND400</summary>
         private Nd400Component _equipment = null;
         
