@@ -21,14 +21,14 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Nd400
         private Nd400Component _equipment;
 
         /// <summary>
-        /// Static timer and _args are shared by every instance, so a Start on one recorder replaces
-        /// the repeat that another started.
+        /// Each instance has its own timer and _args, so a Start on one recorder leaves the repeat
+        /// of another running.
         /// </summary>
-        private static Timer _timer = new Timer();
+        private Timer _timer = new Timer();
         private int _interval = 1000;
 
         private string _cgiName = "Direct_Ctrl_Cgi";
-        private static string[] _args;
+        private string[] _args;
         /// <summary>
         /// Speed table for pan steps 1 to 64, indexed by step minus one. Both signs use the same
         /// magnitude, e.g. step 3 gives 89 and step -3 gives -89.
