@@ -153,9 +153,21 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Nd400
         private void FtpDownloadEvent(DownloadEventArgs downloadEventArgs)
         {
             // Posts the event to the thread that created _eventCtrl so handlers can touch the UI;
-            // the download thread does not wait for the handler.
-            _eventCtrl.BeginInvoke(new AsyncDownloadEvent
-                (AsyncFtpDownloadEvent), new object[] { downloadEventArgs });
+            // the download thread does not wait for the handler. Once _eventCtrl has been
+            // disposed the event is skipped.
+            EventControl ctrl = _eventCtrl;
+            if (ctrl == null || ctrl.IsDisposed)
+            {
+                return;
+            }
+            try
+            {
+                ctrl.BeginInvoke(new AsyncDownloadEvent
+                    (AsyncFtpDownloadEvent), new object[] { downloadEventArgs });
+            }
+            catch (InvalidOperationException)
+            {
+            }
         }
 
         /// <summary>
@@ -164,8 +176,19 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Nd400
         /// <param name="downloadFinalEventArgs"></param>
         private void FtpDownloadFinalEvent(DownloadFinalEventArgs downloadFinalEventArgs)
         {
-            _eventCtrl.BeginInvoke(new AsyncDownloadFinalEvent
-                (AsyncFtpDownloadFinalEvent), new object[] { downloadFinalEventArgs });
+            EventControl ctrl = _eventCtrl;
+            if (ctrl == null || ctrl.IsDisposed)
+            {
+                return;
+            }
+            try
+            {
+                ctrl.BeginInvoke(new AsyncDownloadFinalEvent
+                    (AsyncFtpDownloadFinalEvent), new object[] { downloadFinalEventArgs });
+            }
+            catch (InvalidOperationException)
+            {
+            }
         }
 
         #endregion
