@@ -140,7 +140,18 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Nd400
         /// <param name="e"></param>
         private void FtpDownloadEvent(DownloadEventArgs downloadEventArgs)
         {
-            this._eventCtrl.BeginInvoke(new AsyncDownloadEvent(this.AsyncFtpDownloadEvent), downloadEventArgs);
+            EventControl ctrl = this._eventCtrl;
+            if (ctrl == null || ctrl.IsDisposed)
+            {
+                return;
+            }
+            try
+            {
+                ctrl.BeginInvoke(new AsyncDownloadEvent(this.AsyncFtpDownloadEvent), downloadEventArgs);
+            }
+            catch (InvalidOperationException)
+            {
+            }
         }
 
         /// <summary>
@@ -149,7 +160,18 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Nd400
         /// <param name="e"></param>
         private void FtpDownloadFinalEvent(DownloadFinalEventArgs downloadFinalEventArgs)
         {
-            this._eventCtrl.BeginInvoke(new AsyncDownloadFinalEvent(this.AsyncFtpDownloadFinalEvent), downloadFinalEventArgs);
+            EventControl ctrl = this._eventCtrl;
+            if (ctrl == null || ctrl.IsDisposed)
+            {
+                return;
+            }
+            try
+            {
+                ctrl.BeginInvoke(new AsyncDownloadFinalEvent(this.AsyncFtpDownloadFinalEvent), downloadFinalEventArgs);
+            }
+            catch (InvalidOperationException)
+            {
+            }
         }
 
 
