@@ -32,7 +32,7 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Nd400
         if (tablePos > 0)
         {
           int start = cgi.IndexOf("(", tablePos);
-          int end = cgi.IndexOf(");", start);
+          int end = start < 0 ? -1 : cgi.IndexOf(");", start);
           if (start < end)
           {
             // 括弧内の文字列を取り出す
