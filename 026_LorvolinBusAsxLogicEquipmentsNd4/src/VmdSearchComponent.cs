@@ -852,7 +852,7 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Nd400
             if (string.IsNullOrEmpty(this._equipment.Uid))
             {
                 // On failure the search cycle exits with CommunicationError. cscSearching_CycleEnd
-                // then raises only SearchComplete.
+                // then runs the closing cycle, which sends nothing without a UID.
                 LogOnResult logOnrtn = this._equipment.RetryContinueRecorderLogOn();     //検索呼出しはUIDを付け替えない
                 if (logOnrtn == LogOnResult.SUCCESS)
                 {
@@ -992,8 +992,8 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Nd400
 
         private void cscSearching_CycleEnd(object sender, CycleEndEventArgs e)
         {
-            // After a communication error, SearchComplete is raised directly and no clear request
-            // is sent.
+            // After a communication error the closing cycle is still run, so that a logon made in
+            // PreSearch is released.
             if (this.outerStatus != SearchProcessStatus.CommunicationError)
             {
                 switch (e.CycleResult)
@@ -1016,7 +1016,7 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Nd400
             }
             else
             {
-                this.OnComplete();
+                this.cscClosing.Start();
             }
         }
         #endregion
