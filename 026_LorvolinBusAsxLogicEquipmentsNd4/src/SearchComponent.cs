@@ -560,8 +560,8 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Nd400
         // Cyclig state Searching - Cycle end
         private void cscSearching_CycleEnd(object sender, CycleEndEventArgs e)
         {
-            // When an error was already recorded, no clear is sent and SearchComplete is raised
-            // straight away; a session the component logged on itself is then not logged off.
+            // When an error was already recorded, the closing cycle is still run, so that a
+            // session the component logged on itself is logged off.
             if (this.outerStatus != SearchProcessStatus.CommonErrorHttpCommunication)
             {
                 switch (e.CycleResult)
@@ -585,7 +585,7 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Nd400
             }
             else
             {
-                this.OnComplete();
+                this.cscClosing.Start();
             }
         }
 
