@@ -289,19 +289,24 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Nd400
                     timeValue = timeValue.Remove(0, 2) + "00";
 
 
-                    if (this.SendCgiGoToDate(activeX.ChannelNo, timeValue))
+                    try
                     {
-                        AxWebMedia AxWebMedia = this.SetActiveXProperty(activeX);
-                        AxWebMedia.NextImageSync();
-                        AxWebMedia.ShowImage();
+                        if (this.SendCgiGoToDate(activeX.ChannelNo, timeValue))
+                        {
+                            AxWebMedia AxWebMedia = this.SetActiveXProperty(activeX);
+                            AxWebMedia.NextImageSync();
+                            AxWebMedia.ShowImage();
 
+                            return true;
+                        }
+                    }
+                    finally
+                    {
                         //自分でﾛｸﾞｵﾝしたらﾛｸﾞｵﾌする。
                         if (flg == LogOnResult.Success)
                         {
                             _equipment.RecorderLogOff(NetworkErrorStatus.Normal);
                         }
-
-                        return true;
                     }
                 }
             }
@@ -840,8 +845,8 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Nd400
 
                     //接続できなかったのでUidは空で残す「進捗状況取得要求電文生成」はしない
                     this.recorderUid = "";
-                    // Setting TargetEquipmentError makes cscSearching_CycleEnd report completion
-                    // without running the listing or closing cycles.
+                    // Setting TargetEquipmentError makes cscSearching_CycleEnd run the closing
+                    // cycle without the listing cycle.
                     outerStatus = SearchProcessStatus.TargetEquipmentError;
 
                     e.Exit = true;
@@ -989,9 +994,9 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Nd400
 
         private void cscSearching_CycleEnd(object sender, CycleEndEventArgs e)
         {
-            // When the logon or a CGI call has already set TargetEquipmentError, no listing or
-            // closing cycle is started. Completion is reported straight away, so the clear CGI is
-            // not sent in that case.
+            // When the logon or a CGI call has already set TargetEquipmentError, no listing cycle
+            // is started; the closing cycle still runs, so that a logon made in PreSearch is
+            // released.
             if (outerStatus != SearchProcessStatus.TargetEquipmentError)
             {
                 // Success moves on to listing the results. Cancel and failure both go through the
@@ -1018,8 +1023,7 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Nd400
                 return;
             }
 
-            // 検索完了通知
-            this.OnComplete();
+            cscClosing.Start();
         }
         #endregion
 
