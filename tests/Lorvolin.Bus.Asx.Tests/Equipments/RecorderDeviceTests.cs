@@ -115,6 +115,13 @@ namespace Lorvolin.Bus.Asx.Tests.Equipments
             }
         }
 
+        [Fact]
+        public void SearchResultPlayTimeWithAFourDigitYearIsRead()
+        {
+            // The item pattern takes a listed play time of 12 to 14 digits.
+            Assert.Equal(new DateTime(2024, 5, 1, 9, 0, 0), Nd400.SearchCgiRetAnalyzer.NonDelimiterDateTimeString2DateTime("20240501090000"));
+        }
+
         [Theory]
         [InlineData("hd600", "HD600")]     // the ND400's: MainAP.DownloadTests
         [InlineData("nv200", "NV200")]
