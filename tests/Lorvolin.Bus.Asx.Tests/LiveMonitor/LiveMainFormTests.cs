@@ -7,6 +7,7 @@ using AxWEBMEDIALib;
 using Lorvolin.Bus.Asx.FW.Account;
 using Lorvolin.Bus.Asx.FW.Common;
 using Lorvolin.Bus.Asx.FW.Equipments;
+using Lorvolin.Bus.Asx.FW.RegistryLib;
 using Lorvolin.Bus.Asx.Gui.LiveMonitor;
 using Lorvolin.Bus.Asx.Gui.MainAP;
 using Lorvolin.Bus.Asx.Logic.Equipments;
@@ -180,6 +181,25 @@ namespace Lorvolin.Bus.Asx.Tests.LiveMonitor
             Assert.False(_form.Visible);
             Assert.False(remote.IsMainFormVisible());
             Assert.Empty(_imageArea.GetVideoCtrList());
+        }
+
+        [Fact]
+        public void EndKeepsTheAvmdFrameChoiceForTheNextStart()
+        {
+            RegistryKey live = RegistryFolder.Instance.GetKey("AS100_LiveMonitor");
+            int frame = live.GetIntValue("LiveFrameDisplay");
+            try
+            {
+                ((ToolStripMenuItem)Menu("mnuAvmdInfo").DropDownItems["mnuAvmdFrame"]).PerformClick();
+                Menu("mnuEndToolStripMenuItem").PerformClick();
+                MainAP.ConsoleSession.Pump(200);
+
+                Assert.Equal(1 - frame, live.GetIntValue("LiveFrameDisplay"));
+            }
+            finally
+            {
+                live.SetIntValue("LiveFrameDisplay", frame);
+            }
         }
     }
 }
