@@ -63,7 +63,9 @@ namespace Lorvolin.Bus.Asx.FW.SocketLib
 		/// </summary>
 		protected ReceiveBufferAllocateFailedException(SerializationInfo info, StreamingContext context)
 			: base(info, context)
-		{ }
+		{
+			this._allocateSize = info.GetInt32("AllocateSize");
+		}
 
 		/// <summary>
 		/// 割り当て待ちサイズを取得します。
@@ -84,8 +86,8 @@ namespace Lorvolin.Bus.Asx.FW.SocketLib
 		{
 			if (info != null)
 			{
-				// The allocate size is written under the "AllocateSize" key, but the deserializing
-				// constructor does not read it back, so AllocateSize is 0 after a round trip.
+				// The allocate size is written under the "AllocateSize" key, which the deserializing
+				// constructor reads back.
 				info.AddValue("AllocateSize", this._allocateSize);
 				base.GetObjectData(info, context);
 			}
