@@ -63,5 +63,42 @@ namespace Lorvolin.Bus.Asx.Tests.FW
                 Assert.Equal(3, _keys[0].Number);
             }
         }
+
+        [Fact]
+        public void AFrameSentInTwoPartsArrives()
+        {
+            using (Cu950Controller controller = StartController())
+            using (TcpClient client = Connect())
+            {
+                Send(client, "\x02P,11,");
+                Thread.Sleep(300);
+                Send(client, "3,0,0\x03");
+                WaitFor(() => { lock (_keys) { return _keys.Count > 0; } });
+
+                Assert.Single(_keys);
+                Assert.Equal(3, _keys[0].Number);
+            }
+        }
+
+        [Fact]
+        public void APanelThatConnectsAgainIsHeard()
+        {
+            using (Cu950Controller controller = StartController())
+            {
+                using (TcpClient first = Connect())
+                {
+                    Send(first, "\x02P,11,3,0,0\x03");
+                    WaitFor(() => { lock (_keys) { return _keys.Count > 0; } });
+                }
+                using (TcpClient second = Connect())
+                {
+                    Send(second, "\x02P,11,4,0,0\x03");
+                    WaitFor(() => { lock (_keys) { return _keys.Count > 1; } });
+                }
+
+                Assert.Equal(2, _keys.Count);
+                Assert.Equal(4, _keys[1].Number);
+            }
+        }
     }
 }
