@@ -15,7 +15,7 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Nt304
         //--------------------------------------------------------------------------------
         // 詳細:クラス変数
         //--------------------------------------------------------------------------------
-        static System.Timers.Timer _timer = new System.Timers.Timer();
+        System.Timers.Timer _timer = new System.Timers.Timer();
 
         /// <summary>
         /// These fields hold the last Wide or Tele command; the timer callback resends whatever
@@ -141,8 +141,7 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Nt304
                 _cgiName,
                 _args);
 
-            // The timer field is static while the lock is per instance, so two instances can still
-            // replace each other's timer.
+            // The timer field belongs to this instance, like the lock.
             lock (this)
             {
                 // ﾀｲﾏｰ処理を開始
