@@ -17,7 +17,7 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Nt304
         private string _cgiName;
 
         /// <summary>CGI引数</summary>
-        private static string[] _args;
+        private string[] _args;
 
         /// <summary>機器共通部品</summary>
         private Nt304Component _equipment;
@@ -26,7 +26,7 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Nt304
         private int _interval = 1000;
 
         /// <summary>Pan/Tilt/Zoomクリック時Timer用</summary>
-        private static System.Timers.Timer _timer = new System.Timers.Timer();
+        private System.Timers.Timer _timer = new System.Timers.Timer();
         /// <summary>
         /// コンストラクタ
         /// </summary>
@@ -267,8 +267,8 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Nt304
 
             lock (this)
             {
-                // _timer and _args are static, so every instance shares one movement at a time;
-                // starting on one camera cancels the repeat on another.
+                // _timer and _args belong to this instance, so starting on one camera leaves the
+                // repeat on another running.
                 _timer = new System.Timers.Timer();
                 _timer.Elapsed +=
                          new ElapsedEventHandler(PanTiltClock);
