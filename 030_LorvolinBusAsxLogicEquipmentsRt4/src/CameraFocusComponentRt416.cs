@@ -17,10 +17,10 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Rt416
 		/// </summary>
 		private const int		_interval				= 1000;
 		/// <summary>
-		/// The field is static, so every focus component shares one repeat timer; starting a drive
-		/// on any instance stops the one another instance started.
+		/// Each focus component has its own repeat timer; starting a drive on one instance leaves
+		/// the one another instance started running.
 		/// </summary>
-		private static System.Timers.Timer _timer		= new System.Timers.Timer();
+		private System.Timers.Timer _timer		= new System.Timers.Timer();
 	
 		/// <summary>
 		/// Focus operation codes sent to the control.
@@ -156,8 +156,8 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Rt416
 		/// </summary>
 		private void FocusClock( object sender, System.Timers.ElapsedEventArgs e )
 		{
-			// Locking on this serializes ticks with StopTimer on the same instance; the timer
-			// field itself is static and shared.
+			// Locking on this serializes ticks with StopTimer on the same instance, which owns the
+			// timer field.
 			System.Threading.Monitor.Enter( this );
 			try {
 				// A tick already queued when StopTimer ran sees null here and sends nothing, so a
