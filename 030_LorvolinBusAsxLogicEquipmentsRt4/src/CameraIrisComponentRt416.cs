@@ -32,7 +32,7 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Rt416
 		/// <summary>RT416の機器オブジェクト</summary>
 		private Rt416Component _equipment;
 		/// <summary>Timer(虹彩) </summary>
-		private static System.Timers.Timer _timer = new System.Timers.Timer();
+		private System.Timers.Timer _timer = new System.Timers.Timer();
 		/// <summary>AxRt416Videoコントロールコンポーネントインスタンス変数</summary>
 		private Rt416VideoControl _activeX;
 		/// <summary>操作中状態</summary>
