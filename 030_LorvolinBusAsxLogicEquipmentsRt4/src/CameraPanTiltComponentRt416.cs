@@ -37,7 +37,7 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Rt416
         private const short OPERATION_STATUS_RIGHT_DOWN = 8;
 
         // タイマー
-        private static Timer _timer = new Timer();
+        private Timer _timer = new Timer();
         /// <summary>
         /// Lookup table from a screen coordinate to a pan speed: index = 32 - coordinate, so
         /// coordinate 0 gives 4, 16 gives 0 and 32 gives -4. Coordinates outside 0..32 throw
@@ -293,8 +293,7 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Rt416
             // The first command goes out at once; the timer only repeats it, one interval later.
             this._activeX.CameraPanTilt(this._operationStatus);
 
-            // The timer is static, so all instances share it. StopTimer in any instance cancels
-            // the repeat started by another.
+            // The timer belongs to this instance, so StopTimer cancels only the repeat started here.
             _timer = new Timer();
             _timer.Elapsed += new ElapsedEventHandler(PanTiltClock);
             _timer.Interval = _interval;
