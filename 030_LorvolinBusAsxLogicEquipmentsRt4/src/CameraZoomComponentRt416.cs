@@ -29,10 +29,10 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Rt416
         // メンバ変数
         private Rt416Component _equipment = null;          // 機器個別クラスオブジェクト
         /// <summary>
-        /// The timer is static, so every instance shares it; starting or stopping zoom on one
-        /// instance replaces or disposes the timer another instance started.
+        /// Each instance has its own timer; starting or stopping zoom on one instance leaves the
+        /// timer another instance started alone.
         /// </summary>
-        private static System.Timers.Timer _timer = new System.Timers.Timer();              // タイマークラスオブジェクト
+        private System.Timers.Timer _timer = new System.Timers.Timer();              // タイマークラスオブジェクト
         private Rt416VideoControl _activeX = null;         // ActiveX
 
         /// <summary>
