@@ -11,21 +11,20 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.SelviBex
 {
     /// <summary>
     /// Drives pan and tilt by re-sending a motion CGI every interval until End, PtPadEnd or another
-    /// command replaces it. The timer and argument fields are static, so every instance shares one
-    /// repeat loop.
+    /// command replaces it. The timer and argument fields belong to each instance, so each has its
+    /// own repeat loop.
     /// </summary>
     public class CameraPanTiltComponentNw474 : ICameraPanTilt, ICommand
     {
         /// <summary>
-        /// Static and shared across instances, but locking is on the instance, so two instances do
-        /// not exclude each other when replacing or stopping it.
+        /// Per instance, like the lock that guards replacing or stopping it.
         /// </summary>
-        static Timer _timer = new Timer();  //再度用タイマー
+        Timer _timer = new Timer();  //再度用タイマー
         /// <summary>
-        /// Static, so a command started through any instance overwrites the arguments the running
-        /// timer re-sends.
+        /// Per instance, so a command started through another instance leaves the arguments the
+        /// running timer re-sends alone.
         /// </summary>
-        static String[] _args;
+        String[] _args;
         
         private SelviBexComponent  _equipment;
         /// <summary>
