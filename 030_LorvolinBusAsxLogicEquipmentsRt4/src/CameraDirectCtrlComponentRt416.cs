@@ -106,6 +106,9 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Rt416
         {
             APLog.Print("Rt416", APLog.LogLevel.Enter, "CameraDirectCtrlComponentRt416.Start()");
 
+            // コマンド送信前にタイマー処理が動いていないことを確認し、動いている場合はタイマーを破棄する。
+            StopTimer();
+
             // The control is kept so that timer ticks can resend to it.
             _activeX = (Rt416VideoControl)activeX.AxHost;
 
@@ -161,9 +164,6 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Rt416
                 // is index 0, which writes "8".
                 zoom = System.Math.Abs(zoom) + 4;
             }
-
-            // コマンド送信前にタイマー処理が動いていないことを確認し、動いている場合はタイマーを破棄する。
-            StopTimer();
 
             // RT-416カメラコマンド生成
             _cameraCommand = "D" + _zoom[zoom].ToString()
