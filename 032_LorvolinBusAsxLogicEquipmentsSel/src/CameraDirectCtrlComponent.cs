@@ -69,6 +69,7 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.SelviBex
         public void Start(int chNo, int pan, int tilt, int zoom, string direct, IVideoActiveX activeX)
         {
             APLog.Print(APLog.COMPONENT_SELVIBEX, APLog.LogLevel.TRACE, "CameraDirectCtrlComponent.Start()");
+            StopTimer();
             int iyou_pan = 0;
             if (pan > 0)
             {
@@ -95,7 +96,6 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.SelviBex
                 iyou_tilt = -_tilt[atoper_tilt - (atoper_tilt * 2)];
             }
             //引数を文字列に変換            
-            StopTimer();
             _args = new string[] { Convert.ToString(iyou_pan), Convert.ToString(iyou_tilt) };
             _argsZoom = new string[] { Convert.ToString(zoom) };
 
