@@ -221,6 +221,7 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Nt304
                 catch (Exception ex)
                 {
                     APLog.Print(LOGNAME, APLog.LogLevel.DEBUG, "LogOnRetry.SendStatusThread() ★Exception ex=" + ex.ToString());
+                    Thread.Sleep(SLEEP_INTERVAL);
                     ExceptionManager.Instance.ThrowException(ex);
                 }
             }
