@@ -248,6 +248,7 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.SelviBex
 				catch(Exception ex)
 				{
 					APLog.Print(LOG_EVENT_CLASS, APLog.LogLevel.Debug, "LogOnRetry.SendStatusThread() ★Exception ex=" + ex.ToString());
+					Thread.Sleep(SLEEP_INTERVAL);
 					ExceptionManager.Instance.ThrowException(ex);
 				}
 			}
