@@ -3,8 +3,11 @@ using System.Collections.Generic;
 using System.Collections.ObjectModel;
 using System.IO;
 using System.Linq;
+using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
+using ActiveXStandIn;
+using AxRt416Video;
 using Lorvolin.Bus.Asx.FW.DateLib;
 using Lorvolin.Bus.Asx.FW.Equipments;
 using Lorvolin.Bus.Asx.Logic.Equipments;
@@ -132,6 +135,33 @@ namespace Lorvolin.Bus.Asx.Tests.Equipments
             finally
             {
                 Unload(recorder);
+            }
+        }
+
+        [Fact]
+        public void PlayRestartsFromThePictureShownNotFromTheClock()
+        {
+            Rt416.Rt416Component recorder = Load(DeviceRows.Rt416("password"));
+            using (Rt416VideoControl video = new Rt416VideoControl())
+            {
+                try
+                {
+                    Rt416VideoPlayer player = new Rt416VideoPlayer();
+                    typeof(AxCRt416VideoControl).GetField("ocx", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(video, player);
+                    video.EquipmentId = RecorderId;
+                    video.CameraId = 1061;
+                    player.StartPlay(new DateTime(2024, 1, 15, 10, 3, 0));
+
+                    IPlay play = (IPlay)EquipmentManager.Instance.QueryCommand(RecorderId, "Play", null).Command;
+                    Assert.True(play.StartPlay(new IVideoActiveX[] { video }, 1));
+
+                    // Playing again from the picture the channel shows, not from 15 minutes before the PC's clock.
+                    Assert.Equal("2024/01/15 10:03:00", player.FrameDate);
+                }
+                finally
+                {
+                    Unload(recorder);
+                }
             }
         }
 
