@@ -265,6 +265,7 @@ namespace Lorvolin.Bus.Asx.Tests.MainAP
                     site.MapSettingInfoCollection.Add(new MapSettingInfoModel { OriginMapSeq = maps.Single(m => m.MapName == "Floor").MapSeq, MapXCoordinates = 80, MapYCoordinates = 80 });
                     Assert.Equal(0, setting.AddMapSetting(site));
                 }
+                AsServicesProcess.Sql("UPDATE T_MSYSTEM_SETTING SET AUTO_MAP_SWITCH_FLG = 'true'");
             }))
             {
                 ConsoleSession.Call(console.Form, "mnuMapForm_Click", null, EventArgs.Empty);
@@ -282,6 +283,12 @@ namespace Lorvolin.Bus.Asx.Tests.MainAP
                     Assert.Equal(new[] { Lobby(0) }, Live(Field<ImageAreaUC>(console.Form, "uiaImageArea")));
                     ConsoleSession.Call(map, "picCameraIcon_MouseClick", cameras.Single(icon => icon.CameraName == "Cam 2"), ConsoleSession.LeftClick);
                     Assert.Equal(new[] { Cam(0, 2) }, Live(Field<ImageAreaUC>(console.Form, "uiaImageArea")));
+
+                    // An alarm of a camera on another map switches to that map and marks the camera there.
+                    Field<ComboBox>(map, "cboSelectMapList").Text = "Floor";
+                    map.SetAlarm(Camera("Lobby").CameraId, true);
+                    Assert.Equal("Site", Field<ComboBox>(map, "cboSelectMapList").Text);
+                    Assert.Equal(CameraIconPicture.CameraStatusType.Alaram, picture.Controls.OfType<CameraIconPicture>().Single(icon => icon.CameraName == "Lobby").CameraStatus);
                 }
                 finally
                 {
