@@ -20,10 +20,10 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.FixedCamera
 		private string[] 					_args;			//コマンド引数
 		private FixedCameraComponent		_equipment;		//機器管理情報クラスへの参照
 		/// <summary>
-		/// Static, so all iris instances share one timer; stopping one camera's iris also stops the
-		/// repeat of another.
+		/// Per instance, so each camera's iris has its own timer; stopping one camera's iris leaves
+		/// the repeat of another running.
 		/// </summary>
-		private static System.Timers.Timer	_timer = new Timer(); //タイマ
+		private System.Timers.Timer	_timer = new Timer(); //タイマ
 		/// <summary>
 		/// Repeat delay in ms; the overloads that take timeInterval replace it for this and every
 		/// later press.
