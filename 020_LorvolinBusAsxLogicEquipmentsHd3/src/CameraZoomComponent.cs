@@ -19,10 +19,10 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Hd300
         private string[] _args;
 
         /// <summary>
-        /// Static, so every zoom component shares one timer; starting a move on one instance
-        /// replaces the timer of any other.
+        /// Per instance, so each zoom component has its own timer; starting a move on one instance
+        /// leaves the timer of any other alone.
         /// </summary>
-        private static System.Timers.Timer _timer = new System.Timers.Timer();
+        private System.Timers.Timer _timer = new System.Timers.Timer();
         /// <summary>
         /// Resend period in milliseconds; a held zoom button reposts its command once per second.
         /// </summary>
