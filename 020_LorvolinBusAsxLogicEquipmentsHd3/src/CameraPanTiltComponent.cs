@@ -19,13 +19,13 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Hd300
         private Hd300Component _equipment;
 
         /// <summary>送信パラメータ</summary>
-        private static string[] _args;
+        private string[] _args;
 
         /// <summary>
-        /// Static and shared by all pan-tilt instances, like _args, so only one pan-tilt move runs
-        /// at a time across the process.
+        /// Per instance, like _args, so a move on one device leaves the pan-tilt move of another
+        /// running.
         /// </summary>
-        private static System.Timers.Timer _timer = new System.Timers.Timer();
+        private System.Timers.Timer _timer = new System.Timers.Timer();
         /// <summary>
         /// Resend period in milliseconds while a direction is held.
         /// </summary>
@@ -267,7 +267,7 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Hd300
             string[] args = new string[1];
             args[0] = chNo.ToString(CultureInfo.CurrentCulture);
 
-            // Sent once with a local array; the shared _args and _cgiName stay as the last move
+            // Sent once with a local array; the _args and _cgiName fields stay as the last move
             // set them.
             ControlCgiSender.PostEquipmentCgi(
                             this._equipment.HostName,
