@@ -184,6 +184,9 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.CapabilityCamera
                 {
                     APLog.Print("CapabilityCamera", APLog.LogLevel.Debug, "AudioStatusComponent.SendStatusThread() ★Exception ex=" + ex.ToString());
 
+                    _lastSendTime = DateTime.Now;
+                    Thread.Sleep(SLEEP_INTERVAL);
+
                     // The loop keeps running after the exception is passed on, unless
                     // ThrowException itself throws.
                     ExceptionManager.Instance.ThrowException(ex);
