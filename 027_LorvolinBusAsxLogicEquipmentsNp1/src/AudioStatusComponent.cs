@@ -259,6 +259,9 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Np1000
                     // so a single failed request does not end polling.
                     APLog.Print("Np1000", APLog.LogLevel.Debug, "AudioStatusComponent.SendStatusThread() ★Exception ex=" + ex.ToString());
 
+                    _lastSendTime = DateTime.Now;
+                    Thread.Sleep(SLEEP_INTERVAL);
+
                     // システム異常
                     ExceptionManager.Instance.ThrowException(ex);
                 }
