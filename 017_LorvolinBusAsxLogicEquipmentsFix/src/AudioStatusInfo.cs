@@ -38,27 +38,28 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.FixedCamera
             lock (_equipment.AudioStatus.AudioInfo)
             {
                 sendRet.Result = _equipment.AudioStatus.AudioInfo.Result;
+                AudioMode mode = _equipment.AudioStatus.AudioInfo.AudioMode;
 
                 // jpeg配信時は、Out要求を送信しない。
                 if (_equipment.LogOnInfo.Delivery == Delivery.DualJpeg)
                 {
-                    switch (_equipment.AudioStatus.AudioInfo.AudioMode)
+                    switch (mode)
                     {
                         case AudioMode.Out:
-                            // The shared status object is itself changed here, not only the
-                            // returned copy, so later readers also see the reduced mode.
-                            _equipment.AudioStatus.AudioInfo.AudioMode = AudioMode.Off;
+                            // Only the returned copy gets the reduced mode; the shared status
+                            // object keeps the real one.
+                            mode = AudioMode.Off;
                             break;
                         case AudioMode.InOutHalf:
                         case AudioMode.InOutFull:
-                            _equipment.AudioStatus.AudioInfo.AudioMode = AudioMode.In;
+                            mode = AudioMode.In;
                             break;
                     }
                 }
 
                 // Fields are copied into a new object so the caller cannot change the shared
                 // status.
-                sendRet.AudioMode = _equipment.AudioStatus.AudioInfo.AudioMode;
+                sendRet.AudioMode = mode;
                 sendRet.OutStatus = _equipment.AudioStatus.AudioInfo.OutStatus;
                 sendRet.OutUid = _equipment.AudioStatus.AudioInfo.OutUid;
             }
