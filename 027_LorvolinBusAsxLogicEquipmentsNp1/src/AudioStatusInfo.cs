@@ -41,28 +41,29 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Np1000
 
                 // 音声取得結果をセット
                 tmpCameraAudioInfo.Result = _equipment.AudioStatus.AudioInfo.Result;
+                AudioMode mode = _equipment.AudioStatus.AudioInfo.AudioMode;
 
                 // マルチキャスト配信の場合は音声出力を無効にする
                 if (_equipment.LogOnInfo.Delivery == Delivery.MulticastJpeg)
                 {
-                    // This writes back to the shared AudioInfo, not only to the returned copy.
+                    // This changes only the returned copy, not the shared AudioInfo.
                     // Under multicast, Out becomes Disable and both bidirectional modes become In.
                     // Other modes are left as they are.
-                    switch (_equipment.AudioStatus.AudioInfo.AudioMode)
+                    switch (mode)
                     {
                         case AudioMode.Out:
-                            _equipment.AudioStatus.AudioInfo.AudioMode = AudioMode.Disable;
+                            mode = AudioMode.Disable;
                             break;
                         case AudioMode.BidirectionalHalf:
                         case AudioMode.BidirectionalFull:
-                            _equipment.AudioStatus.AudioInfo.AudioMode = AudioMode.In;
+                            mode = AudioMode.In;
                             break;
                     }
 
                 }
 
                 // 音声モードをセット
-                tmpCameraAudioInfo.AudioMode = _equipment.AudioStatus.AudioInfo.AudioMode;
+                tmpCameraAudioInfo.AudioMode = mode;
 
                 // 出力状態をセット
                 tmpCameraAudioInfo.OutStatus = _equipment.AudioStatus.AudioInfo.OutStatus;
