@@ -2,6 +2,7 @@ using System;
 using System.Collections.ObjectModel;
 using System.Data.SqlClient;
 using System.Linq;
+using System.Threading;
 using Lorvolin.Bus.Asx.FW.Common;
 using Lorvolin.Bus.Asx.FW.DBConnectionLib;
 using Lorvolin.Bus.Asx.FW.Equipments;
@@ -31,6 +32,7 @@ namespace Lorvolin.Bus.Asx.Tests.Equipments
         private const int Np1000Id = 3002;
         private const int CapabilityId = 3003;
         private const int SelviBexId = 3004;
+        private const int SecondNp1000Id = 3005;
         private const string Version = "1.00";
 
         private readonly SqlServerFixture _database;
@@ -143,8 +145,55 @@ namespace Lorvolin.Bus.Asx.Tests.Equipments
             }
         }
 
+        [Fact]
+        public void EndingTheMoveOfOneCameraLeavesTheHeldMoveOfAnotherRunning()
+        {
+            Load();
+            try
+            {
+                ICameraPanTilt first = (ICameraPanTilt)EquipmentManager.Instance.QueryCommand(Np1000Id, "CameraPanTilt", null).Command;
+                ICameraPanTilt second = (ICameraPanTilt)EquipmentManager.Instance.QueryCommand(SecondNp1000Id, "CameraPanTilt", null).Command;
+                first.Left(1, null);
+                second.Right(1, null);
+                first.End(1, null);
+                _devices.Log("np1000", true);
+                // The held move is resent once a second until its own End.
+                Thread.Sleep(2500);
+                string[] log = _devices.Log("np1000");
+                second.End(1, null);
+
+                Assert.Contains(log, line => line.Contains("pan=4") && line.Contains("tilt=0"));
+            }
+            finally
+            {
+                EquipmentManager.ClearEquipmentKeyList();
+            }
+        }
+
+        [Fact]
+        public void DragAndZoomLeavesTheHeldMoveAlone()
+        {
+            Load();
+            try
+            {
+                ICameraPanTilt panTilt = (ICameraPanTilt)EquipmentManager.Instance.QueryCommand(CapabilityId, "CameraPanTilt", null).Command;
+                panTilt.Left(1, null);
+                panTilt.DragAndZoom(1, 10, 20, 30, 40);
+                _devices.Log("capability", true);
+                Thread.Sleep(1500);
+                string[] log = _devices.Log("capability");
+                panTilt.End(1, null);
+
+                Assert.Contains("camctrl pan=-4 tilt=0", log);
+            }
+            finally
+            {
+                EquipmentManager.ClearEquipmentKeyList();
+            }
+        }
+
         /// <summary>
-        /// The recorder and the four cameras as the setup tool stores them, pointing at the
+        /// The recorder and the five cameras (two Np1000) as the setup tool stores them, pointing at the
         /// stand-in's cameras, and the keys AsLogicMain makes from them; then EquipmentManager loads.
         /// </summary>
         private void Load()
@@ -159,6 +208,7 @@ namespace Lorvolin.Bus.Asx.Tests.Equipments
                 InsertCamera(connection, Np1000Id, 2, "NS202A", "CAM-PT1", "np1000");
                 InsertCamera(connection, CapabilityId, 3, "CAPABILITY_CAMERA", "CAM-CP1", "capability");
                 InsertCamera(connection, SelviBexId, 4, "SELVIBEX", "CAM-SB1", "selvibex");
+                InsertCamera(connection, SecondNp1000Id, 5, "NS202A", "CAM-PT1", "np1000");
             }
 
             Collection<CameraKey> cameras = new Collection<CameraKey>();
@@ -166,11 +216,13 @@ namespace Lorvolin.Bus.Asx.Tests.Equipments
             cameras.Add(new CameraKey(Np1000Id, 2, true, 0));
             cameras.Add(new CameraKey(CapabilityId, 3, true, 0));
             cameras.Add(new CameraKey(SelviBexId, 4, true, 0));
+            cameras.Add(new CameraKey(SecondNp1000Id, 5, true, 0));
             EquipmentManager.AddEquipmentKey(new EquipmentKey(RecorderId, "RT416", Version, null, cameras));
             EquipmentManager.AddEquipmentKey(new EquipmentKey(FixedId, "FIXED_CAMERA", Version, null, null));
             EquipmentManager.AddEquipmentKey(new EquipmentKey(Np1000Id, "NS202A", Version, null, null));
             EquipmentManager.AddEquipmentKey(new EquipmentKey(CapabilityId, "CAPABILITY_CAMERA", Version, null, null));
             EquipmentManager.AddEquipmentKey(new EquipmentKey(SelviBexId, "SELVIBEX", Version, null, null));
+            EquipmentManager.AddEquipmentKey(new EquipmentKey(SecondNp1000Id, "NS202A", Version, null, null));
             CapabilityInfoManager.Instance.Load();
             EquipmentManager.Instance.Load();
         }
