@@ -546,7 +546,7 @@ namespace Lorvolin.Bus.Asx.Logic.AsDB
             // 
             // sqlConnection1
             // 
-            this.sqlConnection1.ConnectionString = "Data Source=(local)\\as100;Initial Catalog=ASDB;Persist Security Info=True;User ID=sa;Password=<password>";
+            this.sqlConnection1.ConnectionString = "Data Source=(local)\\as100;Initial Catalog=ASDB;Persist Security Info=True;User ID=sa";
             this.sqlConnection1.FireInfoMessageEventOnUserErrors = false;
             // 
             // sqlControllerGroupInfo
