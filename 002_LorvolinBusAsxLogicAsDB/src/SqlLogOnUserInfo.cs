@@ -225,7 +225,7 @@ namespace Lorvolin.Bus.Asx.Logic.AsDB
             // 
             // sqlConnection1
             // 
-            this.sqlConnection1.ConnectionString = "Data Source=dbhost1.example\\AS100;Initial Catalog=ASDB;Persist Security Info=True;User ID=sa;Password=<password>";
+            this.sqlConnection1.ConnectionString = "Data Source=dbhost1.example\\AS100;Initial Catalog=ASDB;Persist Security Info=True;User ID=sa";
             this.sqlConnection1.FireInfoMessageEventOnUserErrors = false;
             // 
             // sqlGetUserInfo
