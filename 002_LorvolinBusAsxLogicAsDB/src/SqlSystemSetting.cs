@@ -54,13 +54,13 @@ namespace Lorvolin.Bus.Asx.Logic.AsDB
 			// sqlConnection1
 			// 
 			this.sqlConnection1.ConnectionString = "Data Source=(local)\\as100;Initial Catalog=ASDB;Persist Security Info=True;User ID=" +
-				"sa;Password=PASSWORD_PLACEHOLDER";
+				"sa";
 			this.sqlConnection1.FireInfoMessageEventOnUserErrors = false;
 			// 
 			// sqlConnection2
 			// 
 			this.sqlConnection2.ConnectionString = "Data Source=(local)\\as100;Initial Catalog=ASDB;Persist Security Info=True;User ID=" +
-				"sa;Password=PASSWORD_PLACEHOLDER";
+				"sa";
 			this.sqlConnection2.FireInfoMessageEventOnUserErrors = false;
 
 		}
