@@ -597,7 +597,7 @@ namespace Lorvolin.Bus.Asx.Logic.Setting
             // sqlConnection1
             // 
             this.sqlConnection1.ConnectionString = "Data Source=(local)\\as100;Initial Catalog=ASDB;Persist Security Info=True;User ID" +
-                "=sa;Password=YOUR_PASSWORD";
+                "=sa";
             this.sqlConnection1.FireInfoMessageEventOnUserErrors = false;
             // 
             // sqlGetControllerCamera
