@@ -43,7 +43,7 @@ namespace Lorvolin.Bus.Asx.Logic.Setting
             // sqlConnection1
             // 
             this.sqlConnection1.ConnectionString = "Data Source=(local)\\as100;Initial Catalog=ASDB;Persist Security Info=True;User ID" +
-                "=sa;Password=<password>";
+                "=sa";
             this.sqlConnection1.FireInfoMessageEventOnUserErrors = false;
             // 
             // sqlUpdaterSystemSetting
