@@ -66,7 +66,7 @@ namespace Lorvolin.Bus.Asx.Logic.Setting
             // sqlConnection1
             // 
             this.sqlConnection1.ConnectionString = "Data Source=(local)\\as100;Initial Catalog=ASDB;Persist Security Info=True;User I" +
-                "D=sa;Password=<password>";
+                "D=sa";
             this.sqlConnection1.FireInfoMessageEventOnUserErrors = false;
         }
 
