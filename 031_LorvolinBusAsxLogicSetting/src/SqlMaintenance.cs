@@ -1247,7 +1247,7 @@ namespace Lorvolin.Bus.Asx.Logic.Setting
 			// sqlConnection4
 			//
 			this.sqlConnection4.ConnectionString = "Data Source=(local)\\as100;Initial Catalog=ASDB;Persist Security Info=True;User ID" +
-				"=sa;Password=YOUR_PASSWORD";
+				"=sa";
 			this.sqlConnection4.FireInfoMessageEventOnUserErrors = false;
 			//
 			// spDropRegistryTable
