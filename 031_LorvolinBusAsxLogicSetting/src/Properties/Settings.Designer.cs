@@ -16,7 +16,7 @@ namespace Lorvolin.Bus.Asx.Logic.Setting.Properties {
         [global::System.Configuration.ApplicationScopedSettingAttribute()]
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
         [global::System.Configuration.DefaultSettingValueAttribute("Data Source=dbhost1.example\\AS100;Initial Catalog=ASDB;Persist Security Info=True;User" +
-            " ID=sa;Password=<password>")]
+            " ID=sa")]
         [global::System.Configuration.SpecialSettingAttribute(global::System.Configuration.SpecialSetting.ConnectionString)]
         public string ASDBConnectionString {
             get {
@@ -38,7 +38,7 @@ namespace Lorvolin.Bus.Asx.Logic.Setting.Properties {
         [global::System.Configuration.ApplicationScopedSettingAttribute()]
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
         [global::System.Configuration.DefaultSettingValueAttribute("Data Source=dbhost2.example\\ASDB;Initial Catalog=ASDB;Persist Security Info=True;User" +
-            " ID=sa;Password=<password>")]
+            " ID=sa")]
         [global::System.Configuration.SpecialSettingAttribute(global::System.Configuration.SpecialSetting.ConnectionString)]
         public string ASDBConnectionString1 {
             get {
@@ -49,7 +49,7 @@ namespace Lorvolin.Bus.Asx.Logic.Setting.Properties {
         [global::System.Configuration.UserScopedSettingAttribute()]
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
         [global::System.Configuration.DefaultSettingValueAttribute("Data Source=(local)\\as100;Initial Catalog=ASDB;Persist Security Info=True;User" +
-            " ID=sa;Password=<password>")]
+            " ID=sa")]
         [global::System.Configuration.SpecialSettingAttribute(global::System.Configuration.SpecialSetting.ConnectionString)]
         public string ASDBConnectionString2 {
             get {
