@@ -127,6 +127,7 @@ namespace Lorvolin.Bus.Asx.Logic.AsDB
             // The command from InitializeComponent is reused; only its text and parameters are set
             // here.
             SqlCommand command = sqlGetCameraInfo;
+            command.Parameters.Clear();
             sb.Append(" SELECT ");
             sb.Append("CAMERA_ID, CAMERA_NAME, CHANNEL_ID, EQUIPMENT_ID, ");
             sb.Append("CATALOG_NAME, DISP_CATALOG_NAME, ENC_CHANNEL_ID,VERSION_NO, ");
