@@ -158,6 +158,7 @@ namespace Lorvolin.Bus.Asx.Logic.Setting
                 int ix = 0;
                 foreach (EquipmentModel eqItem in cameras)
                 {
+                    indpEquipmentTemp[ix] = eqItem;
                     foreach (KeyValuePair<int, CameraModel> cameraItem in eqItem.CameraList)
                     {
                         indpCameraTemp[ix] = cameraItem.Value.CameraName;
