@@ -205,6 +205,34 @@ namespace Lorvolin.Bus.Asx.Tests.Setting
         }
 
         [Fact]
+        public void AnIndependentCameraWithoutCameraRowsIsStillListed()
+        {
+            EquipmentModel camera = new EquipmentModel();
+            camera.EquipmentName = "BareCam";
+            camera.EquipmentType = EquipmentSetting.EquipmentTypeIndependentCamera;
+            camera.IPAddress = "127.0.0.1";
+            camera.HttpPortNo = 80;
+            camera.FtpPortNo = 21;
+            camera.CatalogName = "CAM";
+            camera.DispCatalogName = "CAM";
+            camera.VersionNo = "1.00";
+            Assert.Equal(RetValue.OK, new EquipmentSetting().AddEquipmentInfo(camera));
+
+            Collection<EquipmentModel> settingList;
+            Assert.Equal(RetValue.OK, new EquipmentSetting().GetEquipmentInfoList(out settingList));
+            Assert.DoesNotContain(null, settingList);
+            Assert.Contains(settingList, e => e.EquipmentName == "BareCam");
+
+            using (EquipmentInfo info = new EquipmentInfo())
+            {
+                Collection<EquipmentModel> list;
+                Assert.Equal(0, info.GetEquipmentList(out list));
+                Assert.DoesNotContain(null, list);
+                Assert.Contains(list, e => e.EquipmentName == "BareCam");
+            }
+        }
+
+        [Fact]
         public void EachMapKeepsOnlyItsOwnPlacements()
         {
             using (MapSetting setting = new MapSetting())
