@@ -66,6 +66,17 @@ namespace Lorvolin.Bus.Asx.Tests.Database
         }
 
         [Fact]
+        public void LoadingAnUnknownUserGivesNoRows()
+        {
+            using (LogOnUserInfoProvider provider = new LogOnUserInfoProvider())
+            {
+                provider.UserId = "nobody";
+                Assert.True(provider.LoadData());
+                Assert.Equal(0, provider.AccountData.T_MUSER.Rows.Count);
+            }
+        }
+
+        [Fact]
         public void PasswordChangeWithAWrongOldPasswordIsRefused()
         {
             using (User user = new User())
