@@ -165,7 +165,8 @@ namespace Lorvolin.Bus.Asx.Gui.SetupAp
                     if (_ctlCameraInfoList.TryGetValue(targetCameraInfo.Key, out targetCtlCameraInfo))
                     {
                         targetCameraInfo.Value.CameraName = targetCtlCameraInfo.CameraName.Text;
-                        targetCameraInfo.Value.PanTiltType = (int)targetCtlCameraInfo.PanTiltType.SelectedValue;
+                        targetCameraInfo.Value.PanTiltType = targetCtlCameraInfo.PanTiltType.SelectedValue == null
+                            ? targetCameraInfo.Value.PanTiltType : (int)targetCtlCameraInfo.PanTiltType.SelectedValue;
                         targetCameraInfo.Value.GetTarget = (int)targetCtlCameraInfo.GetTarget.SelectedValue;
 
                         //ライブ取得モードを[live]に設定した場合、配信形式は非配信でなく、レコーダー配信に設定する。
