@@ -199,7 +199,8 @@ namespace Lorvolin.Bus.Asx.Gui.SetupAp
                     camInfo.Value.DispCatalogName = _dispCatalogName;
                     // Each cast to int requires the combo to have a selection. A null
                     // SelectedValue throws here.
-                    camInfo.Value.PanTiltType = (int)ctlInfo.PanTiltType.SelectedValue;
+                    camInfo.Value.PanTiltType = ctlInfo.PanTiltType.SelectedValue == null
+                        ? camInfo.Value.PanTiltType : (int)ctlInfo.PanTiltType.SelectedValue;
                     camInfo.Value.GetTarget = _getTarget;
                     camInfo.Value.CompressType = (int)ctlInfo.CompressType.SelectedValue;
                     // The selected compression type is also stored in FtpPortNo.
