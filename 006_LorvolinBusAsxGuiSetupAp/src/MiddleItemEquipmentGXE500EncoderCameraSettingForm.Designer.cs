@@ -950,7 +950,8 @@ namespace Lorvolin.Bus.Asx.Gui.SetupAp {
 
                     //カタログ名・端子「タイプ」識別用コード
                     cameraControlGroupList.Value.DispCatalogName = this._dispCatalogName;
-                    cameraControlGroupList.Value.PanTiltType = (int)cameraControlGroup.PanTiltType.SelectedValue;
+                    cameraControlGroupList.Value.PanTiltType = cameraControlGroup.PanTiltType.SelectedValue == null
+                        ? cameraControlGroupList.Value.PanTiltType : (int)cameraControlGroup.PanTiltType.SelectedValue;
 
                     //取得するストリームの判定
                     cameraControlGroupList.Value.GetTarget = this._getTarget;
