@@ -291,7 +291,8 @@ namespace Lorvolin.Bus.Asx.Gui.SetupAp
                     camInfo2Pair.Value.CameraName = ctlItem.CameraName.Text;
 
                     // 雲台方向固定/可変
-                    camInfo2Pair.Value.PanTiltType = (int)ctlItem.PanTiltType.SelectedValue;
+                    camInfo2Pair.Value.PanTiltType = ctlItem.PanTiltType.SelectedValue == null
+                        ? camInfo2Pair.Value.PanTiltType : (int)ctlItem.PanTiltType.SelectedValue;
 
                     // 動画圧縮形式
                     camInfo2Pair.Value.CompressType = (int)ctlItem.CompressType.SelectedValue;
