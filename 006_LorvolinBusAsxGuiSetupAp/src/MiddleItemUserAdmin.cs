@@ -271,7 +271,10 @@ namespace Lorvolin.Bus.Asx.Gui.SetupAp
 				// sequence list, so its selected value is saved to StartMonitorSequence before the
 				// list is rebuilt. The cast assumes SelectedValue is an int, which holds because
 				// ValueMember is bound to an int column.
-				this._adminUserInfo.StartMonitorSequence = (int)this.cboStartMonitor.SelectedValue;
+				if (this.cboStartMonitor.SelectedValue != null)
+				{
+					this._adminUserInfo.StartMonitorSequence = (int)this.cboStartMonitor.SelectedValue;
+				}
 			}
 			else
 			{
@@ -281,7 +284,10 @@ namespace Lorvolin.Bus.Asx.Gui.SetupAp
 				// group list and its value belongs to StartMonitorGroup. The order matters: it
 				// must be read before InitializeControlsItems replaces the DataSource, or the
 				// group choice is lost.
-				this._adminUserInfo.StartMonitorGroup = (int)this.cboStartMonitor.SelectedValue;
+				if (this.cboStartMonitor.SelectedValue != null)
+				{
+					this._adminUserInfo.StartMonitorGroup = (int)this.cboStartMonitor.SelectedValue;
+				}
 			}
 
 			// 初期化処理
