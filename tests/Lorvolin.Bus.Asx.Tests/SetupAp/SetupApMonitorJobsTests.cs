@@ -137,6 +137,15 @@ namespace Lorvolin.Bus.Asx.Tests.SetupAp
                     Run(() => Click(page, "btnSet_Click"), Message("COM_MSG_TEXT_OUTOFUSE"));
                 }
                 Assert.Equal(99, Setting("START_GROUP_SEQ"));
+
+                // Saved on the sequence, the screen opens on it though the start group kept is gone.
+                Sql("UPDATE T_MSYSTEM_SETTING SET START_MONITOR_STATUS = 1");
+                using (SetupMainForm form = new SetupMainForm())
+                {
+                    MiddleItemMonitorLive page = OpenTab<MiddleItemMonitorLive>(form);
+                    Assert.True(Checked(page, "rdoStartMonitorSequence"));
+                    Assert.Equal("Tour", Field<ComboBox>(page, "cboStartMonitor").Text);
+                }
             }
             finally
             {
