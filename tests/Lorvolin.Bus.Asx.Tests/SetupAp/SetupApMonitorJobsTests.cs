@@ -98,6 +98,16 @@ namespace Lorvolin.Bus.Asx.Tests.SetupAp
                 Assert.True(Checked(error, "rdoErrorOff"));
                 Assert.Equal(1, Value(error, "cmbAudio"));
             }
+
+            // A stored return time the list does not offer is shown and saved as 20 seconds.
+            Sql("UPDATE T_MSYSTEM_SETTING SET AUTO_RET_TIME = 15000");
+            using (SetupMainForm form = new SetupMainForm())
+            {
+                MiddleItemEventAlarm alarm = OpenTab<MiddleItemEventAlarm>(form);
+                Assert.Equal(20000, Value(alarm, "cboRebootInterval"));
+                Run(() => Click(alarm, "btnSet_Click"));
+            }
+            Assert.Equal(20000, Setting("AUTO_RET_TIME"));
         }
 
         [Fact]
