@@ -1026,7 +1026,7 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP
             // SequenceChangingSleepTime is read again on every tick, so a changed constant applies
             // from the next switch. Its value is passed to Thread.Sleep, so it is in milliseconds.
             // Zero selects the direct path below, with no screen overlay.
-            int ueryaku = ConstantManager.Instance.GetAsInt("SequenceChangingSleepTime");
+            int sequenceChangingSleepTime = ConstantManager.Instance.GetAsInt("SequenceChangingSleepTime");
             // The dictionary has one entry per remaining group, keyed 0 to Count-1 in the order
             // DecisionSequenceList built them. _sequenceCount must stay inside that range, or this
             // lookup throws KeyNotFoundException.
@@ -1035,7 +1035,7 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP
             // The first tick after construction always takes this branch, whatever the sleep
             // setting is. That tick has no previous image worth copying, so the initial layout is
             // built directly.
-            if ((ueryaku == 0) || this._sequenceStartFlag == true)
+            if ((sequenceChangingSleepTime == 0) || this._sequenceStartFlag == true)
             {
                 // A full rebuild is needed whenever the pane count differs from the group's array
                 // length. For example, going from a 4-camera group to a 9-camera group rebuilds.
@@ -1095,7 +1095,7 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP
 
                 // This follows the same rule as the first branch: a change in pane count forces a
                 // full rebuild, and equal counts reuse the panes. The Sleep that follows runs on
-                // the UI thread, so for ueryaku milliseconds the form does not repaint and keeps
+                // the UI thread, so for sequenceChangingSleepTime milliseconds the form does not repaint and keeps
                 // showing the overlay.
                 if (this.uiaImageArea.ImageCount != infoArray.Length)
                 {
@@ -1107,7 +1107,7 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP
                     this.uiaImageArea.StartLiveMultiForSequenceSpeedup(infoArray);
                 }
                 //画像更新中はPictureBox越しに見えるように対処
-                Thread.Sleep(ueryaku);
+                Thread.Sleep(sequenceChangingSleepTime);
                 //ダミー画面を非表示にしておく
                 this.picDummyScreen.Visible = false;
                 // The overlay is hidden first and its image reference is dropped afterwards. The
