@@ -549,7 +549,7 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP
         {
             // Every path below must reset the cursor itself, because there is no finally block.
             this.Cursor = Cursors.WaitCursor;
-            string flag = null;
+            string operationLogId = null;
 
             // »¶æÊàÈO¨pÌ¦ææª1æÊÌêÍêwàèÈµ
             if ((this.uiaImageArea.PlayState == ImageAreaUC.PlayStateType.PlaySD) && (e.Code != Cu950Function.Ten_One))
@@ -585,31 +585,31 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP
                         switch (this.uiaImageArea.AreaMode)
                         {
                             case ImageAreaUC.AreaModeType.FourAMode:
-                                flag = "OPE_LOG_DISP_SCREEN_4B";
+                                operationLogId = "OPE_LOG_DISP_SCREEN_4B";
                                 this.uiaImageArea.AreaMode = ImageAreaUC.AreaModeType.FourBMode;
                                 break;
                             case ImageAreaUC.AreaModeType.FourBMode:
-                                flag = "OPE_LOG_DISP_SCREEN_4C";
+                                operationLogId = "OPE_LOG_DISP_SCREEN_4C";
                                 this.uiaImageArea.AreaMode = ImageAreaUC.AreaModeType.FourCMode;
                                 break;
                             case ImageAreaUC.AreaModeType.FourCMode:
-                                flag = "OPE_LOG_DISP_SCREEN_4D";
+                                operationLogId = "OPE_LOG_DISP_SCREEN_4D";
                                 this.uiaImageArea.AreaMode = ImageAreaUC.AreaModeType.FourDMode;
                                 break;
                             case ImageAreaUC.AreaModeType.FourDMode:
-                                flag = "OPE_LOG_DISP_SCREEN_4A";
+                                operationLogId = "OPE_LOG_DISP_SCREEN_4A";
                                 this.uiaImageArea.AreaMode = ImageAreaUC.AreaModeType.FourAMode;
                                 break;
                             // From a non-four layout on a 16-screen system, this key always starts
                             // at 4A.
                             default:
-                                flag = "OPE_LOG_DISP_SCREEN_4A";
+                                operationLogId = "OPE_LOG_DISP_SCREEN_4A";
                                 this.uiaImageArea.AreaMode = ImageAreaUC.AreaModeType.FourAMode;
                                 break;
                         }
                         this.uiaImageArea.Restart();
                         // S¯ærð°é·É
-                        this.OperationLogWriterLap(flag);
+                        this.OperationLogWriterLap(operationLogId);
                     }
                     break;
                 //9¯ærÉ
@@ -642,18 +642,18 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP
                         case ImageAreaUC.AreaModeType.OneMode:
                             if (SettingData.Instance.OperationMaxScreenNumber == 1)
                             {
-                                flag = "OPE_LOG_DISP_SCREEN_1";
+                                operationLogId = "OPE_LOG_DISP_SCREEN_1";
                                 this.uiaImageArea.AreaMode = ImageAreaUC.AreaModeType.OneMode;
                             }
                             else
                             {
                                 if ((SettingData.Instance.OperationMaxScreenNumber == 4) || (SettingData.Instance.OperationMaxScreenNumber == 9))
                                 {
-                                    flag = "OPE_LOG_DISP_SCREEN_4";
+                                    operationLogId = "OPE_LOG_DISP_SCREEN_4";
                                 }
                                 else
                                 {
-                                    flag = "OPE_LOG_DISP_SCREEN_4A";
+                                    operationLogId = "OPE_LOG_DISP_SCREEN_4A";
                                 }
                                 this.uiaImageArea.AreaMode = ImageAreaUC.AreaModeType.FourAMode;
                             }
@@ -663,35 +663,35 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP
                             //S¯ærÍS1
                             if (SettingData.Instance.OperationMaxScreenNumber == 4)
                             {
-                                flag = "OPE_LOG_DISP_SCREEN_1";
+                                operationLogId = "OPE_LOG_DISP_SCREEN_1";
                                 this.uiaImageArea.AreaMode = ImageAreaUC.AreaModeType.OneMode;
                             }
                             //9¯ærÍS¨9¯æÌó
                             else if (SettingData.Instance.OperationMaxScreenNumber == 9)
                             {
-                                flag = "OPE_LOG_DISP_SCREEN_9";
+                                operationLogId = "OPE_LOG_DISP_SCREEN_9";
                                 this.uiaImageArea.AreaMode = ImageAreaUC.AreaModeType.NineMode;
                             }
                             //553¯ærÍS¨SÍS
                             else if (SettingData.Instance.OperationMaxScreenNumber == 16)
                             {
-                                flag = "OPE_LOG_DISP_SCREEN_4B";
+                                operationLogId = "OPE_LOG_DISP_SCREEN_4B";
                                 this.uiaImageArea.AreaMode = ImageAreaUC.AreaModeType.FourBMode;
                             }
                             break;
                         //SB­É
                         case ImageAreaUC.AreaModeType.FourBMode:
-                            flag = "OPE_LOG_DISP_SCREEN_4C";
+                            operationLogId = "OPE_LOG_DISP_SCREEN_4C";
                             this.uiaImageArea.AreaMode = ImageAreaUC.AreaModeType.FourCMode;
                             break;
                         //SC­É
                         case ImageAreaUC.AreaModeType.FourCMode:
-                            flag = "OPE_LOG_DISP_SCREEN_4D";
+                            operationLogId = "OPE_LOG_DISP_SCREEN_4D";
                             this.uiaImageArea.AreaMode = ImageAreaUC.AreaModeType.FourDMode;
                             break;
                         //SD­É
                         case ImageAreaUC.AreaModeType.FourDMode:
-                            flag = "OPE_LOG_DISP_SCREEN_9";     // SÉ¨Í9ð½·ès·@ÖÉÇíµ½Æ»oÄèÜ¹ñ
+                            operationLogId = "OPE_LOG_DISP_SCREEN_9";     // SÉ¨Í9ð½·ès·@ÖÉÇíµ½Æ»oÄèÜ¹ñ
                             this.uiaImageArea.AreaMode = ImageAreaUC.AreaModeType.NineMode;
                             break;
                         //99¯æÉ¨´ÏWfÅN![óÌêP¯æ¨S¯æÌóÖo¤Öü
@@ -700,32 +700,32 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP
                             // respectively. For any other value the mode is kept.
                             if (SettingData.Instance.OperationMaxScreenNumber == 9)
                             {
-                                flag = "OPE_LOG_DISP_SCREEN_1";
+                                operationLogId = "OPE_LOG_DISP_SCREEN_1";
                                 this.uiaImageArea.AreaMode = ImageAreaUC.AreaModeType.OneMode;
                             }
                             else if (SettingData.Instance.OperationMaxScreenNumber == 16)
                             {
-                                flag = "OPE_LOG_DISP_SCREEN_16";
+                                operationLogId = "OPE_LOG_DISP_SCREEN_16";
                                 this.uiaImageArea.AreaMode = ImageAreaUC.AreaModeType.SixteenMode;
                             }
                             break;
                         //166¯æÏðÊÉ¨553¯æ
                         case ImageAreaUC.AreaModeType.SixteenMode:
-                            flag = "OPE_LOG_DISP_SCREEN_1";
+                            operationLogId = "OPE_LOG_DISP_SCREEN_1";
                             this.uiaImageArea.AreaMode = ImageAreaUC.AreaModeType.OneMode;
                             break;
                         // Any unlisted mode falls back to the single screen.
                         default:
-                            flag = "OPE_LOG_DISP_SCREEN_1";
+                            operationLogId = "OPE_LOG_DISP_SCREEN_1";
                             this.uiaImageArea.AreaMode = ImageAreaUC.AreaModeType.OneMode;
                             break;
                     }
                     // Restart runs for every right-key press, even when the mode did not change.
                     this.uiaImageArea.Restart();
-                    if (flag != null)
+                    if (operationLogId != null)
                     {
                         // **¯ærð°é·É
-                        this.OperationLogWriterLap(flag);
+                        this.OperationLogWriterLap(operationLogId);
                     }
                     break;
             }
