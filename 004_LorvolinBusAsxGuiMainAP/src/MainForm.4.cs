@@ -536,7 +536,7 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP
             } else {
                 uiaImageArea.ImageInformation = false;
             }
-            IsCountNonDisplayPanel();
+            CountNonDisplayPanel();
             // The resize handler is called directly so that the panel layout is worked out once
             // before the first paint.
             tlpControl_Resize(sender, e);

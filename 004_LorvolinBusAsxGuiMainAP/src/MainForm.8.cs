@@ -195,7 +195,7 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP
         /// <summary>
         /// 듺귔귅궳궋귡ControlPanel쀌궼부갃렞볼궢궰궘궳궋궶궋Panel궼귟귡ゎ궔귩귛귡갃
         /// </summary>
-        private void IsCountNonDisplayPanel()
+        private void CountNonDisplayPanel()
         {
             // Counts the rows that can be shown out of a fixed total of 10 table rows.
             int displayPanelCount = 0;
