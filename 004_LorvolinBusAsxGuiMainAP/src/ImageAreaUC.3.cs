@@ -728,10 +728,10 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP
         /// カメラのＳＤカードにバックアップ対象データがあるか問い合わせる処理
         /// </summary>
         /// <param name="areaNo">エリアNO</param>
-        public void HasQuerySdBackup(int areaNo)
+        public void QuerySdBackup(int areaNo)
         {
             Lorvolin.Bus.Asx.FW.APLogLib.APLog.Print("ImageAreaUC", Lorvolin.Bus.Asx.FW.APLogLib.APLog.LogLevel.Info,
-                "HasQuerySdBackup() area=" + areaNo);
+                "QuerySdBackup() area=" + areaNo);
             if (this._area[areaNo].imageInfo.cameraID != 0)
             {
                 Lorvolin.Bus.Asx.FW.Common.CommandInfo cmdinfo =

@@ -150,7 +150,7 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP
                     if (!this._isEmergencyRecording
                         || this.uiaImageArea.SelectAreaInfo.iconType == ND400)
                     {
-                        // When _hasSdData is false, nothing is backed up. HasQuerySdBackup is
+                        // When _hasSdData is false, nothing is backed up. QuerySdBackup is
                         // called for the selected position instead, so a later click can take the
                         // backup branch.
                         if (this._hasSdData)
@@ -180,7 +180,7 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP
                         {
 
                             // NC201SD判定処理
-                            this.uiaImageArea.HasQuerySdBackup(this.uiaImageArea.SelectPositon);
+                            this.uiaImageArea.QuerySdBackup(this.uiaImageArea.SelectPositon);
 
                         }
                     }
