@@ -81,16 +81,16 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP
                                         picMicGray.Visible = false;
 
                                         // Receive-only never sends, so a volume parked in
-                                        // _volume2317 while sending is restored here. A stored
+                                        // _volumeBeforeSend while sending is restored here. A stored
                                         // value of 0 means nothing is parked, which is why 0 is
                                         // also the cleared state.
                                         _cameraAudioMode = CameraAudioMode.In;
 
                                         // 2317対応 音量設定_オフにする前に音量を0にしていなければ、元の値に戻す
-                                        if (_volume2317 != 0)
+                                        if (_volumeBeforeSend != 0)
                                         {
-                                            uiaImageArea.AdjustedVolume(_volume2317);
-                                            _volume2317 = 0;
+                                            uiaImageArea.AdjustedVolume(_volumeBeforeSend);
+                                            _volumeBeforeSend = 0;
                                         }
                                         // With no send path, the microphone icons stay hidden even
                                         // for operators who hold audio permission.
@@ -144,7 +144,7 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP
                                             _cameraAudioMode = CameraAudioMode.Out;
                                         }
                                         // Unlike the receive cases, send-only does not touch
-                                        // _volume2317, so a parked volume stays parked until a
+                                        // _volumeBeforeSend, so a parked volume stays parked until a
                                         // receive-capable mode with sending off restores it.
                                         break;
 
@@ -168,10 +168,10 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP
                                             SetSoundIcon();
 
                                             // 2317対応 音量設定_オフにする前に音量を0にしていなければ、元の値に戻す
-                                            if (_volume2317 != 0)
+                                            if (_volumeBeforeSend != 0)
                                             {
-                                                uiaImageArea.AdjustedVolume(_volume2317);
-                                                _volume2317 = 0;
+                                                uiaImageArea.AdjustedVolume(_volumeBeforeSend);
+                                                _volumeBeforeSend = 0;
                                             }
                                         }
                                         // 送信ON
@@ -195,12 +195,12 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP
                                             // 2317対応 音量設定_ココで音量0或は音量値を設定し画像を元に戻す
                                             if (_soundState == SoundState.SOUND_ON)
                                             {
-                                                // The current _volume is saved in _volume2317 before
+                                                // The current _volume is saved in _volumeBeforeSend before
                                                 // muting, so the Off branch can restore it later.
                                                 // This happens only when the sound is on, so a muted
                                                 // operator never has a volume parked.
                                                 uiaImageArea.AdjustedVolume(0);
-                                                _volume2317 = _volume;
+                                                _volumeBeforeSend = _volume;
                                             }
                                         }
                                         // 送信Bandwidth 2390対応
@@ -224,11 +224,11 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP
                                             if (_soundState == SoundState.SOUND_ON)
                                             {
                                                 // If this branch runs again on a later poll,
-                                                // _volume2317 is overwritten with _volume. Restoring
+                                                // _volumeBeforeSend is overwritten with _volume. Restoring
                                                 // therefore depends on _volume still holding the
                                                 // pre-mute value, not the 0 passed here.
                                                 uiaImageArea.AdjustedVolume(0);
-                                                _volume2317 = _volume;
+                                                _volumeBeforeSend = _volume;
                                             }
                                         }
 
@@ -256,14 +256,14 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP
                                             SetSoundIcon();
 
                                             // 2317対応 音量設定_オフにする前に音量を0にしていなければ、元の値に戻す
-                                            if (_volume2317 != 0)
+                                            if (_volumeBeforeSend != 0)
                                             {
                                                 // Only the send-off branch restores a parked volume.
                                                 // A volume parked under Inout and followed by
                                                 // Interactive with sending on stays parked until
                                                 // sending goes off again.
-                                                uiaImageArea.AdjustedVolume(_volume2317);
-                                                _volume2317 = 0;
+                                                uiaImageArea.AdjustedVolume(_volumeBeforeSend);
+                                                _volumeBeforeSend = 0;
                                             }
                                         }
                                         // 送信ON

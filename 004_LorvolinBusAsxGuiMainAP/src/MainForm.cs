@@ -621,9 +621,9 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP
         /// </summary>
         private SoundState _soundState;
         /// <summary>
-        /// I2317の音量
+        /// 送信中に音量を0にする前の音量 (0は退避なし)
         /// </summary>
-        private int _volume2317;
+        private int _volumeBeforeSend;
         /// <summary>
         /// カメラの音声モード
         /// </summary>
