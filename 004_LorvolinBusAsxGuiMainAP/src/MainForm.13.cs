@@ -45,7 +45,7 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP
                         // icons nor _cameraAudioMode, so the previous display stays as it was.
                         if (cameraAudioInfo.Result == CameraAudioResult.OK)   // 音声制御可能の場合
                         {
-                            // 2311対応 NT304でRecorderと架空CHの判断コード追加
+                            // NT304でRecorderと架空CHの判断コード追加
                             if (uiaImageArea.SelectAreaInfo.equipmentType == 2 &&
                                 (uiaImageArea.SelectAreaInfo.cameraCH != 1)) // 特定CH
                             {
@@ -86,7 +86,7 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP
                                         // also the cleared state.
                                         _cameraAudioMode = CameraAudioMode.In;
 
-                                        // 2317対応 音量設定_オフにする前に音量を0にしていなければ、元の値に戻す
+                                        // 音量設定_オフにする前に音量を0にしていなければ、元の値に戻す
                                         if (_volumeBeforeSend != 0)
                                         {
                                             uiaImageArea.AdjustedVolume(_volumeBeforeSend);
@@ -96,7 +96,7 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP
                                         // for operators who hold audio permission.
                                         break;
 
-                                    // 2347対応 送信のみ リコーダ以外の場合は音量0もしくは音量値でのマイク表示
+                                    // 送信のみ リコーダ以外の場合は音量0もしくは音量値でのマイク表示
                                     case AudioMode.Out:   // 送信のみ
                                         // Viewerの場合
                                         if (Lorvolin.Bus.Asx.FW.Account.PermissionController.Instance.QueryCommandCategory(CATEGORY_TYPE_AUDIO))
@@ -127,7 +127,7 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP
                                                 picMicMute.Visible = false;
                                                 picMicGray.Visible = false;
                                             }
-                                            // 送信Bandwidth 2390対応
+                                            // 送信Bandwidth
                                             else if (cameraAudioInfo.OutStatus == OutStatus.Bandwidth)
                                             {
                                                 picSound.Visible = false;
@@ -148,7 +148,7 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP
                                         // receive-capable mode with sending off restores it.
                                         break;
 
-                                    // i-PRO X対応 受送信ともに可能 送信の時は送信状態判定 2390対応
+                                    // i-PRO X対応 受送信ともに可能 送信の時は送信状態判定
                                     case AudioMode.Inout: // 受送信ともに可能
                                         // 送信OFF
                                         if (cameraAudioInfo.OutStatus == OutStatus.Off)
@@ -167,7 +167,7 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP
                                             // any parked volume is restored below.
                                             SetSoundIcon();
 
-                                            // 2317対応 音量設定_オフにする前に音量を0にしていなければ、元の値に戻す
+                                            // 音量設定_オフにする前に音量を0にしていなければ、元の値に戻す
                                             if (_volumeBeforeSend != 0)
                                             {
                                                 uiaImageArea.AdjustedVolume(_volumeBeforeSend);
@@ -192,7 +192,7 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP
                                                 picMicGray.Visible = false;
                                             }
 
-                                            // 2317対応 音量設定_ココで音量0或は音量値を設定し画像を元に戻す
+                                            // 音量設定_ココで音量0或は音量値を設定し画像を元に戻す
                                             if (_soundState == SoundState.SOUND_ON)
                                             {
                                                 // The current _volume is saved in _volumeBeforeSend before
@@ -203,7 +203,7 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP
                                                 _volumeBeforeSend = _volume;
                                             }
                                         }
-                                        // 送信Bandwidth 2390対応
+                                        // 送信Bandwidth
                                         else if (cameraAudioInfo.OutStatus == OutStatus.Bandwidth)
                                         {
                                             picSound.Visible = false;
@@ -220,7 +220,7 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP
                                                 picMicGray.Visible = true;
                                             }
 
-                                            // 2317対応 音量設定_ココで音量0或は音量値を設定し画像を元に戻す
+                                            // 音量設定_ココで音量0或は音量値を設定し画像を元に戻す
                                             if (_soundState == SoundState.SOUND_ON)
                                             {
                                                 // If this branch runs again on a later poll,
@@ -235,7 +235,7 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP
                                         _cameraAudioMode = CameraAudioMode.Inout;
                                         break;
 
-                                    // i-PRO X対応 Interactive時 送信状態 2390対応
+                                    // i-PRO X対応 Interactive時 送信状態
                                     case AudioMode.Interactive: // 相互通話可能
                                         // 送信OFF
                                         if (cameraAudioInfo.OutStatus == OutStatus.Off)
@@ -255,7 +255,7 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP
                                             }
                                             SetSoundIcon();
 
-                                            // 2317対応 音量設定_オフにする前に音量を0にしていなければ、元の値に戻す
+                                            // 音量設定_オフにする前に音量を0にしていなければ、元の値に戻す
                                             if (_volumeBeforeSend != 0)
                                             {
                                                 // Only the send-off branch restores a parked volume.
@@ -281,7 +281,7 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP
                                             }
                                             SetSoundIcon();
                                         }
-                                        // 送信Bandwidth 2390対応
+                                        // 送信Bandwidth
                                         else if (cameraAudioInfo.OutStatus == OutStatus.Bandwidth)
                                         {
                                             // スピーカーのグレーを消す
