@@ -49,7 +49,7 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP {
                             // still leaves the alarm popup marked as not shown.
                             _displayPopupAlarmMessageFlg = false;
 
-                            // 追加 20120614 Stream No.8 #2567【障害】ソーシャルアラーム通知画面が「×」をクリックしても閉じない　START
+                            // 追加 20120614 【障害】ソーシャルアラーム通知画面が「×」をクリックしても閉じない　START
                             // ソーシャルアラームはアラーム全域画面表示中にも通知する。
                             // タイトルバーの×を押下されたのに閉じない不具合改善
 
@@ -80,7 +80,7 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP {
                                     ResetAlarmMapCameraIcon(this._alarmCameraInfo.CameraId);
                                 }
                                 // 追加 20110626 重要　End
-                                // 追加 2012/06/11 stream8#2567 ALARM再生/ライブでSD標記が残る
+                                // 追加 2012/06/11 ALARM再生/ライブでSD標記が残る
                                 SetDisplaySdPlayMode(SdSearchStatus.LIVE);
                                 uiaImageArea.StartLiveMultitudeImage(alarmInfo);
                             } 
@@ -114,14 +114,14 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP {
                                 }
                                 // 追加 20110626 重要　End
 
-                                // 追加 2012/06/11 stream8#2567 ALARM再生/ライブでSD標記が残る
+                                // 追加 2012/06/11 ALARM再生/ライブでSD標記が残る
                                 SetDisplaySdPlayMode(SdSearchStatus.LIVE);
                                 // 20120614 追加　常時のワンタッチ再生処理へ変更
                                 OneStrokePlay(alarmPlayInfo, dt, SdSearchStatus.LIVE);
                             }
-                            // 追加 20120614 Stream No.8 #2567【障害】ソーシャルアラーム通知画面が「×」をクリックしても閉じない　END
+                            // 追加 20120614 【障害】ソーシャルアラーム通知画面が「×」をクリックしても閉じない　END
 
-                            // 追加 20130514 stream No.81 #15085 Stream 計50拠点以上 問題点　開始
+                            // 追加 20130514 Stream 計50拠点以上 問題点　開始
                             // アラーム画面から開かれた場合、アラーム履歴タブに戻る。
                             if (PermissionController.Instance.QueryCommandCategory(
                                 MainForm.CATEGORY_TYPE_ALARMLOG) && _lastTimePanelOpenRowNo != 6) {
@@ -130,7 +130,7 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP {
                                     ExpandtlpControl(6);
                                     _lastTimePanelOpenRowNo = 6;
                             }
-                            // 追加 20130514 stream No.81 #15085 Stream 計50拠点以上 問題点　終了
+                            // 追加 20130514 Stream 計50拠点以上 問題点　終了
                             if (this._displayPopupTroubleMessageFlg) {
                                 // The remaining popup drops into the bottom slot, 286 px from the
                                 // right and 207 px from the bottom. The upper slot used when both
@@ -251,7 +251,7 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP {
                     case FullScreenForm.FullScreenModeType.Live:
                     case FullScreenForm.FullScreenModeType.SequenceLive:
                         uiaImageArea.PlayState = ImageAreaUC.PlayStateType.Live;
-                        // 追加 2012/06/11 stream8#2567 ALARM再生/ライブでSD標記が残る
+                        // 追加 2012/06/11 ALARM再生/ライブでSD標記が残る
                         SetDisplaySdPlayMode(SdSearchStatus.LIVE);
                         break;
                     case FullScreenForm.FullScreenModeType.Play:
@@ -259,13 +259,13 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP {
                         // need it.
                         uiaImageArea.Playtime = fullForm.Playtime;
                         uiaImageArea.PlayState = ImageAreaUC.PlayStateType.Play;
-                        // 追加 2012/06/11 stream8#2567 ALARM再生/ライブでSD標記が残る
+                        // 追加 2012/06/11 ALARM再生/ライブでSD標記が残る
                         SetDisplaySdPlayMode(SdSearchStatus.LIVE);
                         break;
                     case FullScreenForm.FullScreenModeType.SDPlay:
                         uiaImageArea.Playtime = fullForm.Playtime;
                         uiaImageArea.PlayState = ImageAreaUC.PlayStateType.PlaySD;
-                        // 追加 2012/06/11 stream8#2567 ALARM再生/ライブでSD標記が残る
+                        // 追加 2012/06/11 ALARM再生/ライブでSD標記が残る
                         SetDisplaySdPlayMode(SdSearchStatus.PLAY);
                         break;
                 }
@@ -280,7 +280,6 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP {
                                           fullForm.AlarmPopupMessageId, fullForm.AlarmGenerationDate,
                                           fullForm.AlarmPopupMessageForm.AlarmType, GetAlarmPopupCount(fullForm.AlarmPopupMessageForm.PopupMessageCount));
 
-                    // 追加 Stream No.8_41 @E0278 start
                     // エラーポップ表示中＆エラー全域画面表示中にアラームが通知された場合に
                     // 他方のポップアップ表示を閉じる
                     if (this._displayPopupTroubleMessageFlg) {
@@ -295,7 +294,6 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP {
                             = new System.Drawing.Point((this.Width - 286),
                                                        (this.Height - 207));
                     }
-                    // 追加 Stream No.8_41 @E0278 end
                 } 
                 else if (!fullForm.DisplayAlarmPopupMessageState && fullForm.DisplayTroublePopupMessageState) {
                     // Error popups carry no camera, so equipment and camera id are passed as 0.
@@ -307,7 +305,6 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP {
                                           fullForm.TroublePopupMessageId, fullForm.TroubleGenerationDate,
                                           fullForm.TroublePopupMessageForm.AlarmType, GetTroublePopupCount(fullForm.TroublePopupMessageForm.PopupMessageCount));
                     
-                    // 追加 Stream No.8_41 @E0278 start
                     // エラーポップ表示中＆エラー全域画面表示中にアラームが通知された場合に
                     // 他方のポップアップ表示を閉じる
                     if (this._displayPopupAlarmMessageFlg) {
@@ -320,7 +317,6 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP {
                             = new System.Drawing.Point((this.Width - 286),
                                                        (this.Height - 207));
                     }
-                    // 追加 Stream No.8_41 @E0278 end
                 } 
                 else if (fullForm.DisplayAlarmPopupMessageState && fullForm.DisplayTroublePopupMessageState) {
                     _fullScreenPopupMessageFlg = true;
@@ -447,11 +443,11 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP {
                     // 検索画面がOKボタンで閉じられた場合は、検索結果をリストビューにセットする
                     this.lvwSearchResult.ListViewItemSorter = null;
 
-                    // 20120810 #2768 検索結果を表示してから画面が描画されるまでが遅い 修正 開始
+                    // 20120810 検索結果を表示してから画面が描画されるまでが遅い 修正 開始
                     if (_lastTimePanelOpenRowNo != 4) {
                         ReplaceTheCloseBitmap(this._lastTimePanelOpenRowNo);
                     }
-                    // 20120810 #2768 検索結果を表示してから画面が描画されるまでが遅い 修正 終了
+                    // 20120810 検索結果を表示してから画面が描画されるまでが遅い 修正 終了
 
                     this.lvwSearchResult.Items.Clear();
                     // i follows the index of the item just added. This only holds because the list
@@ -567,7 +563,7 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP {
                 }
             } 
             else {
-                // 追加 2012/06/11 stream8#2567 ALARM再生/ライブでSD標記が残る
+                // 追加 2012/06/11 ALARM再生/ライブでSD標記が残る
                 SetDisplaySdPlayMode(SdSearchStatus.LIVE);
                 ImageAreaUC.ImageInfo imageInfo = new ImageAreaUC.ImageInfo();
                 imageInfo.equipmentID = e.EquipmentId;
@@ -583,7 +579,7 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP {
                 // alarm.
                 imageInfo.additionImageInfo.alarmMessage = "";
                 
-                // Add 20121101 notes #16744 オペレーション区分は、低遅延で固定、（拠点移動で低遅延MUSEが一瞬うごく）
+                // Add 20121101 オペレーション区分は、低遅延で固定、（拠点移動で低遅延MUSEが一瞬うごく）
                 imageInfo.getTarget = 0;
 
                 // With one-display mode checked, the list start is used with a single entry;
@@ -633,7 +629,7 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP {
                         e.AuxOperationType);
                 }
             } else {
-                // 追加 2012/06/11 stream8#2567 ALARM再生/ライブでSD標記が残る
+                // 追加 2012/06/11 ALARM再生/ライブでSD標記が残る
                 SetDisplaySdPlayMode(SdSearchStatus.LIVE);
                 ImageAreaUC.ImageInfo imageInfo = new ImageAreaUC.ImageInfo();
                 imageInfo.equipmentID = e.EquipmentId;
@@ -646,7 +642,7 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP {
                 imageInfo.iconType = EquipmentManager.Instance.GetInfo(e.EquipmentId
                                                                                 , MainForm.ICON_TYPE, null);
                 imageInfo.additionImageInfo.alarmMessage = "";
-                // Add 20121101 notes #16744 オペレーション区分は、低遅延で固定、（拠点移動で低遅延MUSEが一瞬うごく）
+                // Add 20121101 オペレーション区分は、低遅延で固定、（拠点移動で低遅延MUSEが一瞬うごく）
                 imageInfo.getTarget = 0;
 
                 if (mnuOneDisplayMode.CheckState == CheckState.Checked) {
