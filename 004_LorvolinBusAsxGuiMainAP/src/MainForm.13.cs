@@ -625,15 +625,15 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP
 
                 // Panel rows 6, 7 and 8 are the alarm, hardware-fault and network-monitor lists.
                 // Any other open panel makes this tick do nothing except switch the cursor.
-                if (_panelOpenRowNo == 6)
+                if (_panelOpenRowNo == ALARMNOTICE_PANEL_ROWNO)
                 {
                     this.GetAlarmLogInfo(true);      // アラームログ取得処理
                 }
-                else if (_panelOpenRowNo == 7)
+                else if (_panelOpenRowNo == TROUBLENOTICE_PANEL_ROWNO)
                 {
                     this.GetTroubleNoticeInfo(true);  // 故障通知情報取得処理
                 }
-                else if (_panelOpenRowNo == 8)
+                else if (_panelOpenRowNo == NWALARMNOTICE_PANEL_ROWNO)
                 {
                     this.GetNwAlarmNoticeInfo(true);  // ネットワーク監視情報取得処理
                 }
@@ -709,7 +709,7 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP
                     // The alarm list is refreshed only when the operator has permission and the
                     // alarm panel (row 6) was the last one opened.
                     if (PermissionController.Instance.QueryCommandCategory(CATEGORY_TYPE_ALARMLOG) &&      // アラーム一覧表示コマンドの操作権限あり
-                        (_lastTimePanelOpenRowNo == 6))       // メインフォームでアラーム一覧表示パネル表示
+                        (_lastTimePanelOpenRowNo == ALARMNOTICE_PANEL_ROWNO))       // メインフォームでアラーム一覧表示パネル表示
                     {
                         this.GetAlarmLogInfo(true);            // アラームログ取得コマンド実行処理
                     }
@@ -794,7 +794,7 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP
                 if (SettingData.Instance.SystemSettingData.TroubleDispFlag)
                 {
                     if (PermissionController.Instance.QueryCommandCategory(CATEGORY_TYPE_HARDWAREERRORLOG) &&      // 故障通知一覧表示コマンドの操作権限あり
-                        (_lastTimePanelOpenRowNo == 7))       // メインフォームで故障通知一覧表示パネル表示
+                        (_lastTimePanelOpenRowNo == TROUBLENOTICE_PANEL_ROWNO))       // メインフォームで故障通知一覧表示パネル表示
                     {
                         // Refreshed only when the fault list panel (row 7) was the last one opened
                         // and the operator has permission.
@@ -897,7 +897,7 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP
                     if (SettingData.Instance.SystemSettingData.TroubleDispFlag)
                     {
                         if (PermissionController.Instance.QueryCommandCategory(CATEGORY_TYPE_NETWORKERRORLOG) &&      // ネットワークエラー一覧表示コマンドの操作権限あり
-                             (_lastTimePanelOpenRowNo == 8))       // メインフォームでネットワークエラー一覧表示パネル表示
+                             (_lastTimePanelOpenRowNo == NWALARMNOTICE_PANEL_ROWNO))       // メインフォームでネットワークエラー一覧表示パネル表示
                         {
                             this.GetNwAlarmNoticeInfo(true);       // ネットワークエラーログ取得コマンド実行処理
                         }

@@ -423,7 +423,7 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP
                 SetEquipmentTree();
                 ReplaceTheOpenBitmap(0);
                 ExpandtlpControl(0);
-                _lastTimePanelOpenRowNo = 0;
+                _lastTimePanelOpenRowNo = EQUIPMENT_PANEL_ROWNO;
                 SetGroupList();
                 SetSequenceList();
             }

@@ -971,7 +971,7 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP
 
 					// Row 5 is the download panel. The last opened panel gets its closed bitmap
 					// unless it is already the download panel.
-					if (_lastTimePanelOpenRowNo != 5)
+					if (_lastTimePanelOpenRowNo != DOWNLOAD_PANEL_ROWNO)
 					{
 						ReplaceTheCloseBitmap(_lastTimePanelOpenRowNo);
 					}
@@ -980,7 +980,7 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP
 					this.lblDownLoad.BackColor = clrPaneleBase;
 					this.ExpandtlpControl(5);
 
-					_lastTimePanelOpenRowNo = 5;
+					_lastTimePanelOpenRowNo = DOWNLOAD_PANEL_ROWNO;
 				}
 			}
 			finally
@@ -1085,7 +1085,7 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP
 				this.ExpandtlpControl(5);
 
 				// 最後に展開したパネル
-				_lastTimePanelOpenRowNo = 5;
+				_lastTimePanelOpenRowNo = DOWNLOAD_PANEL_ROWNO;
 			}
 			finally
 			{

@@ -124,11 +124,11 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP {
                             // 追加 20130514 Stream 計50拠点以上 問題点　開始
                             // アラーム画面から開かれた場合、アラーム履歴タブに戻る。
                             if (PermissionController.Instance.QueryCommandCategory(
-                                MainForm.CATEGORY_TYPE_ALARMLOG) && _lastTimePanelOpenRowNo != 6) {
+                                MainForm.CATEGORY_TYPE_ALARMLOG) && _lastTimePanelOpenRowNo != ALARMNOTICE_PANEL_ROWNO) {
                                     ReplaceTheCloseBitmap(_lastTimePanelOpenRowNo);
                                     ReplaceTheOpenBitmap(6);
                                     ExpandtlpControl(6);
-                                    _lastTimePanelOpenRowNo = 6;
+                                    _lastTimePanelOpenRowNo = ALARMNOTICE_PANEL_ROWNO;
                             }
                             // 追加 20130514 Stream 計50拠点以上 問題点　終了
                             if (this._displayPopupTroubleMessageFlg) {
@@ -156,11 +156,11 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP {
                             _displayPopupTroubleMessageFlg = false;
 
                             if (PermissionController.Instance.QueryCommandCategory(
-                                MainForm.CATEGORY_TYPE_HARDWAREERRORLOG) && _lastTimePanelOpenRowNo != 7) {
+                                MainForm.CATEGORY_TYPE_HARDWAREERRORLOG) && _lastTimePanelOpenRowNo != TROUBLENOTICE_PANEL_ROWNO) {
                                     ReplaceTheCloseBitmap(_lastTimePanelOpenRowNo);
                                     ReplaceTheOpenBitmap(7);
                                     ExpandtlpControl(7);
-                                    _lastTimePanelOpenRowNo = 7;
+                                    _lastTimePanelOpenRowNo = TROUBLENOTICE_PANEL_ROWNO;
                             }
 
                             if (_displayPopupAlarmMessageFlg) {
@@ -181,11 +181,11 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP {
                             _displayPopupTroubleMessageFlg = false;
 
                             if (PermissionController.Instance.QueryCommandCategory(
-                                MainForm.CATEGORY_TYPE_NETWORKERRORLOG) && _lastTimePanelOpenRowNo != 8) {
+                                MainForm.CATEGORY_TYPE_NETWORKERRORLOG) && _lastTimePanelOpenRowNo != NWALARMNOTICE_PANEL_ROWNO) {
                                     ReplaceTheCloseBitmap(_lastTimePanelOpenRowNo);
                                     ReplaceTheOpenBitmap(8);
                                     ExpandtlpControl(8);
-                                    _lastTimePanelOpenRowNo = 8;
+                                    _lastTimePanelOpenRowNo = NWALARMNOTICE_PANEL_ROWNO;
                             }
 
                             if (_displayPopupAlarmMessageFlg) {
@@ -366,29 +366,29 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP {
                 switch (fullForm.LastClosePopupMessage) {
                     case FullScreenForm.ClosePopupMessage.Alarm:
                         if (PermissionController.Instance.QueryCommandCategory(
-                                MainForm.CATEGORY_TYPE_ALARMLOG) && _lastTimePanelOpenRowNo != 6) {
+                                MainForm.CATEGORY_TYPE_ALARMLOG) && _lastTimePanelOpenRowNo != ALARMNOTICE_PANEL_ROWNO) {
                             ReplaceTheCloseBitmap(_lastTimePanelOpenRowNo);
                             ReplaceTheOpenBitmap(6);
                             ExpandtlpControl(6);
-                            _lastTimePanelOpenRowNo = 6;
+                            _lastTimePanelOpenRowNo = ALARMNOTICE_PANEL_ROWNO;
                         }
                         break;
                     case FullScreenForm.ClosePopupMessage.HardwareError:
                         if (PermissionController.Instance.QueryCommandCategory(
-                                MainForm.CATEGORY_TYPE_HARDWAREERRORLOG) && _lastTimePanelOpenRowNo != 7) {
+                                MainForm.CATEGORY_TYPE_HARDWAREERRORLOG) && _lastTimePanelOpenRowNo != TROUBLENOTICE_PANEL_ROWNO) {
                             ReplaceTheCloseBitmap(_lastTimePanelOpenRowNo);
                             ReplaceTheOpenBitmap(7);
                             ExpandtlpControl(7);
-                            _lastTimePanelOpenRowNo = 7;
+                            _lastTimePanelOpenRowNo = TROUBLENOTICE_PANEL_ROWNO;
                         }
                         break;
                     case FullScreenForm.ClosePopupMessage.NetworkError:
                         if (PermissionController.Instance.QueryCommandCategory(
-                                MainForm.CATEGORY_TYPE_NETWORKERRORLOG) && _lastTimePanelOpenRowNo != 8) {
+                                MainForm.CATEGORY_TYPE_NETWORKERRORLOG) && _lastTimePanelOpenRowNo != NWALARMNOTICE_PANEL_ROWNO) {
                             ReplaceTheCloseBitmap(_lastTimePanelOpenRowNo);
                             ReplaceTheOpenBitmap(8);
                             ExpandtlpControl(8);
-                            _lastTimePanelOpenRowNo = 8;
+                            _lastTimePanelOpenRowNo = NWALARMNOTICE_PANEL_ROWNO;
                         }
                         break;
                 }
@@ -444,7 +444,7 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP {
                     this.lvwSearchResult.ListViewItemSorter = null;
 
                     // 20120810 検索結果を表示してから画面が描画されるまでが遅い 修正 開始
-                    if (_lastTimePanelOpenRowNo != 4) {
+                    if (_lastTimePanelOpenRowNo != SEARCH_PANEL_ROWNO) {
                         ReplaceTheCloseBitmap(this._lastTimePanelOpenRowNo);
                     }
                     // 20120810 検索結果を表示してから画面が描画されるまでが遅い 修正 終了
@@ -475,11 +475,11 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP {
                     }
 
                     // 時間指定検索(条件検索)で検索ボタンを押下した時)
-                    if (_lastTimePanelOpenRowNo != 4) {
+                    if (_lastTimePanelOpenRowNo != SEARCH_PANEL_ROWNO) {
                         ReplaceTheCloseBitmap(this._lastTimePanelOpenRowNo);
                         ReplaceTheOpenBitmap(4);
                         ExpandtlpControl(4);
-                        _lastTimePanelOpenRowNo = 4;
+                        _lastTimePanelOpenRowNo = SEARCH_PANEL_ROWNO;
                     }
 
                     // 追加 20120613 再検索
