@@ -186,7 +186,7 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP
                 }
             }
             //뷜뛘궻벍
-            tlpControl.RowStyles[9].Height = 0;
+            tlpControl.RowStyles[DUMMYPANEL_ROWNO].Height = 0;
             //렊궶궕귞갂둖쀋뵹궻둷궗궴궥귡갃
             _panelOpenRowNo = rowNo;
 
@@ -227,7 +227,7 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP
             }
             // Example: with only the default and play permissions, 3 + 2 = 5 rows are shown, so 10
             // - 5 = 5. Row 9 is never counted, so the result is always at least 1.
-            _nonDisplayPanelCount = 10 - displayPanelCount;
+            _nonDisplayPanelCount = DISPLAY_PANEL_COUNT - displayPanelCount;
         }
 
         /// <summary>
