@@ -1162,8 +1162,8 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP
                     this.uiaImageArea.JudgeAcquireImage(this.uiaImageArea.SelectPositon))
                 {
                     APLog.Print("MainForm", APLog.LogLevel.Verbose, "picRegistrationPreset_MouseClick()");
-                    // When the first preset is selected (index 0), no confirmation is shown and
-                    // nothing is saved at all, not only the dialog is skipped.
+                    // Index 0 is the '--' placeholder, i.e. no preset chosen. While no preset is
+                    // chosen, no confirmation is shown and nothing is saved.
                     try
                     {
                         // プリセットが1の場合、プリセット登録確認メッセージを表示しない。
