@@ -26,7 +26,7 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Nt304
         /// This value is copied to the control's RetryCount by every delivery setup.
         /// </summary>
         public const int ActiveXRetryCount = -1;     //コンポーネント再試行回数
-        private const string CATEGORY_TYPE_AUDIO = "audio";     //TASK#125 カテゴリタイプ(音声)
+        private const string CATEGORY_TYPE_AUDIO = "audio";     //カテゴリタイプ(音声)
         private const string STRING_QVGA = "320";    //JPEG解像度(QVGA)
         private const string STRING_VGA = "640";     //JPEG解像度(VGA)
         private const string STRING_XVGA = "1280";   //JPEG解像度(SXVGA)
@@ -73,7 +73,7 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Nt304
             int totalstart = Environment.TickCount;     //DEBUG
             int totalend;                               //DEBUG
             int videoLength;                            //DEBUG
-            int audioStatus;                            //TASK#125
+            int audioStatus;
             int video;
 
             for (video = 0; video < activeX.Length; video++)
@@ -82,7 +82,7 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Nt304
                 // still reports Start until StopLive sets it to Stop.
                 activeX[video].Status = VideoActiveXStatus.Start;
 
-                //TASK#125 オーディオステータス初期化
+                //オーディオステータス初期化
                 audioStatus = ConstantManager.Instance.GetAsInt("MulticastAutoStart");
 
                 // The dictionary indexer throws KeyNotFoundException for a channel with no
@@ -169,7 +169,7 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Nt304
                             case AudioMode.SendReceiveMode:         //送受信の場合
                             case AudioMode.SendOnlyMode:            //送信のみの場合
                             case AudioMode.TalkButtonMode:          //TalkButton許可の場合
-                                //TASK#125 オーディオモードの判定変更
+                                //オーディオモードの判定変更
                                 if (MultiAutoLogOnInfoManager.Instance.Search(_equipment.EquipmentId.ToString(),
                                     manageEncoderUid.StreamType.ToString(),manageEncoderUid.CameraId.ToString()) == false)
                                 {
@@ -214,7 +214,7 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Nt304
                     switch (manageEncoderUid.LogOnInfo.Delivery)
                     {
                         case Delivery.Multicast:
-                            //TASK#125 MulticastAutoStart判定処理追加
+                            //MulticastAutoStart判定処理追加
                             if(MultiAutoLogOnInfoManager.Instance.Search(_equipment.EquipmentId.ToString(),
                                     manageEncoderUid.StreamType.ToString(),manageEncoderUid.CameraId.ToString()) == false)
                             {
@@ -254,7 +254,6 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Nt304
                     // and any other count, such as 9 or 16, at 320x240.
                     if (screenNumber == 1)
                     {
-                        //★TASK#114
                         webVideoCtrl.MPEG4DecWidth = 640;
                         webVideoCtrl.MPEG4DecHeight = 480;
                     }
@@ -283,7 +282,7 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Nt304
                     // The elapsed-time figures use int TickCount differences. Unchecked
                     // subtraction still gives the correct span when TickCount wraps past
                     // int.MaxValue.
-                    webVideoCtrl.StartLive();     //★TASK#125***
+                    webVideoCtrl.StartLive();
                     int videoend = Environment.TickCount;   //DEBUG
                     videoend = videoend - videoLength;
                     APLog.Print(Nt304LogDef.CAMERALOGICNAME, APLog.LogLevel.DEBUG, "LiveComponent.StartLive() webVideoCtrl.StartLive() End time=" + videoend);
@@ -355,7 +354,7 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Nt304
                     }
                 }
 
-                //TASK#125 MULTICAST_CURRENT_USER_EXCEEDED&NETWORK_DISCONNECTを受けて引数情報削除
+                //MULTICAST_CURRENT_USER_EXCEEDED&NETWORK_DISCONNECTを受けて引数情報削除
                 if((networkErrorStatus == NetworkErrorStatus.MULTICAST_CURRENT_USER_EXCEEDED) ||
                     (networkErrorStatus == NetworkErrorStatus.NETWORK_DISCONNECT))
                 {
@@ -387,7 +386,7 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Nt304
 
                 webVideoCtrl.ClearImage();
 
-                //ver3.0対応、アクティブページが変わったチャネルだけ音声オフにする ログアウト時は直ぐオフ#(CIM-12106)
+                //ver3.0対応、アクティブページが変わったチャネルだけ音声オフにする ログアウト時は直ぐオフ
                 if (networkErrorStatus != NetworkErrorStatus.LOGOUT)
                 {
                     _equipment.StopAudioStatus(manageEncoderUid);
@@ -478,7 +477,7 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Nt304
             webVideoCtrl.MaxViewRate = 0;       //MaxViewRate ［最大レート設定]
             webVideoCtrl.MPEG4ViewMode = 0;     // 2007/11/06 UP
             webVideoCtrl.MyPortString = PORT_CAMERA; //MyPortString ［UDP ポート番号受け取り⽤ 変数名（String）］
-            webVideoCtrl.HttpTimeout = 15;      //TASK#125 HTTPIN受信タイムアウト設定
+            webVideoCtrl.HttpTimeout = 15;      //HTTPIN受信タイムアウト設定
 
             // ストリーム対応2010/09/09　開始
             string avCom;
@@ -506,7 +505,7 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Nt304
             // ストリーム対応2010/09/09　終了
 
             //StatusCheckTime ［ステータス監視時間 0～65535 秒(0~65535 sec.)]
-            webVideoCtrl.HealthCheckTime = 30;    // TASK#100  
+            webVideoCtrl.HealthCheckTime = 30;
 
             if (_equipment.EncoderChDictionary[channel].ImageFormat == (int)ImageFormat.MPEG4)
             {
@@ -535,7 +534,7 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Nt304
             webVideoCtrl.VoiceFormat = 0;           //VoiceFormat ［音声フォーマット選択（受信）］
             webVideoCtrl.VoiceBitRate = manageEncoderUid.LogOnInfo.AudioBitrate;            //VoiceBitRate ［指定ビットレート設定（受信）］
             webVideoCtrl.VoiceSendBitRate = manageEncoderUid.LogOnInfo.AudioBitrate;        //VoiceSendBitRate ［指定ビットレート設定（送信）］
-            webVideoCtrl.AudioTransMethod = 0;      //AudioTransMethod ［音声転送⽅式を選択（受信）］ TASK#125
+            webVideoCtrl.AudioTransMethod = 0;      //AudioTransMethod ［音声転送⽅式を選択（受信）］
             webVideoCtrl.AudioTransSendMethod = 0;  //AudioTransSendMethod ［音声転送⽅式を選択（送信)］
             webVideoCtrl.AudioUDPPort = manageEncoderUid.LogOnInfo.AudioUdpPort;            //AudioUDPPort ［音声 UDP ポート番号 1024～65535 or 0 (偶数指定)(1024~65535 or 0 (even number))］
             webVideoCtrl.DstUDPPort = manageEncoderUid.LogOnInfo.OutPort;                   //DstUDPPort ［音声送信転送先UDPポート番号 1～65535 (1~65535)］
@@ -625,7 +624,7 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Nt304
             webVideoCtrl.MaxViewRate = 0;       //MaxViewRate ［最大レート設定]
             webVideoCtrl.MPEG4ViewMode = 0;     // 2007/11/06 UP
             webVideoCtrl.MyPortString = PORT_CAMERA; //MyPortString ［UDP ポート番号受け取り⽤ 変数名（String）］
-            webVideoCtrl.HttpTimeout = 15;      //TASK#125 HTTPIN受信タイムアウト設定
+            webVideoCtrl.HttpTimeout = 15;      //HTTPIN受信タイムアウト設定
 
             // ストリーム対応2010/09/09　開始
             string avCom;
@@ -651,7 +650,7 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Nt304
             // ストリーム対応2010/09/09　終了
 
             //StatusCheckTime ［ステータス監視時間 0～65535 秒(0~65535 sec.)]
-            webVideoCtrl.HealthCheckTime = 30;    // TASK#100  
+            webVideoCtrl.HealthCheckTime = 30;
 
             // In auto-start, the client does not request video start or stop. These URLs are
             // blanked so the control issues no video control requests of its own.
@@ -689,7 +688,7 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Nt304
             webVideoCtrl.VoiceFormat = 0;           //VoiceFormat ［音声フォーマット選択（受信）］
             webVideoCtrl.VoiceBitRate = manageEncoderUid.LogOnInfo.AudioBitrate;            //VoiceBitRate ［指定ビットレート設定（受信）］
             webVideoCtrl.VoiceSendBitRate = manageEncoderUid.LogOnInfo.AudioBitrate;        //VoiceSendBitRate ［指定ビットレート設定（送信）］
-            webVideoCtrl.AudioTransMethod = 0;      //AudioTransMethod ［音声転送⽅式を選択（受信）］ TASK#125
+            webVideoCtrl.AudioTransMethod = 0;      //AudioTransMethod ［音声転送⽅式を選択（受信）］
             webVideoCtrl.AudioTransSendMethod = 0;  //AudioTransSendMethod ［音声転送⽅式を選択（送信)］
             webVideoCtrl.AudioUDPPort = manageEncoderUid.LogOnInfo.AudioUdpPort;            //AudioUDPPort ［音声 UDP ポート番号 1024～65535 or 0 (偶数指定)(1024~65535 or 0 (even number))］
             webVideoCtrl.DstUDPPort = manageEncoderUid.LogOnInfo.OutPort;                   //DstUDPPort ［音声送信転送先UDPポート番号 1～65535 (1~65535)］
@@ -825,7 +824,7 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Nt304
 
             webVideoCtrl.MaxViewRate = 0;       //MaxViewRate ［最大レート設定]
             webVideoCtrl.MPEG4ViewMode = 0;     // 2007/11/06 UP
-            webVideoCtrl.HttpTimeout = 15;      //TASK#125 HTTPIN受信タイムアウト設定
+            webVideoCtrl.HttpTimeout = 15;      //HTTPIN受信タイムアウト設定
 
             // ストリーム対応2010/09/09　開始
             string avCom;
@@ -851,7 +850,7 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Nt304
             // ストリーム対応2010/09/09　終了
 
             //StatusCheckTime ［ステータス監視時間 0～65535 秒(0~65535 sec.)]
-            webVideoCtrl.HealthCheckTime = 30;    // TASK#100  
+            webVideoCtrl.HealthCheckTime = 30;
 
             if (_equipment.EncoderChDictionary[channel].ImageFormat == (int)ImageFormat.MPEG4)
             {
@@ -880,7 +879,7 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Nt304
             webVideoCtrl.VoiceFormat = 0;           //VoiceFormat ［音声フォーマット選択（受信）］
             webVideoCtrl.VoiceBitRate = manageEncoderUid.LogOnInfo.AudioBitrate;              //VoiceBitRate ［指定ビットレート設定（受信）］
             webVideoCtrl.VoiceSendBitRate = manageEncoderUid.LogOnInfo.AudioBitrate;          //VoiceSendBitRate ［指定ビットレート設定（送信）］
-            webVideoCtrl.AudioTransMethod = 0;      //AudioTransMethod ［音声転送⽅式を選択（受信）］ TASK#125
+            webVideoCtrl.AudioTransMethod = 0;      //AudioTransMethod ［音声転送⽅式を選択（受信）］
             webVideoCtrl.AudioTransSendMethod = 0;  //AudioTransSendMethod ［音声転送⽅式を選択（送信)］
             webVideoCtrl.AudioUDPPort = manageEncoderUid.LogOnInfo.AudioUdpPort;              //AudioUDPPort ［音声 UDP ポート番号 1024～65535 or 0 (偶数指定)(1024~65535 or 0 (even number))］
             webVideoCtrl.DstUDPPort = manageEncoderUid.LogOnInfo.OutPort;                     //DstUDPPort ［音声送信転送先UDPポート番号 1～65535 (1~65535)］
@@ -966,7 +965,7 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Nt304
 
             webVideoCtrl.MaxViewRate = 0;       //MaxViewRate ［最大レート設定]
             webVideoCtrl.MPEG4ViewMode = 0;     // 2007/11/06 UP
-            webVideoCtrl.HttpTimeout = 15;      //TASK#125 HTTPIN受信タイムアウト設定
+            webVideoCtrl.HttpTimeout = 15;      //HTTPIN受信タイムアウト設定
 
             // ストリーム対応2010/09/09　開始
             string avCom;
@@ -992,7 +991,7 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Nt304
             // ストリーム対応2010/09/09　終了
 
             //StatusCheckTime ［ステータス監視時間 0～65535 秒(0~65535 sec.)]
-            webVideoCtrl.HealthCheckTime = 30;    // TASK#100  
+            webVideoCtrl.HealthCheckTime = 30;
 
 
             //MPEG4Url ［MPEG4 URL 127 Byte以下（String）］
@@ -1026,7 +1025,7 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Nt304
             webVideoCtrl.VoiceFormat = 0;           //VoiceFormat ［音声フォーマット選択（受信）］
             webVideoCtrl.VoiceBitRate = manageEncoderUid.LogOnInfo.AudioBitrate;//VoiceBitRate ［指定ビットレート設定（受信）］
             webVideoCtrl.VoiceSendBitRate = manageEncoderUid.LogOnInfo.AudioBitrate;//VoiceSendBitRate ［指定ビットレート設定（送信）］
-            webVideoCtrl.AudioTransMethod = 0;      //AudioTransMethod ［音声転送⽅式を選択（受信）］ TASK#125
+            webVideoCtrl.AudioTransMethod = 0;      //AudioTransMethod ［音声転送⽅式を選択（受信）］
             webVideoCtrl.AudioTransSendMethod = 0;  //AudioTransSendMethod ［音声転送⽅式を選択（送信)］
             webVideoCtrl.AudioUDPPort = manageEncoderUid.LogOnInfo.AudioUdpPort;//AudioUDPPort ［音声 UDP ポート番号 1024～65535 or 0 (偶数指定)(1024~65535 or 0 (even number))］
             webVideoCtrl.DstUDPPort = manageEncoderUid.LogOnInfo.OutPort; //DstUDPPort ［音声送信転送先UDPポート番号 1～65535 (1~65535)］
@@ -1098,7 +1097,7 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Nt304
             // are built here that would carry it.
             webVideoCtrl.MyPortString = "PORT"; //MyPortString ［UDP ポート番号受け取り⽤ 変数名（String）］
             webVideoCtrl.FixUDPPort = 0;  //FixUDPPort ［UDPポート固定（受信）］
-            webVideoCtrl.HttpTimeout = 15;      //TASK#125 HTTPIN受信タイムアウト設定
+            webVideoCtrl.HttpTimeout = 15;      //HTTPIN受信タイムアウト設定
 
             webVideoCtrl.MaxViewRate = 0;       //MaxViewRate ［最大レート設定]
 
@@ -1159,7 +1158,7 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Nt304
                 APLog.Print(Nt304LogDef.CAMERALOGICNAME, APLog.LogLevel.DEBUG, "Nt304LiveRate=" + CameraLiveRate + "Resolution=" + resolution);
             }
             //20071127 Added 通報機能課題対応
-            webVideoCtrl.HealthCheckTime = 30;    // TASK#100  
+            webVideoCtrl.HealthCheckTime = 30;
             // A JpegResolution value of 0 leaves the resolution parameter out of the push URL, so
             // the encoder applies its own default. The resolution computed above is then used only
             // for logging.
@@ -1186,7 +1185,7 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Nt304
             webVideoCtrl.VoiceSendBitRate = manageEncoderUid.LogOnInfo.AudioBitrate;          //VoiceSendBitRate ［指定ビットレート設定（送信）］]
             // JPEG delivery sends and receives audio over HTTP, with method 1, so HTTP push URLs
             // are set instead of the RTP URLs used by the other deliveries.
-            webVideoCtrl.AudioTransMethod = 1;      //AudioTransMethod ［音声転送⽅式を選択（受信）］ TASK#125
+            webVideoCtrl.AudioTransMethod = 1;      //AudioTransMethod ［音声転送⽅式を選択（受信）］
             webVideoCtrl.AudioTransSendMethod = 1;  //AudioTransSendMethod ［音声転送⽅式を選択（送信)］
             webVideoCtrl.Mute = mute;               //Mute ［Mute制御］
             webVideoCtrl.Volume = volume;           //Volume ［Volume制御］
