@@ -939,7 +939,7 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Nd400
         /// <param name="activeX">ActiveX配列(画面数に依存)</param>
         private void AxStartPlay(IVideoActiveX[] activeX, PlayInfo playInfo)
         {
-            // [DEF-375] 同期直後の先頭1枚はバックログを参照するため、
+            // 同期直後の先頭1枚はバックログを参照するため、
             //            単一スレッドでの再生開始を行うと処理が数秒停止する場合がある。
             //           そのため、各CHそれぞれで正しいフレーム開始日時の取得のために、
             //            NextImageSyncメソッドを強制的に空打ちして対応する。
