@@ -96,7 +96,7 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Nd400
         /// 動画再生開始処理(再生)
         /// </summary>
         /// <param name="activeX">ActiveXの配列</param>
-        /// <param name="screenNumber">指定画面数(ASX-19 Add)</param>
+        /// <param name="screenNumber">指定画面数</param>
         /// <returns>正常終了 true / 異常終了 false</returns>
         public Boolean StartPlay(IVideoActiveX[] activeX, int screenNumber)
         {
@@ -285,7 +285,7 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Nd400
         /// <param name="activeX">ActiveXの配列</param>
         /// <param name="asDateTime">AsDateTime型日時情報(GMT値)</param>
         /// <param name="sdSearch">SDサーチのステータス情報</param>
-        /// <param name="screenNumber">指定画面数(ASX-19 Add)</param>
+        /// <param name="screenNumber">指定画面数</param>
         /// <returns>正常終了 true / 異常終了 false</returns>
         /// <exception cref="ArgumentNullException">
         /// 必要とされる引数に null 参照 (Visual Basic では Nothing) が渡された場合にスローされます。
@@ -319,7 +319,7 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Nd400
         /// 動画再生開始処理(終端再生)
         /// </summary>
         /// <param name="activeX">ActiveXの配列</param>
-        /// <param name="screenNumber">指定画面数(ASX-19 Add)</param>
+        /// <param name="screenNumber">指定画面数</param>
         /// <returns>正常終了 true / 異常終了 false</returns>
         public Boolean GoToLast(IVideoActiveX[] activeX, int screenNumber)
         {
@@ -1833,7 +1833,7 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Nd400
             /// <param name="gmtDateTime">指定日時(GMT値)</param>
             /// <param name="sdSearch">SD検索ステータス</param>
             /// <param name="frameRate">フレームレート</param>
-            /// <param name="screenNumber">指定画面数(ASX-19 Add)</param>
+            /// <param name="screenNumber">指定画面数</param>
             public PlayInfo(string cmd, DateTime gmtDateTime, SdSearchStatus sdSearch, int frameRate, int screenNumber)
             {
                 this._cmd = cmd;
@@ -1869,7 +1869,7 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Nd400
             /// </remarks>
             /// <param name="cmd">再生機種へのコマンド</param>
             /// <param name="frameRate">フレームレート</param>
-            /// <param name="screenNumber">指定画面数(ASX-19 Add)</param>
+            /// <param name="screenNumber">指定画面数</param>
             public PlayInfo(string cmd, int frameRate, int screenNumber)
             {
                 this._cmd = cmd;
