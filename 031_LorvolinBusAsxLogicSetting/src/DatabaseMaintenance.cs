@@ -166,12 +166,12 @@ namespace Lorvolin.Bus.Asx.Logic.Setting
         private const string HD300_REFRESH_RATE_CONST_KEY_NAME = "HD300RefreshRateDefault";
 
         /// <summary>
-        /// ライブ画面の録画している場合の映像出力変更禁止機能(OSD-507)
+        /// ライブ画面の録画している場合の映像出力変更禁止機能
         /// でのカメラ設定維持にてRT416に設定するパスワードの保存キー
         /// </summary>
         private const string LIVE_RT416_PASSWORD_KEY_NAME = "LiveRT416Password";
         /// <summary>
-        /// ライブ画面の録画している場合の映像出力変更禁止機能(OSD-507)
+        /// ライブ画面の録画している場合の映像出力変更禁止機能
         /// でのカメラ設定維持にてRT416に設定するパスワードの保存キー(初期)
         /// </summary>
         private const string LIVE_RT416_PASSWORD_CONST_KEY_NAME = "LiveRT416PasswordDefault";
