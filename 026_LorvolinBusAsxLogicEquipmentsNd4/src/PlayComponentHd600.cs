@@ -1145,18 +1145,18 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Nd400
                 // Screen counts 1 and 4 decode at 640x480; all others use 320x240.
                 if ((screenNumber == 1) || (screenNumber == 4))
                 {
-                    return 480;
+                    return VGA_HEIGHT;
                 }
-                return 240;
+                return QVGA_HEIGHT;
             }
 
             private static int GetAxMPEG4ViewWidth(int screenNumber)
             {
                 if ((screenNumber == 1) || (screenNumber == 4))
                 {
-                    return 640;
+                    return VGA_WIDTH;
                 }
-                return 320;
+                return QVGA_WIDTH;
             }
 
             public string Cmd
