@@ -477,7 +477,7 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Nt304
             webVideoCtrl.MaxViewRate = 0;       //MaxViewRate ［最大レート設定]
             webVideoCtrl.MPEG4ViewMode = 0;     // 2007/11/06 UP
             webVideoCtrl.MyPortString = PORT_CAMERA; //MyPortString ［UDP ポート番号受け取り⽤ 変数名（String）］
-            webVideoCtrl.HttpTimeout = 15;      //HTTPIN受信タイムアウト設定
+            webVideoCtrl.HttpTimeout = Nt304Component.HttpTimeout;      //HTTPIN受信タイムアウト設定
 
             // ストリーム対応2010/09/09　開始
             string avCom;
@@ -505,7 +505,7 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Nt304
             // ストリーム対応2010/09/09　終了
 
             //StatusCheckTime ［ステータス監視時間 0～65535 秒(0~65535 sec.)]
-            webVideoCtrl.HealthCheckTime = 30;
+            webVideoCtrl.HealthCheckTime = Nt304Component.HealthCheckTime;
 
             if (_equipment.EncoderChDictionary[channel].ImageFormat == (int)ImageFormat.MPEG4)
             {
@@ -624,7 +624,7 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Nt304
             webVideoCtrl.MaxViewRate = 0;       //MaxViewRate ［最大レート設定]
             webVideoCtrl.MPEG4ViewMode = 0;     // 2007/11/06 UP
             webVideoCtrl.MyPortString = PORT_CAMERA; //MyPortString ［UDP ポート番号受け取り⽤ 変数名（String）］
-            webVideoCtrl.HttpTimeout = 15;      //HTTPIN受信タイムアウト設定
+            webVideoCtrl.HttpTimeout = Nt304Component.HttpTimeout;      //HTTPIN受信タイムアウト設定
 
             // ストリーム対応2010/09/09　開始
             string avCom;
@@ -650,7 +650,7 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Nt304
             // ストリーム対応2010/09/09　終了
 
             //StatusCheckTime ［ステータス監視時間 0～65535 秒(0~65535 sec.)]
-            webVideoCtrl.HealthCheckTime = 30;
+            webVideoCtrl.HealthCheckTime = Nt304Component.HealthCheckTime;
 
             // In auto-start, the client does not request video start or stop. These URLs are
             // blanked so the control issues no video control requests of its own.
@@ -824,7 +824,7 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Nt304
 
             webVideoCtrl.MaxViewRate = 0;       //MaxViewRate ［最大レート設定]
             webVideoCtrl.MPEG4ViewMode = 0;     // 2007/11/06 UP
-            webVideoCtrl.HttpTimeout = 15;      //HTTPIN受信タイムアウト設定
+            webVideoCtrl.HttpTimeout = Nt304Component.HttpTimeout;      //HTTPIN受信タイムアウト設定
 
             // ストリーム対応2010/09/09　開始
             string avCom;
@@ -850,7 +850,7 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Nt304
             // ストリーム対応2010/09/09　終了
 
             //StatusCheckTime ［ステータス監視時間 0～65535 秒(0~65535 sec.)]
-            webVideoCtrl.HealthCheckTime = 30;
+            webVideoCtrl.HealthCheckTime = Nt304Component.HealthCheckTime;
 
             if (_equipment.EncoderChDictionary[channel].ImageFormat == (int)ImageFormat.MPEG4)
             {
@@ -965,7 +965,7 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Nt304
 
             webVideoCtrl.MaxViewRate = 0;       //MaxViewRate ［最大レート設定]
             webVideoCtrl.MPEG4ViewMode = 0;     // 2007/11/06 UP
-            webVideoCtrl.HttpTimeout = 15;      //HTTPIN受信タイムアウト設定
+            webVideoCtrl.HttpTimeout = Nt304Component.HttpTimeout;      //HTTPIN受信タイムアウト設定
 
             // ストリーム対応2010/09/09　開始
             string avCom;
@@ -991,7 +991,7 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Nt304
             // ストリーム対応2010/09/09　終了
 
             //StatusCheckTime ［ステータス監視時間 0～65535 秒(0~65535 sec.)]
-            webVideoCtrl.HealthCheckTime = 30;
+            webVideoCtrl.HealthCheckTime = Nt304Component.HealthCheckTime;
 
 
             //MPEG4Url ［MPEG4 URL 127 Byte以下（String）］
@@ -1097,7 +1097,7 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Nt304
             // are built here that would carry it.
             webVideoCtrl.MyPortString = "PORT"; //MyPortString ［UDP ポート番号受け取り⽤ 変数名（String）］
             webVideoCtrl.FixUDPPort = 0;  //FixUDPPort ［UDPポート固定（受信）］
-            webVideoCtrl.HttpTimeout = 15;      //HTTPIN受信タイムアウト設定
+            webVideoCtrl.HttpTimeout = Nt304Component.HttpTimeout;      //HTTPIN受信タイムアウト設定
 
             webVideoCtrl.MaxViewRate = 0;       //MaxViewRate ［最大レート設定]
 
@@ -1158,7 +1158,7 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Nt304
                 APLog.Print(Nt304LogDef.CAMERALOGICNAME, APLog.LogLevel.DEBUG, "Nt304LiveRate=" + CameraLiveRate + "Resolution=" + resolution);
             }
             //20071127 Added 通報機能課題対応
-            webVideoCtrl.HealthCheckTime = 30;
+            webVideoCtrl.HealthCheckTime = Nt304Component.HealthCheckTime;
             // A JpegResolution value of 0 leaves the resolution parameter out of the push URL, so
             // the encoder applies its own default. The resolution computed above is then used only
             // for logging.
