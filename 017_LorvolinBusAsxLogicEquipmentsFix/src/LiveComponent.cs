@@ -510,7 +510,7 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.FixedCamera
                 throw new ArgumentNullException("CameraImageFormatError");
             }
 
-            webVideoCtrl.HealthCheckTime = 30;
+            webVideoCtrl.HealthCheckTime = FixedCameraComponent.HealthCheckTime;
 
             // マルチキャスト音声設定
             webVideoCtrl.VoiceFormat = 0;           // ADPCM 
@@ -635,7 +635,7 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.FixedCamera
                 throw new ArgumentNullException("CameraImageFormatError");
             }
 
-            webVideoCtrl.HealthCheckTime = 30;
+            webVideoCtrl.HealthCheckTime = FixedCameraComponent.HealthCheckTime;
 
             // 圧縮形式
             if (this._equipment.ImageFormat == CompressType.MPEG4)
@@ -819,7 +819,7 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.FixedCamera
                 throw new ArgumentNullException("CameraImageFormatError");
             }
 
-            webVideoCtrl.HealthCheckTime = 30;
+            webVideoCtrl.HealthCheckTime = FixedCameraComponent.HealthCheckTime;
 
             // ユニキャスト音声設定
             webVideoCtrl.VoiceFormat = 0; // ADPCM
@@ -940,7 +940,7 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.FixedCamera
                 throw new ArgumentNullException("CameraImageFormatError");
             }
 
-            webVideoCtrl.HealthCheckTime = 30;
+            webVideoCtrl.HealthCheckTime = FixedCameraComponent.HealthCheckTime;
 
             // ユニキャスト音声設定
             webVideoCtrl.VoiceFormat = 0;           // ADPCM 
@@ -1101,7 +1101,7 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.FixedCamera
             webVideoCtrl.JPEGPushUrl = "http://" + Ipaddr + "/cgi-bin/jpeg?connect=start&UID=" + this._equipment.LogOnInfo.Uid + "&framerate=" + frameRate.ToString(new System.Globalization.CultureInfo("ja-JP")) + "&resolution=" + resolution;   // JPEG画像配信開始CGI(ActiveXが内部で接続方法を自動的に付加するので不要)
             webVideoCtrl.JPEGPushStopUrl = "http://" + Ipaddr + "/cgi-bin/jpeg?connect=stop&UID=" + this._equipment.LogOnInfo.Uid;                                                                                                  // JPEG画像配信終了CGI(ActiveXが内部で接続方法を自動的に付加するので不要)
             webVideoCtrl.HealthCheckUrl = "http://" + Ipaddr + "/cgi-bin/keep_alive?mode=jpeg&protocol=http&UID=" + this._equipment.LogOnInfo.Uid;  // ヘルスチェックに使用するURLを指定する(HTTPでJPEGを使用する場合は、ActiveXが自動で生成するので指定する必要は無い)
-            webVideoCtrl.HealthCheckTime = 30;
+            webVideoCtrl.HealthCheckTime = FixedCameraComponent.HealthCheckTime;
 
             // ユニキャスト音声設定
             webVideoCtrl.VoiceFormat = 0;           // ADPCM
