@@ -393,7 +393,7 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Np1000
             //HealthCheckアドレス
             webVideoCtrl.HealthCheckUrl = "http://" + _hostName + "/cgi-bin/keep_alive?mode=mpeg4&protocol=rtp&UID=" + _equipment.LogOnInfo.Uid + "";
             //ネットワークと機器の間で正常に通信できているかどうかを確認する時間
-            webVideoCtrl.HealthCheckTime = 30;
+            webVideoCtrl.HealthCheckTime = Np1000Component.HealthCheckTime;
             #region 音声
             //音声処理：PCMU固定
             webVideoCtrl.VoiceFormat = (int)VoiceFormatMethod.PCM;
@@ -518,7 +518,7 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Np1000
             //HealthCheckアドレス
             webVideoCtrl.HealthCheckUrl = "http://" + _hostName + "/cgi-bin/keep_alive?mode=mpeg4&protocol=rtp&UID=" + _equipment.LogOnInfo.Uid + "";
             //ネットワークと機器の間で正常に通信できているかどうかを確認する時間
-            webVideoCtrl.HealthCheckTime = 30;
+            webVideoCtrl.HealthCheckTime = Np1000Component.HealthCheckTime;
             #region 音声
             //音声処理：PCMUを固定
             webVideoCtrl.VoiceFormat = (int)VoiceFormatMethod.PCM;
@@ -632,7 +632,7 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Np1000
             //HealthCheckアドレス
             webVideoCtrl.HealthCheckUrl = "http://" + _hostName + "/cgi-bin/keep_alive?mode=mpeg4&protocol=rtp&UID=" + _equipment.LogOnInfo.Uid + "";
             //ネットワークと機器の間で正常に通信できているかどうかを確認する時間
-            webVideoCtrl.HealthCheckTime = 30;
+            webVideoCtrl.HealthCheckTime = Np1000Component.HealthCheckTime;
             #region 音声
             //音声処理：PCMUを固定
             webVideoCtrl.VoiceFormat = (int)VoiceFormatMethod.PCM;
@@ -789,7 +789,7 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Np1000
             //HealthCheckアドレス
             webVideoCtrl.HealthCheckUrl = "http://" + _hostName + "/cgi-bin/keep_alive?mode=jpeg&protocol=http&UID=" + _equipment.LogOnInfo.Uid + "";
             //ネットワークと機器の間で正常に通信できているかどうかを確認する時間
-            webVideoCtrl.HealthCheckTime = 30;
+            webVideoCtrl.HealthCheckTime = Np1000Component.HealthCheckTime;
             #endregion
             #region 音声
             //音声処理：PCMUを固定
