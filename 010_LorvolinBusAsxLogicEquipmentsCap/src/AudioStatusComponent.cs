@@ -139,12 +139,12 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.CapabilityCamera
 
                         //カメラへステータスCGIを送信する
                         HttpConnection _connection = new HttpConnection(_equipment.HostName,
-                                            ((CapabilityCameraComponent)_equipment).HttpPort,
-                                            ((CapabilityCameraComponent)_equipment).ProxyName,
-                                            ((CapabilityCameraComponent)_equipment).ProxyPort,
-                                            ((CapabilityCameraComponent)_equipment).ProxySetting,
-                                            ((CapabilityCameraComponent)_equipment).UserName,
-                                            ((CapabilityCameraComponent)_equipment).Password);
+                                            _equipment.HttpPort,
+                                            _equipment.ProxyName,
+                                            _equipment.ProxyPort,
+                                            _equipment.ProxySetting,
+                                            _equipment.UserName,
+                                            _equipment.Password);
 
                         CameraAudioInfo info = AudioStatusCgiSender.SendCgi(_equipment.LogOnInfo.Uid, _connection);
 
