@@ -139,12 +139,12 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.FixedCamera
 
                         //カメラへステータスCGIを送信する
                         HttpConnection _connection = new HttpConnection(_equipment.HostName,
-                                            ((FixedCameraComponent)_equipment).HttpPort,
-                                            ((FixedCameraComponent)_equipment).ProxyName,
-                                            ((FixedCameraComponent)_equipment).ProxyPort,
-                                            ((FixedCameraComponent)_equipment).ProxySetting,
-                                            ((FixedCameraComponent)_equipment).UserName,
-                                            ((FixedCameraComponent)_equipment).Password);
+                                            _equipment.HttpPort,
+                                            _equipment.ProxyName,
+                                            _equipment.ProxyPort,
+                                            _equipment.ProxySetting,
+                                            _equipment.UserName,
+                                            _equipment.Password);
 
                         CameraAudioInfo info = AudioStatusCgiSender.SendCgi(_equipment.LogOnInfo.Uid, _connection);
 
