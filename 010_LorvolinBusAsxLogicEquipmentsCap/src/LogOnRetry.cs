@@ -140,7 +140,7 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.CapabilityCamera
                         LogOnInfo logOnInfo = LogOnCgiSender.SendCgi(this._equipment.HostName, this._equipment.HttpPort, this._equipment.UserName, this._equipment.Password,
                                                                     this._equipment.ImageFormat, this._equipment.JpegResolution, this._equipment.StreamType,
                                                                     this._equipment.ProxyName, this._equipment.ProxyPort, this._equipment.ProxySetting, this._equipment.AudioSetting);
-                        APLog.Print("CapabilityCamera", APLog.LogLevel.DEBUG, "LogOnRetry.SendStatusThread() リトライログイン終了 結果=" + ((LogOnInfo)logOnInfo).Result);
+                        APLog.Print("CapabilityCamera", APLog.LogLevel.DEBUG, "LogOnRetry.SendStatusThread() リトライログイン終了 結果=" + logOnInfo.Result);
 
                         // The checks are repeated after the blocking call because a stop, health
                         // failure or new session may have occurred during it.
@@ -162,7 +162,7 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.CapabilityCamera
                             break;
                         }
 
-                        switch (((LogOnInfo)logOnInfo).Result)
+                        switch (logOnInfo.Result)
                         {
                             case LogOnResult.Ok:
                                 this._equipment.LogOnInfo = logOnInfo;
@@ -173,7 +173,7 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.CapabilityCamera
                                 // Failure events are raised only when the error kind changes, so a
                                 // camera that keeps timing out does not raise an event every 30
                                 // seconds.
-                                if (((LogOnInfo)logOnInfo).Result != this._logonResult)
+                                if (logOnInfo.Result != this._logonResult)
                                 {
                                     APLog.Print("CapabilityCamera", APLog.LogLevel.DEBUG, "LogOnRetry.SendStatusThread() ★前回と違う");
                                     this._equipment.LogOnInfo = logOnInfo;
@@ -185,7 +185,7 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.CapabilityCamera
                                 }
                                 break;
                         }
-                        this._logonResult = ((LogOnInfo)logOnInfo).Result;
+                        this._logonResult = logOnInfo.Result;
 
                         if (this._logonResult == LogOnResult.Ok)
                         {
