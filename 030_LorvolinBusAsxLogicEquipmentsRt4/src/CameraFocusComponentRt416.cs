@@ -138,7 +138,7 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Rt416
 		{
 			APLog.Print(APLog.ModuleName.Rt416, APLog.LogLevel.Debug, "CameraFocusComponentRt416.TimerStart()");
 
-			((Rt416VideoControl)_activeX).CameraFocus(_operationStatus);
+			_activeX.CameraFocus(_operationStatus);
 
 			// A fresh timer is made each start because StopTimer disposes the old one and sets the
 			// field to null.
@@ -165,7 +165,7 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Rt416
 				if( _timer != null ) {
 					APLog.Print(APLog.ModuleName.Rt416, APLog.LogLevel.Debug, "CameraFocusComponentRt416.FocusClock()");
 
-					((Rt416VideoControl)_activeX).CameraFocus(_operationStatus);
+					_activeX.CameraFocus(_operationStatus);
 
 					_timer.Enabled = true;
 				}
