@@ -803,7 +803,7 @@ namespace Lorvolin.Bus.Asx.Gui.LiveMonitor
                 }
             }
 
-            LiveMonitorRemoteObject.MainForm = (Form)null;
+            LiveMonitorRemoteObject.MainForm = null;
 
             this.Cursor = Cursors.Default;
 
