@@ -94,7 +94,7 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Nd400
 				}
 			}
 
-			return new TerminalInfoData((CatalogInfoCallCgiResult)result, outlist);
+			return new TerminalInfoData(result, outlist);
 		}
 	}
 }
