@@ -139,8 +139,7 @@ namespace Lorvolin.Bus.Asx.Logic.AsServices
                 // Offset in minutes; 9 h 0 min gives 540, which becomes -540 for tmz 0 and +540
                 // for tmz 1.
                 int timeZone = (_tmzHour * 60) + _tmzMin;
-                int sliculation = (_tmz == 0) ? -timeZone : timeZone;
-                return sliculation;
+                return (_tmz == 0) ? -timeZone : timeZone;
             }
         }
 
