@@ -14,9 +14,9 @@ namespace Lorvolin.Bus.Asx.FW.DateLib
         private AsDateFormat _format;
 
         /// <summary>
-        /// 時間表示モード(true:12時間 false:24時間)
+        /// 時間表示モード(true:24時間 false:12時間)
         /// </summary>
-        private bool _hour12Mode;
+        private bool _hour24Mode;
         #endregion
 
         #region コンストラクタ
@@ -24,11 +24,11 @@ namespace Lorvolin.Bus.Asx.FW.DateLib
         /// コンストラクタ
         /// </summary>
         /// <param name="format">年月日フォーマット</param>
-        /// <param name="hour12Mode">時間表示モード(true:12時間 false:24時間)</param>
-        public AsDateFormatter(AsDateFormat format, bool hour12Mode)
+        /// <param name="hour24Mode">時間表示モード(true:24時間 false:12時間)</param>
+        public AsDateFormatter(AsDateFormat format, bool hour24Mode)
         {
             _format = format;
-            _hour12Mode = hour12Mode;
+            _hour24Mode = hour24Mode;
         }
         #endregion
 
@@ -118,9 +118,9 @@ namespace Lorvolin.Bus.Asx.FW.DateLib
             //24時間表示のみ使用するので12時間表示時の変更なし
             int hour = tempGmt.Hour;
             string dateString = "";
-            // The suffix and 1 to 12 conversion run when _hour12Mode is false. For example, hour
-            // 13 becomes "01 PM" and hour 0 becomes "12 AM".
-            if (!_hour12Mode)
+            // _hour24Mode is true for 24-hour display; the suffix and 1 to 12 conversion run only when it
+            // is false. For example, hour 13 becomes "01 PM" and hour 0 becomes "12 AM".
+            if (!_hour24Mode)
             {
                 if ((0 <= hour && hour < 12) || hour == 24)
                 {
