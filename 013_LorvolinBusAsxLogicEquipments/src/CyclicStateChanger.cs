@@ -237,8 +237,8 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments
         private void timCycle_Tick(object state)
         //---------------------------------------------------------------------
         {
-            // The callback state is cast to Timer, but the Timer was built with no state object,
-            // so this value is null.
+            // The Timer was built with no state object, so Timer(TimerCallback) passes the Timer
+            // itself as the callback state: this is the timer that fired.
             Timer timer = (Timer)state;
             timer.Dispose();
 
