@@ -8,7 +8,7 @@ using Xunit;
 
 namespace Lorvolin.Bus.Asx.Tests.Database
 {
-    /// <summary>023 AsLogicMain: the console's start checks the service and loads equipment and cameras.</summary>
+    /// <summary>AsLogicMain: the console's start checks the service and loads equipment and cameras.</summary>
     [Collection("Database")]
     public class AsLogicMainTests
     {

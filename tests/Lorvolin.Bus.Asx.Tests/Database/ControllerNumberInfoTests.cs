@@ -6,7 +6,7 @@ using Xunit;
 
 namespace Lorvolin.Bus.Asx.Tests.Database
 {
-    /// <summary>002 ControllerNumberInfo: the numbers keyed on the controller lead to a camera, a group or a sequence.</summary>
+    /// <summary>ControllerNumberInfo: the numbers keyed on the controller lead to a camera, a group or a sequence.</summary>
     [Collection("Database")]
     public class ControllerNumberInfoTests
     {

@@ -6,7 +6,7 @@ using Xunit;
 
 namespace Lorvolin.Bus.Asx.Tests.Database
 {
-    /// <summary>018 DBConnection against the database: transactions, queries, table loads, errors.</summary>
+    /// <summary>DBConnection against the database: transactions, queries, table loads, errors.</summary>
     [Collection("Database")]
     public class DBConnectionTests
     {

@@ -13,7 +13,7 @@ using Xunit;
 
 namespace Lorvolin.Bus.Asx.Tests.Database
 {
-    /// <summary>002 LogInfo: logs written and read back through the database (T_TLOG_INFO).</summary>
+    /// <summary>LogInfo: logs written and read back through the database (T_TLOG_INFO).</summary>
     [Collection("Database")]
     public class LogInfoTests
     {

@@ -7,7 +7,7 @@ using Xunit;
 
 namespace Lorvolin.Bus.Asx.Tests.Database
 {
-    /// <summary>002 User, SqlUser and LogOnUserInfoProvider: logon of the console against T_MUSER.</summary>
+    /// <summary>User, SqlUser and LogOnUserInfoProvider: logon of the console against T_MUSER.</summary>
     [Collection("Database")]
     public class UserTests
     {

@@ -9,7 +9,7 @@ using Xunit;
 namespace Lorvolin.Bus.Asx.Tests.Setting
 {
     /// <summary>
-    /// Rows the tests register through Logic.Setting (031), with the setting classes the setup
+    /// Rows the tests register through Logic.Setting, with the setting classes the setup
     /// tool's screens use.
     /// </summary>
     internal static class SettingJobs
