@@ -421,8 +421,8 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP
                 // are only built for users who hold the default category. _lastTimePanelOpenRowNo
                 // records which row is open.
                 SetEquipmentTree();
-                ReplaceTheOpenBitmap(0);
-                ExpandtlpControl(0);
+                ReplaceTheOpenBitmap(EQUIPMENT_PANEL_ROWNO);
+                ExpandtlpControl(EQUIPMENT_PANEL_ROWNO);
                 _lastTimePanelOpenRowNo = EQUIPMENT_PANEL_ROWNO;
                 SetGroupList();
                 SetSequenceList();

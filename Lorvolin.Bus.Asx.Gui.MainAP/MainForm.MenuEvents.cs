@@ -978,7 +978,7 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP
 
 					this.picDownLoad.Image = this.imgOpenpanelOpen;
 					this.lblDownLoad.BackColor = clrPaneleBase;
-					this.ExpandtlpControl(5);
+					this.ExpandtlpControl(DOWNLOAD_PANEL_ROWNO);
 
 					_lastTimePanelOpenRowNo = DOWNLOAD_PANEL_ROWNO;
 				}
@@ -1082,7 +1082,7 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP
 				this.picDownLoad.Image = this.imgOpenpanelOpen;
 				this.lblDownLoad.BackColor = clrPaneleBase;
 
-				this.ExpandtlpControl(5);
+				this.ExpandtlpControl(DOWNLOAD_PANEL_ROWNO);
 
 				// 最後に展開したパネル
 				_lastTimePanelOpenRowNo = DOWNLOAD_PANEL_ROWNO;

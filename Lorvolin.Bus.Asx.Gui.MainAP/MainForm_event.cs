@@ -126,8 +126,8 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP {
                             if (PermissionController.Instance.QueryCommandCategory(
                                 MainForm.CATEGORY_TYPE_ALARMLOG) && _lastTimePanelOpenRowNo != ALARMNOTICE_PANEL_ROWNO) {
                                     ReplaceTheCloseBitmap(_lastTimePanelOpenRowNo);
-                                    ReplaceTheOpenBitmap(6);
-                                    ExpandtlpControl(6);
+                                    ReplaceTheOpenBitmap(ALARMNOTICE_PANEL_ROWNO);
+                                    ExpandtlpControl(ALARMNOTICE_PANEL_ROWNO);
                                     _lastTimePanelOpenRowNo = ALARMNOTICE_PANEL_ROWNO;
                             }
                             // 追加 20130514 Stream 計50拠点以上 問題点　終了
@@ -158,8 +158,8 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP {
                             if (PermissionController.Instance.QueryCommandCategory(
                                 MainForm.CATEGORY_TYPE_HARDWAREERRORLOG) && _lastTimePanelOpenRowNo != TROUBLENOTICE_PANEL_ROWNO) {
                                     ReplaceTheCloseBitmap(_lastTimePanelOpenRowNo);
-                                    ReplaceTheOpenBitmap(7);
-                                    ExpandtlpControl(7);
+                                    ReplaceTheOpenBitmap(TROUBLENOTICE_PANEL_ROWNO);
+                                    ExpandtlpControl(TROUBLENOTICE_PANEL_ROWNO);
                                     _lastTimePanelOpenRowNo = TROUBLENOTICE_PANEL_ROWNO;
                             }
 
@@ -183,8 +183,8 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP {
                             if (PermissionController.Instance.QueryCommandCategory(
                                 MainForm.CATEGORY_TYPE_NETWORKERRORLOG) && _lastTimePanelOpenRowNo != NWALARMNOTICE_PANEL_ROWNO) {
                                     ReplaceTheCloseBitmap(_lastTimePanelOpenRowNo);
-                                    ReplaceTheOpenBitmap(8);
-                                    ExpandtlpControl(8);
+                                    ReplaceTheOpenBitmap(NWALARMNOTICE_PANEL_ROWNO);
+                                    ExpandtlpControl(NWALARMNOTICE_PANEL_ROWNO);
                                     _lastTimePanelOpenRowNo = NWALARMNOTICE_PANEL_ROWNO;
                             }
 
@@ -368,8 +368,8 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP {
                         if (PermissionController.Instance.QueryCommandCategory(
                                 MainForm.CATEGORY_TYPE_ALARMLOG) && _lastTimePanelOpenRowNo != ALARMNOTICE_PANEL_ROWNO) {
                             ReplaceTheCloseBitmap(_lastTimePanelOpenRowNo);
-                            ReplaceTheOpenBitmap(6);
-                            ExpandtlpControl(6);
+                            ReplaceTheOpenBitmap(ALARMNOTICE_PANEL_ROWNO);
+                            ExpandtlpControl(ALARMNOTICE_PANEL_ROWNO);
                             _lastTimePanelOpenRowNo = ALARMNOTICE_PANEL_ROWNO;
                         }
                         break;
@@ -377,8 +377,8 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP {
                         if (PermissionController.Instance.QueryCommandCategory(
                                 MainForm.CATEGORY_TYPE_HARDWAREERRORLOG) && _lastTimePanelOpenRowNo != TROUBLENOTICE_PANEL_ROWNO) {
                             ReplaceTheCloseBitmap(_lastTimePanelOpenRowNo);
-                            ReplaceTheOpenBitmap(7);
-                            ExpandtlpControl(7);
+                            ReplaceTheOpenBitmap(TROUBLENOTICE_PANEL_ROWNO);
+                            ExpandtlpControl(TROUBLENOTICE_PANEL_ROWNO);
                             _lastTimePanelOpenRowNo = TROUBLENOTICE_PANEL_ROWNO;
                         }
                         break;
@@ -386,8 +386,8 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP {
                         if (PermissionController.Instance.QueryCommandCategory(
                                 MainForm.CATEGORY_TYPE_NETWORKERRORLOG) && _lastTimePanelOpenRowNo != NWALARMNOTICE_PANEL_ROWNO) {
                             ReplaceTheCloseBitmap(_lastTimePanelOpenRowNo);
-                            ReplaceTheOpenBitmap(8);
-                            ExpandtlpControl(8);
+                            ReplaceTheOpenBitmap(NWALARMNOTICE_PANEL_ROWNO);
+                            ExpandtlpControl(NWALARMNOTICE_PANEL_ROWNO);
                             _lastTimePanelOpenRowNo = NWALARMNOTICE_PANEL_ROWNO;
                         }
                         break;
@@ -477,8 +477,8 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP {
                     // 時間指定検索(条件検索)で検索ボタンを押下した時)
                     if (_lastTimePanelOpenRowNo != SEARCH_PANEL_ROWNO) {
                         ReplaceTheCloseBitmap(this._lastTimePanelOpenRowNo);
-                        ReplaceTheOpenBitmap(4);
-                        ExpandtlpControl(4);
+                        ReplaceTheOpenBitmap(SEARCH_PANEL_ROWNO);
+                        ExpandtlpControl(SEARCH_PANEL_ROWNO);
                         _lastTimePanelOpenRowNo = SEARCH_PANEL_ROWNO;
                     }
 
