@@ -926,11 +926,10 @@ namespace Lorvolin.Bus.Asx.Logic.Setting
 				return;
 			}
 
-			// Versions are compared as strings with culture-sensitive ordering, not as numbers.
-			// The backup passes only when the installed DBVersion sorts at or after it. For
-			// example, installed "2.1" against backup "2.0" gives Success, and installed "2.0"
-			// against backup "2.1" gives BackupFileInvalid.
-			if (DBVersion.CompareTo(_backupDbVersion) >= 0)
+			// Versions are compared as numbers, not as strings. The backup passes only when the
+			// installed DBVersion is at or above it. For example, installed "2.1" against backup
+			// "2.0" gives Success, and installed "6.0" against backup "10.0" gives BackupFileInvalid.
+			if (Convert.ToDecimal(DBVersion) >= Convert.ToDecimal(_backupDbVersion))
 			{
 				Result = (int)DBTypes.DBResult.Success;
 				return;

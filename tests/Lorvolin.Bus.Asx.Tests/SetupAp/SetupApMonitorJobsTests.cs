@@ -5,6 +5,7 @@ using System.IO;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
+using Lorvolin.Bus.Asx.FW.Common;
 using Lorvolin.Bus.Asx.Gui.SetupAp;
 using Lorvolin.Bus.Asx.Logic.AsDB;
 using Lorvolin.Bus.Asx.Logic.DataModel.SettingDataModel;
@@ -373,6 +374,12 @@ namespace Lorvolin.Bus.Asx.Tests.SetupAp
                 Run(() => Click(management, "btnLoad_Click"), ChooseFile(management, "openFileDialog", MapImage("map.bmp", 4, 4)), Message("COM_MSG_TEXT_LOAD"), Message("COM_MSG_TEXT_NOT_READ"));
                 // The saved backup loads as far as the services, which are not Windows services here.
                 Run(() => Click(management, "btnLoad_Click"), ChooseFile(management, "openFileDialog", backup), Message("COM_MSG_TEXT_LOAD"), Message("MNT_CTL_RESULT_SERVICE_STOP_NG"));
+                // A backup of a newer version with more digits ("10.0" against the installed "6.0") is refused
+                // before the services are stopped; starting them again then fails (not Windows services here),
+                // and that message replaces the version's.
+                string newer = Path.Combine(_database.DataFolder, "newer.bak");
+                AsServicesProcess.Sql("EXEC SP_BackUpDataBase @filePath = @f, @version = @v", "@f", newer, "@v", Convert.ToInt32(ConstantManager.Lineup) + "-10.0");
+                Run(() => Click(management, "btnLoad_Click"), ChooseFile(management, "openFileDialog", newer), Message("COM_MSG_TEXT_LOAD"), Message("MNT_CTL_RESULT_SERVICE_START_NG"));
                 // Initialise finds the fresh database's backup, agrees with its version and stops at
                 // the services, which are not Windows services here.
                 Run(() => Click(management, "btnInit_Click"), Message("COM_MSG_TEXT_INITIALIZE"), Message("MNT_CTL_RESULT_SERVICE_STOP_NG"));
