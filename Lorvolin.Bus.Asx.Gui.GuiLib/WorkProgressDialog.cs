@@ -435,8 +435,9 @@ namespace Lorvolin.Bus.Asx.Gui.GuiLib
             }
             catch (Exception ex)
             {
-                // The exception goes to the shared exception manager. asyncException is never set
-                // here, so RunWork sees it as null.
+                // The exception is kept for RunWork's completion report and also goes to the
+                // shared exception manager.
+                this.asyncException = ex;
                 FW.Exceptions.ExceptionManager.Instance.ThrowException(ex);
             }
             finally
