@@ -98,6 +98,7 @@ namespace Lorvolin.Bus.Asx.Logic.Setting
             container.Add(this);
 
             InitializeComponent();
+            GetDumpFilePath();
         }
 
         #region プロパティ
@@ -1025,7 +1026,7 @@ namespace Lorvolin.Bus.Asx.Logic.Setting
                         if (dr.HasRows && dr.Read())
                         {
                             UpdateSqlComm.Parameters["@mapSeq"].Value = MapSeq;
-                            UpdateSqlComm.Parameters["@mapImage"].Value = (byte[])dr[0];
+                            UpdateSqlComm.Parameters["@mapImage"].Value = dr[0];
 
                             UpdateDr = connection.ExecQuery(UpdateSqlComm);
                         }
