@@ -410,6 +410,16 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP
             set { lblAlarmEquipmentName.Text = value; }
         }
 
+        public int AlarmEquipmentId
+        {
+            get { return _equipmentId; }
+        }
+
+        public int AlarmCameraId
+        {
+            get { return _cameraId; }
+        }
+
         public String PopupMessage
         {
             get { return lblPopupMessage.Text; }

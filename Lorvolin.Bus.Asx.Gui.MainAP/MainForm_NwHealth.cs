@@ -260,9 +260,9 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP
             // for it.
             if (_displayPopupAlarmMessageFlg && !_displayPopupTroubleMessageFlg)
             {
-                // _alarmCameraInfo must be set whenever an alarm popup is open, because its ids
-                // are read here.
-                frmFullScreen.ShowPopUpAlarmMessage(_alarmCameraInfo.EquipmentId, _alarmCameraInfo.CameraId, _alarmPopupMessageForm.AlarmEquipmentName, _alarmPopupMessageForm.AlarmCameraName, _alarmPopupMessageId, _alarmGenerationDate, _alarmPopupMessageForm.AlarmType, GetAlarmPopupCount(_alarmPopupMessageForm.PopupMessageCount));
+                // _alarmCameraInfo stays null while no alarm has named a known camera; the ids the
+                // popup was made with are passed then.
+                frmFullScreen.ShowPopUpAlarmMessage(_alarmCameraInfo == null ? _alarmPopupMessageForm.AlarmEquipmentId : _alarmCameraInfo.EquipmentId, _alarmCameraInfo == null ? _alarmPopupMessageForm.AlarmCameraId : _alarmCameraInfo.CameraId, _alarmPopupMessageForm.AlarmEquipmentName, _alarmPopupMessageForm.AlarmCameraName, _alarmPopupMessageId, _alarmGenerationDate, _alarmPopupMessageForm.AlarmType, GetAlarmPopupCount(_alarmPopupMessageForm.PopupMessageCount));
                 _popupMsgTopState = false;
             }
             else if (!_displayPopupAlarmMessageFlg && _displayPopupTroubleMessageFlg)
@@ -277,14 +277,14 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP
                 // whether the trouble popup ends up on top.
                 if (_alarmPopupMessageForm.Location.Y == Height - 207)
                 {
-                    frmFullScreen.ShowPopUpAlarmMessage(_alarmCameraInfo.EquipmentId, _alarmCameraInfo.CameraId, _alarmPopupMessageForm.AlarmEquipmentName, _alarmPopupMessageForm.AlarmCameraName, _alarmPopupMessageId, _alarmGenerationDate, _alarmPopupMessageForm.AlarmType, GetAlarmPopupCount(_alarmPopupMessageForm.PopupMessageCount));
+                    frmFullScreen.ShowPopUpAlarmMessage(_alarmCameraInfo == null ? _alarmPopupMessageForm.AlarmEquipmentId : _alarmCameraInfo.EquipmentId, _alarmCameraInfo == null ? _alarmPopupMessageForm.AlarmCameraId : _alarmCameraInfo.CameraId, _alarmPopupMessageForm.AlarmEquipmentName, _alarmPopupMessageForm.AlarmCameraName, _alarmPopupMessageId, _alarmGenerationDate, _alarmPopupMessageForm.AlarmType, GetAlarmPopupCount(_alarmPopupMessageForm.PopupMessageCount));
                     frmFullScreen.ShowPopUpAlarmMessage(0, 0, _troublePopupMessageForm.AlarmEquipmentName, _troublePopupMessageForm.AlarmCameraName, _troublePopupMessageId, _troubleGenerationDate, _troublePopupMessageForm.AlarmType, GetTroublePopupCount(_troublePopupMessageForm.PopupMessageCount));
                     _popupMsgTopState = false;
                 }
                 else
                 {
                     frmFullScreen.ShowPopUpAlarmMessage(0, 0, _troublePopupMessageForm.AlarmEquipmentName, _troublePopupMessageForm.AlarmCameraName, _troublePopupMessageId, _troubleGenerationDate, _troublePopupMessageForm.AlarmType, GetTroublePopupCount(_troublePopupMessageForm.PopupMessageCount));
-                    frmFullScreen.ShowPopUpAlarmMessage(_alarmCameraInfo.EquipmentId, _alarmCameraInfo.CameraId, _alarmPopupMessageForm.AlarmEquipmentName, _alarmPopupMessageForm.AlarmCameraName, _alarmPopupMessageId, _alarmGenerationDate, _alarmPopupMessageForm.AlarmType, GetAlarmPopupCount(_alarmPopupMessageForm.PopupMessageCount));
+                    frmFullScreen.ShowPopUpAlarmMessage(_alarmCameraInfo == null ? _alarmPopupMessageForm.AlarmEquipmentId : _alarmCameraInfo.EquipmentId, _alarmCameraInfo == null ? _alarmPopupMessageForm.AlarmCameraId : _alarmCameraInfo.CameraId, _alarmPopupMessageForm.AlarmEquipmentName, _alarmPopupMessageForm.AlarmCameraName, _alarmPopupMessageId, _alarmGenerationDate, _alarmPopupMessageForm.AlarmType, GetAlarmPopupCount(_alarmPopupMessageForm.PopupMessageCount));
                     _popupMsgTopState = true;
                 }
             }

@@ -275,7 +275,8 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP {
                     this._alarmCameraInfo = fullForm.AlarmCameraInfo;
 
                     //アラーム表示
-                    ShowPopUpAlarmMessage(fullForm.AlarmCameraInfo.EquipmentId, fullForm.AlarmCameraInfo.CameraId,
+                    ShowPopUpAlarmMessage(fullForm.AlarmCameraInfo == null ? fullForm.AlarmPopupMessageForm.AlarmEquipmentId : fullForm.AlarmCameraInfo.EquipmentId,
+                                          fullForm.AlarmCameraInfo == null ? fullForm.AlarmPopupMessageForm.AlarmCameraId : fullForm.AlarmCameraInfo.CameraId,
                                           fullForm.AlarmPopupMessageForm.AlarmEquipmentName, fullForm.AlarmPopupMessageForm.AlarmCameraName,
                                           fullForm.AlarmPopupMessageId, fullForm.AlarmGenerationDate,
                                           fullForm.AlarmPopupMessageForm.AlarmType, GetAlarmPopupCount(fullForm.AlarmPopupMessageForm.PopupMessageCount));
@@ -328,7 +329,8 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP {
                                           fullForm.TroublePopupMessageId, fullForm.TroubleGenerationDate,
                                           fullForm.TroublePopupMessageForm.AlarmType, GetTroublePopupCount(fullForm.TroublePopupMessageForm.PopupMessageCount));
 
-                    ShowPopUpAlarmMessage(fullForm.AlarmCameraInfo.EquipmentId, fullForm.AlarmCameraInfo.CameraId,
+                    ShowPopUpAlarmMessage(fullForm.AlarmCameraInfo == null ? fullForm.AlarmPopupMessageForm.AlarmEquipmentId : fullForm.AlarmCameraInfo.EquipmentId,
+                                          fullForm.AlarmCameraInfo == null ? fullForm.AlarmPopupMessageForm.AlarmCameraId : fullForm.AlarmCameraInfo.CameraId,
                                           fullForm.AlarmPopupMessageForm.AlarmEquipmentName, fullForm.AlarmPopupMessageForm.AlarmCameraName,
                                           fullForm.AlarmPopupMessageId, fullForm.AlarmGenerationDate,
                                           fullForm.AlarmPopupMessageForm.AlarmType, GetAlarmPopupCount(fullForm.AlarmPopupMessageForm.PopupMessageCount));

@@ -106,6 +106,29 @@ namespace Lorvolin.Bus.Asx.Tests.MainAP
         }
 
         [Fact]
+        public void AlarmOfAChannelWithNoCameraGoesToFullScreenAndBack()
+        {
+            using (ConsoleSession session = Start())
+            {
+                // Gate has a camera on channel 1 only; this alarm's sender part names camera 2.
+                byte[] message = AlarmReceptionTests.AlarmMessage(2, 0, 0x40, "ABCD");
+                message[message.Length - 13] = 2;
+                AlarmReceptionTests.Send(message);
+                Assert.Equal("", WaitForPopup(session).AlarmCameraName);
+
+                // The pop-up goes to full screen and comes back from it.
+                ConsoleSession.Call(session.Form, "mnuFullScreen_Click", null, EventArgs.Empty);
+                FullScreenForm full = Application.OpenForms.OfType<FullScreenForm>().Single();
+                ConsoleSession.Pump(300);
+                Assert.Single(full.Controls.OfType<AlarmMessageForm>());
+                ConsoleSession.Call(full, "mnuCloseToolStripMenuItem_Click", null, EventArgs.Empty);
+                ConsoleSession.Pump(300);
+                Assert.Empty(Application.OpenForms.OfType<FullScreenForm>());
+                Assert.Single(session.Form.Controls.OfType<AlarmMessageForm>());
+            }
+        }
+
+        [Fact]
         public void TroubleAndNetworkErrorsAreListedFromTheLog()
         {
             using (ConsoleSession session = Start())
